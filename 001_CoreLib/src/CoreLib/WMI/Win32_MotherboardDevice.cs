@@ -1,0 +1,36 @@
+namespace CoreLib.WMI
+{
+	using System;
+	using System.Management;
+	using System.Security.Principal;
+
+	/// <summary>
+	/// One motherboard device as reported by System.Management. Nullable fields mark properties the
+	/// system did not supply.
+	/// </summary>
+	public sealed class Win32_MotherboardDevice
+	{
+		public Nullable<ushort> Availability;
+		public string Caption;
+		public Nullable<uint> ConfigManagerErrorCode;
+		public Nullable<bool> ConfigManagerUserConfig;
+		public string CreationClassName;
+		public string Description;
+		public string DeviceID;
+		public Nullable<bool> ErrorCleared;
+		public string ErrorDescription;
+		public Nullable<DateTime> InstallDate;
+		public Nullable<uint> LastErrorCode;
+		public string Name;
+		public string PNPDeviceID;
+		public ushort[] PowerManagementCapabilities;
+		public Nullable<bool> PowerManagementSupported;
+		public string PrimaryBusType;
+		public string RevisionNumber;
+		public string SecondaryBusType;
+		public string Status;
+		public Nullable<ushort> StatusInfo;
+		public string SystemCreationClassName;
+		public string SystemName;
+	}
+}

@@ -1,0 +1,795 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Globalization;
+using System.Management;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using CoreLib.WMI;
+using CoreLib.Helpers;
+using CoreLib;
+
+namespace CoreLib
+{
+	/// <summary>
+	/// Angle conversions and a point-on-line test for screen geometry.
+	/// </summary>
+	public static class MathUtility
+	{
+		public static double DegreeToRadian(double angle)
+		{
+			return 3.141592653589793 * angle / 180.0;
+		}
+
+		public static double RadianToDegree(double angle)
+		{
+			return angle * 57.295779513082323;
+		}
+
+		/// <summary>
+		/// Tolerance is measured along one axis, not as perpendicular distance. When the two X
+		/// values differ by less than delta, the line counts as vertical and only X is compared.
+		/// Otherwise Y is compared against the line's Y at pt.X. Example: pt1 (0,0), pt2 (10,10),
+		/// pt (5,5.5) gives |5.5 - 5| = 0.5 &lt; 1, so it returns true.
+		/// </summary>
+		public static bool IsPointOnLine(PointF pt1, PointF pt2, PointF pt, double delta = 1)
+		{
+			bool result;
+			if (Math.Abs(pt1.X - pt2.X) < delta)
+			{
+				result = (Math.Abs(pt.X - pt1.X) < delta);
+			}
+			else
+			{
+				double num = (pt2.Y - pt1.Y) / (pt2.X - pt1.X);
+				double num2 = pt1.Y - num * pt1.X;
+				result = (Math.Abs(pt.Y - (pt.X * num + num2)) < delta);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Like Math.Atan2, but the result is in [0, 2π) instead of (-π, π]. Example: Atan2(-1, 0)
+		/// = -π/2 becomes 3π/2.
+		/// </summary>
+		public static double Atan3(double y, double x)
+		{
+			double num = Math.Atan2(y, x);
+			double result;
+			if (num < 0.0)
+			{
+				result = num + 6.283185307179586;
+			}
+			else
+			{
+				result = num;
+			}
+			return result;
+		}
+	}
+
+	/// <summary>
+	/// Finds the pixel whose four diagonal 7x7 quadrants form the strongest cross pattern. The
+	/// bitmap stays locked from construction until Dispose, so other code must not lock it again
+	/// before then.
+	/// </summary>
+	public sealed class TargetDetector : IDisposable
+	{
+		public TargetDetector(Bitmap bmp)
+		{
+			this.bmp = bmp;
+			if (bmp != null)
+			{
+				bmpData = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadOnly, bmp.PixelFormat);
+			}
+		}
+
+		public TargetDetector(Bitmap bmp, double thereshold)
+		{
+			this.bmp = bmp;
+			this.thereshold = thereshold;
+			if (bmp != null)
+			{
+				bmpData = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadOnly, bmp.PixelFormat);
+			}
+		}
+
+		public void Dispose()
+		{
+			if (bmp != null && bmpData != null)
+			{
+				bmp.UnlockBits(bmpData);
+			}
+		}
+
+		/// <summary>
+		/// Bytes are read as blue, green, red, so red is at +2.
+		/// </summary>
+		private double GrayScale(int position)
+		{
+			return 0.299 * checked((double)rgbValues[checked(position + 2)]) + 0.587 * checked((double)rgbValues[checked(position + 1)]) + 0.114 * checked((double)rgbValues[position]);
+		}
+
+		/// <summary>
+		/// Assumes 3 bytes per pixel. Any other PixelFormat puts the offsets on the wrong bytes.
+		/// </summary>
+		private int GetPosition(int row, int col)
+		{
+			return checked(checked(row * Math.Abs(bmpData.Stride)) + 3 * col);
+		}
+
+		/// <summary>
+		/// Returns true when the best score reaches the threshold. Otherwise position is reset to
+		/// (0,0).
+		/// </summary>
+		public bool Detect(out Point position, out double value)
+		{
+			double num = double.MinValue;
+			position = new Point(0, 0);
+			if (bmp != null && bmpData != null)
+			{
+				IntPtr scan = bmpData.Scan0;
+				int num2 = checked(Math.Abs(bmpData.Stride) * bmp.Height);
+				rgbValues = new byte[checked(checked(num2 - 1) + 1)];
+				Marshal.Copy(scan, rgbValues, 0, num2);
+				// A margin of 9 pixels on each side keeps offsets of up to 7 inside the image.
+				int num3 = checked(bmp.Height - 8 - 1);
+				for (int i = 9; i < num3; i = checked(i + 1))
+				{
+					checked
+					{
+						int num4 = bmp.Width - 8 - 1;
+						for (int j = 9; j < num4; j++)
+						{
+							double num5 = 0.0;
+							double num6 = 0.0;
+							double num7 = 0.0;
+							double num8 = 0.0;
+							double num9 = 0.0;
+							// Averages each quadrant over offsets 1..7 in both directions, so num9
+							// ends at 49. The centre row and column are never sampled.
+							int num10 = 1;
+							while (num10 < 8)
+							{
+								int num11 = 1;
+								while (num11 < 8)
+								{
+									num5 += GrayScale(GetPosition(i - num10, j - num11));
+									num6 += GrayScale(GetPosition(i + num10, j - num11));
+									num7 += GrayScale(GetPosition(i - num10, j + num11));
+									num8 += GrayScale(GetPosition(i + num10, j + num11));
+									num9 += 1.0;
+									num11++;
+								}
+								num10++;
+							}
+							num5 /= num9;
+							num6 /= num9;
+							num7 /= num9;
+							num8 /= num9;
+							// Skips dark areas: the four quadrant means must sum to more than 48.
+							if (num5 + num6 + num7 + num8 > 48.0)
+							{
+								// Squared differences between side-by-side quadrants go in the
+								// numerator and differences between diagonal quadrants in the
+								// denominator. A cross has equal diagonals and contrasting
+								// neighbours, so it scores high. The 1.0 stops division by zero on
+								// a uniform patch.
+								double num12 = (Math.Pow(num5 - num6, 2.0) + Math.Pow(num7 - num8, 2.0) + Math.Pow(num5 - num7, 2.0) + Math.Pow(num6 - num8, 2.0)) / (1.0 + (Math.Pow(num5 - num8, 2.0) + Math.Pow(num6 - num7, 2.0)));
+								if (num12 > num)
+								{
+									num = num12;
+									position = new Point(j, i);
+								}
+							}
+						}
+					}
+				}
+			}
+			value = Math.Sqrt(num);
+			bool result;
+			if (value < thereshold)
+			{
+				position = new Point(0, 0);
+				result = false;
+			}
+			else
+			{
+				result = true;
+			}
+			return result;
+		}
+
+		private const int TARGET_SIZE = 8;
+
+		private Bitmap bmp;
+
+		private BitmapData bmpData;
+
+		private byte[] rgbValues;
+
+		private double thereshold = 20.0;
+
+		private const double THERESHOLD = 20.0;
+	}
+
+	public sealed class FEDPosition
+	{
+		public double LowestX { get; set; }
+
+		public double LowestY { get; set; }
+
+		public double UpperX { get; set; }
+
+		public double UpperY { get; set; }
+	}
+
+	[DebuggerStepThrough]
+	public static class Utils
+	{
+		/// <summary>
+		/// Blocks until the process exits. Returns 0 when Process.Start gives no new process, and a
+		/// normal exit code of 0 looks the same.
+		/// </summary>
+		public static int ShellExecuteAndWait(string myFileName, string myArguments)
+		{
+			Process process = Process.Start(new ProcessStartInfo
+			{
+				FileName = myFileName,
+				Arguments = myArguments
+			});
+			int result;
+			if (process != null)
+			{
+				process.WaitForExit();
+				result = process.ExitCode;
+			}
+			else
+			{
+				result = 0;
+			}
+			return result;
+		}
+
+		public static int ShellExecuteAndWait(string myWorkingDirectory, string myFileName, string myArguments)
+		{
+			Process process = Process.Start(new ProcessStartInfo
+			{
+				WorkingDirectory = myWorkingDirectory,
+				FileName = myFileName,
+				Arguments = myArguments
+			});
+			int result;
+			if (process != null)
+			{
+				process.WaitForExit();
+				result = process.ExitCode;
+			}
+			else
+			{
+				result = 0;
+			}
+			return result;
+		}
+
+		public static void ShellExecute(string myWorkingDirectory, string myFileName, string myArguments)
+		{
+			Process.Start(new ProcessStartInfo
+			{
+				WorkingDirectory = myWorkingDirectory,
+				FileName = myFileName,
+				Arguments = myArguments
+			});
+		}
+
+		public static void ShellExecute(string myFileName, string myArguments)
+		{
+			Process.Start(new ProcessStartInfo
+			{
+				FileName = myFileName,
+				Arguments = myArguments
+			});
+		}
+
+		public static void ShellExecute(string process)
+		{
+			Process.Start(process);
+		}
+
+		public static string GetAppTitle()
+		{
+			return ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyTitleAttribute), false)).Title;
+		}
+
+		/// <summary>
+		/// Removes one pair of enclosing double quotes, and only when both ends have one. A single
+		/// '"' is returned as is.
+		/// </summary>
+		public static string UnquoteString(string s)
+		{
+			if (!string.IsNullOrEmpty(s))
+			{
+				int length = s.Length;
+				if (length > 1 && s[0] == '"' && s[checked(length - 1)] == '"')
+				{
+					return s.Substring(1, checked(length - 2));
+				}
+			}
+			return s;
+		}
+
+		public static string FontToString(Font font)
+		{
+			return new FontConverter().ConvertToString(font);
+		}
+
+		public static Font StringToFont(string fontString)
+		{
+			return new FontConverter().ConvertFromString(fontString) as Font;
+		}
+
+		/// <summary>
+		/// The pattern is not anchored, so the Replace check makes sure the matches cover the whole
+		/// string.
+		/// </summary>
+		public static bool IsValidEmail(string email)
+		{
+			return Regex.IsMatch(email, "\\w+([-+.']\\w+)*@\\w+([-.]\\w+)*\\.\\w+([-.]\\w+)*") && Regex.Replace(email, "\\w+([-+.']\\w+)*@\\w+([-.]\\w+)*\\.\\w+([-.]\\w+)*", string.Empty).Length == 0;
+		}
+
+		/// <summary>
+		/// Only positive values get a '+'. Example: 1.5 gives "+1.50", and 0 gives "0.00".
+		/// </summary>
+		public static string FormatWithSign(double value)
+		{
+			string result;
+			if (value > 0.0)
+			{
+				result = string.Format("+{0:0.00}", value);
+			}
+			else
+			{
+				result = string.Format("{0:0.00}", value);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Rounds to the nearest 0.25. Example: 1.13 / 0.25 = 4.52, rounded to 5, gives 1.25.
+		/// Math.Round rounds halves to even, so 0.125 gives 0.
+		/// </summary>
+		public static double RoundToD(double value)
+		{
+			return Math.Round(value / 0.25) * 0.25;
+		}
+
+		public static string GetSwitchText(bool value)
+		{
+			string result;
+			if (value)
+			{
+				result = "On";
+			}
+			else
+			{
+				result = "Off";
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Returns null for null or empty text. The result is indexed [column, row]. The widest row
+		/// sets the column count, and short rows leave zeros. A cell that does not parse is
+		/// skipped, so later values in that row move one column left. Empty lines and empty cells
+		/// are dropped by the splits.
+		/// </summary>
+		public static double[,] ParseCSV(string text)
+		{
+			double[,] array = null;
+			if (!string.IsNullOrEmpty(text))
+			{
+				string[] array2 = text.Split(new string[]
+				{
+					"\r\n",
+					"\r",
+					"\n"
+				}, StringSplitOptions.RemoveEmptyEntries);
+				if (array2 != null)
+				{
+					int num = 0;
+					int num2 = 0;
+					foreach (string text2 in array2)
+					{
+						checked
+						{
+							num++;
+							string[] array3 = text2.Split(new string[]
+							{
+								","
+							}, StringSplitOptions.RemoveEmptyEntries);
+							if (array3 != null)
+							{
+								int num3 = 0;
+								foreach (string expression in array3)
+								{
+									num3++;
+								}
+								if (num3 > num2)
+								{
+									num2 = num3;
+								}
+							}
+						}
+					}
+					array = new double[checked(num2 - 1 + 1), checked(num - 1 + 1)];
+					num = 0;
+					foreach (string text3 in array2)
+					{
+                        checked
+                        {
+                            string[] array4 = text3.Split(new string[]
+                            {
+                            ","
+                            }, StringSplitOptions.RemoveEmptyEntries);
+                            if (array4 != null)
+                            {
+                                num2 = 0;
+                                foreach (string s in array4)
+                                {
+                                    double value;
+                                    if (double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+                                    {
+                                        array[num2, num] = value;
+                                        num2++;
+                                    }
+                                }
+                                num++;
+                            }
+                        }
+                    }
+				}
+			}
+			return array;
+		}
+
+		/// <summary>
+		/// Separators in the culture's short date pattern become '/' so the three known orders can
+		/// be matched. Each one is then printed with two-digit day and month. Input is parsed with
+		/// the current culture, and text that does not parse gives an empty string.
+		/// </summary>
+		public static string FormatDate(string s)
+		{
+			string text = Regex.Replace(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, "(\\\\|-|\\.)", "/");
+			string format;
+			switch (text)
+			{
+				case "M/d/yyyy":
+					format = "{0:MM/dd/yyyy}";
+					break;
+				case "d/M/yyyy":
+					format = "{0:dd/MM/yyyy}";
+					break;
+				case "yyyy/M/d":
+					format = "{0:yyyy/MM/dd}";
+					break;
+				default:
+					format = "{0:d}";
+					break;
+			}
+			DateTime dateTime;
+			string result;
+			if (DateTime.TryParse(s, out dateTime))
+			{
+				result = string.Format(format, dateTime);
+			}
+			else
+			{
+				result = string.Empty;
+			}
+			return result;
+		}
+
+		public static bool IsEmptyDate(string s)
+		{
+			return string.IsNullOrWhiteSpace(s.Replace("/", string.Empty));
+		}
+
+		public static void CopyFile(string srcFileName, string dstFileName)
+		{
+			checked
+			{
+				try
+				{
+					if (File.Exists(srcFileName))
+					{
+						File.Copy(srcFileName, dstFileName, true);
+					}
+				}
+				catch (Exception ex)
+				{
+				}
+			}
+		}
+
+		public static void DeleteIfExists(string fileName)
+		{
+			checked
+			{
+				try
+				{
+					if (File.Exists(fileName))
+					{
+						File.Delete(fileName);
+					}
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.Message);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Failures to list or delete are ignored, and the loop goes on to the next file.
+		/// </summary>
+		public static void DeleteAllFiles(string directory)
+		{
+			string[] array = null;
+			try
+			{
+				array = Directory.GetFiles(directory);
+			}
+			catch (Exception ex)
+			{
+			}
+			if (array != null)
+			{
+				foreach (string fileName in array)
+				{
+					try
+					{
+						File.Delete(fileName);
+					}
+					catch (Exception ex2)
+					{
+					}
+				}
+			}
+		}
+
+		public static void DeleteAllFiles(string directory, string fileSpec)
+		{
+			string[] array = null;
+			try
+			{
+				array = Directory.GetFiles(directory, fileSpec);
+			}
+			catch (Exception ex)
+			{
+			}
+			if (array != null)
+			{
+				foreach (string fileName in array)
+				{
+					try
+					{
+						File.Delete(fileName);
+					}
+					catch (Exception ex2)
+					{
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Gives an upper-case absolute path with no trailing separator, so two paths can be
+		/// compared as strings. new Uri needs an absolute path.
+		/// </summary>
+		public static string NormalizePath(string path)
+		{
+			return Path.GetFullPath(new Uri(path).LocalPath).TrimEnd(new char[]
+			{
+				Path.DirectorySeparatorChar,
+				Path.AltDirectorySeparatorChar
+			}).ToUpperInvariant();
+		}
+
+		public static string UriCombine(params string[] uriParts)
+		{
+			string text = string.Empty;
+			checked
+			{
+				if (uriParts != null)
+				{
+					char[] trimChars = new char[]
+					{
+						Path.DirectorySeparatorChar,
+						Path.AltDirectorySeparatorChar
+					};
+					text = (uriParts[0] ?? string.Empty).TrimEnd(trimChars);
+					int num = uriParts.Length - 1;
+					for (int i = 1; i <= num; i++)
+					{
+						string arg = (uriParts[i] ?? string.Empty).TrimStart(trimChars);
+						text = string.Format("{0}{1}{2}", text.TrimEnd(trimChars), Path.AltDirectorySeparatorChar, arg);
+					}
+				}
+				return text;
+			}
+		}
+
+		public static double ConvertToDouble(string s)
+		{
+			double result;
+			if (double.TryParse(s, out result))
+			{
+				return result;
+			}
+			return 0.0;
+		}
+
+		public static int ConvertToInt(string s)
+		{
+			int result;
+			if (int.TryParse(s, out result))
+			{
+				return result;
+			}
+			return 0;
+		}
+
+		public static int ConvertToInt(DateTime d)
+		{
+			return unchecked(d.Year * 100000000 + d.Month * 1000000 + d.Day * 10000 + d.Hour * 100 + d.Minute);
+		}
+
+		/// <summary>
+		/// Commas become dots, so "1,5" parses as 1.5. "1,234.5" then becomes "1.234.5" and fails.
+		/// </summary>
+		public static bool DoubleTryParseIntl(string s, out double result)
+		{
+			bool result2;
+			if (!string.IsNullOrEmpty(s) && double.TryParse(s.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out result))
+			{
+				result2 = true;
+			}
+			else
+			{
+				result = 0.0;
+				result2 = false;
+			}
+			return result2;
+		}
+
+		/// <summary>
+		/// Splits the ID into three-digit groups. Example: 123456789 gives "123 456 789". Returns
+		/// null when the value is missing or not positive.
+		/// </summary>
+		public static string GetTeamViewerClientID()
+		{
+			using (RegistryHelper registryHelper = new RegistryHelper())
+			{
+				registryHelper.KeyName = "HKEY_LOCAL_MACHINE\\SOFTWARE\\TeamViewer";
+				long key = registryHelper.ReadLong("ClientID", 0L);
+				if (key > 0L)
+				{
+					long value = key / 1000000L;
+					long value2 = (key - value * 1000000L) / 1000L;
+					long value3 = key - value * 1000000L - value2 * 1000L;
+					return string.Format("{0:000} {1:000} {2:000}", value, value2, value3);
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Returns null if the file cannot be opened or read.
+		/// </summary>
+		public static byte[] SerializeToByteArray(string fileName)
+		{
+			checked
+			{
+				byte[] result;
+				try
+				{
+					using (FileStream fileStream = File.OpenRead(fileName))
+					{
+						byte[] array = new byte[unchecked(fileStream.Length - 1L + 1L)];
+						fileStream.Read(array, 0, (int)fileStream.Length);
+						result = array;
+						return result;
+					}
+				}
+				catch (Exception ex)
+				{
+				}
+				result = null;
+				return result;
+			}
+		}
+
+		public static void DeserializeFromByteArray(byte[] bytes, string fileName)
+		{
+			try
+			{
+				checked
+				{
+					using (FileStream fileStream = File.Create(fileName))
+					{
+						fileStream.Write(bytes, 0, bytes.Length);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+			}
+		}
+
+		/// <summary>
+		/// A list with no items gets a temporary item so the row height can be measured. Bands
+		/// start at the top, one row high. Each rectangle reaches to the bottom, and the next band
+		/// paints over it. A clone is assigned because the bitmap itself is disposed in the finally
+		/// block.
+		/// </summary>
+		public static void SetListViewAlternateColors(ListView lv, Color color1, Color color2)
+		{
+			Bitmap bitmap = new Bitmap(lv.ClientSize.Width, lv.ClientSize.Height);
+			try
+			{
+				checked
+				{
+					using (Graphics graphics = Graphics.FromImage(bitmap))
+					{
+						int num;
+						if (lv.Items.Count == 0)
+						{
+							lv.Items.Add(string.Empty);
+							num = lv.GetItemRect(0).Height;
+							lv.Items.Clear();
+						}
+						else
+						{
+							num = lv.GetItemRect(0).Height;
+						}
+						bool flag = true;
+						int num2 = checked(bitmap.Height - 1);
+						for (int i = 0; i <= num2; i += num)
+						{
+							Rectangle rectangle = new Rectangle(new Point(0, i), bitmap.Size);
+							graphics.FillRectangle(new SolidBrush(flag ? color2 : color1), rectangle);
+							flag = !flag;
+						}
+						lv.BackgroundImage = (bitmap.Clone() as Bitmap);
+					}
+				}
+			}
+			finally
+			{
+				if (bitmap != null)
+				{
+					((IDisposable)bitmap).Dispose();
+				}
+			}
+		}
+
+		public static readonly char[] InvalidChars = new char[]
+		{
+			'\\',
+			'/',
+			':',
+			'*',
+			'?',
+			'"',
+			'<',
+			'>',
+			'|'
+		};
+	}
+}
