@@ -142,7 +142,7 @@ namespace DCApi
             string iniFile = Path.Combine(dcPath, APP_INI_FILENAME);
 
             // Any non-zero OneDrive value under Storage turns on the synced storage folder.
-            return (GetPrivateProfileInt(ONEDRIVE_STORAGE_FOLDER_KEY, ONEDRIVE_KEY, 0, iniFile) != 0);
+            return (CoreLib.Helpers.NativeMethods.GetPrivateProfileInt(ONEDRIVE_STORAGE_FOLDER_KEY, ONEDRIVE_KEY, 0, iniFile) != 0);
         }
 
         static private string GetOneDriveFolder()

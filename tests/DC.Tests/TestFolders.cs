@@ -1,0 +1,23 @@
+using System;
+using System.IO;
+
+namespace DC.Tests
+{
+    /// <summary>
+    /// Points the user's application data folder (XDG_CONFIG_HOME under Mono) at a new temporary
+    /// folder before any test runs, so that no test touches the real one.
+    /// </summary>
+    internal static class TestFolders
+    {
+        internal static readonly string AppData = Path.Combine(Path.GetTempPath(), "dc-tests-" + Guid.NewGuid().ToString("N"));
+
+        static TestFolders()
+        {
+            Directory.CreateDirectory(AppData);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", AppData);
+        }
+
+        /// <summary>The storage folder of the programs: AppData\RalroNo.</summary>
+        internal static string Storage => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "RalroNo");
+    }
+}
