@@ -5,7 +5,6 @@ using System.IO;
 using System.Resources;
 using CoreLib.Controls;
 using CoreLib.Dialogs;
-using DCR;
 
 namespace RalroNo
 {

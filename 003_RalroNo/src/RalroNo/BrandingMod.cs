@@ -1,7 +1,4 @@
 using CoreLib;
-using CoreLib.Cipher.Delegates;
-using CoreLib.Forms;
-using RalroNo.WMS;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -19,6 +16,8 @@ namespace RalroNo
         public ModelTypes Models { set; get; }
     }
 
+    // The fuller BrandingDataSource of BrandingDataSource.cs is the one built.
+#if BRANDINGMOD_DATASOURCE
     #region "Datasource"
     /// <summary>
     /// Loads and saves the branding and lens-model catalogue from one XML file.
@@ -131,5 +130,6 @@ namespace RalroNo
 
     }
     #endregion "Datasource"
+#endif
 
 }

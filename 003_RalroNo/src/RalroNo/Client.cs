@@ -1,4 +1,3 @@
-using CoreLib.Forms;
 
 namespace RalroNo
 {

@@ -97,6 +97,12 @@ namespace RalroNo
         Down = 3,
     }
 
+    public enum SmartBlendingEnum
+    {
+        Off = 0,
+        On = 1,
+    }
+
     public enum SocialNetworkEnum
     {
         Web = 0,

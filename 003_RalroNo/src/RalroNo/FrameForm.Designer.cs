@@ -65,7 +65,7 @@ namespace RalroNo
             this.fedaxTextBox = new System.Windows.Forms.TextBox();
             this.frameGroupBox = new System.Windows.Forms.GroupBox();
             this.shapePictureBox = new System.Windows.Forms.PictureBox();
-            this.frameButton = new RalroNo.Core.MenuButton();
+            this.frameButton = new Core.MenuButton();
             this.framePropertiesGroupBox = new System.Windows.Forms.GroupBox();
             this.pdGroupBox = new System.Windows.Forms.GroupBox();
             this.leftLabel = new System.Windows.Forms.Label();

@@ -1,12 +1,5 @@
 using CoreLib;
-using CoreLib.Cipher.Delegates;
-using CoreLib.Collections;
-using CoreLib.Emails;
-using CoreLib.Emails.Types;
-using CoreLib.HTTP;
-using CoreLib.HTTPS;
 using CoreLib.Strings;
-using CoreLib.UI;
 using System;
 using System.Collections.Generic;
 using System.IO;
