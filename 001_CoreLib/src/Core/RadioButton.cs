@@ -40,7 +40,7 @@ namespace Core
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			if (Appearance == Appearance.Button && Checked)
+			if (Appearance == System.Windows.Forms.Appearance.Button && Checked)
 			{
 				// The pen is centered on the line, so a half-pen inset keeps it inside. Pen 3
 				// gives inset 1 and width minus 3. The default Transparent draws nothing visible.

@@ -346,7 +346,7 @@ namespace CoreLib
 		/// <summary>
 		/// Only positive values get a '+'. Example: 1.5 gives "+1.50", and 0 gives "0.00".
 		/// </summary>
-		public static string FormatWithSign(double value)
+		public static string FormatWithSign(this double value)
 		{
 			string result;
 			if (value > 0.0)
@@ -364,12 +364,12 @@ namespace CoreLib
 		/// Rounds to the nearest 0.25. Example: 1.13 / 0.25 = 4.52, rounded to 5, gives 1.25.
 		/// Math.Round rounds halves to even, so 0.125 gives 0.
 		/// </summary>
-		public static double RoundToD(double value)
+		public static double RoundToD(this double value)
 		{
 			return Math.Round(value / 0.25) * 0.25;
 		}
 
-		public static string GetSwitchText(bool value)
+		public static string GetSwitchText(this bool value)
 		{
 			string result;
 			if (value)
@@ -625,7 +625,7 @@ namespace CoreLib
 			}
 		}
 
-		public static double ConvertToDouble(string s)
+		public static double ConvertToDouble(this string s)
 		{
 			double result;
 			if (double.TryParse(s, out result))
@@ -635,7 +635,7 @@ namespace CoreLib
 			return 0.0;
 		}
 
-		public static int ConvertToInt(string s)
+		public static int ConvertToInt(this string s)
 		{
 			int result;
 			if (int.TryParse(s, out result))
@@ -653,7 +653,7 @@ namespace CoreLib
 		/// <summary>
 		/// Commas become dots, so "1,5" parses as 1.5. "1,234.5" then becomes "1.234.5" and fails.
 		/// </summary>
-		public static bool DoubleTryParseIntl(string s, out double result)
+		public static bool DoubleTryParseIntl(this string s, out double result)
 		{
 			bool result2;
 			if (!string.IsNullOrEmpty(s) && double.TryParse(s.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out result))

@@ -3,13 +3,13 @@ using System.Drawing;
 
 namespace CoreLib
 {
-    public struct CharEx
+    public static class CharEx
     {
         const char CHAR_PLUS = '+';
         const char CHAR_MINUS = '-';
         const char CHAR_POINT = '.';
         /// <summary>  Проверяет, является ли указанный символ разделителем для дробной части числа </summary> 
-        public static bool IsDecimalSeparator(char ch)
+        public static bool IsDecimalSeparator(this char ch)
         {
             // The separator depends on the thread's current culture, so the same character can
             // pass or fail on different machines.
@@ -22,13 +22,13 @@ namespace CoreLib
         }
 
         /// <summary>Проверяет, является ли указанный символ знаком числа (плюс / минус)</summary>
-        public static bool IsPlusOrMinus(char ch)
+        public static bool IsPlusOrMinus(this char ch)
         {
             return (ch == CHAR_PLUS) || (ch == CHAR_MINUS);
         }
 
         /// <summary>Проверяет, является ли знак + </summary>
-        public static bool IsPlus(char ch)
+        public static bool IsPlus(this char ch)
         {
             return (ch == CHAR_PLUS);
         }

@@ -180,6 +180,9 @@ namespace RalroNo
         private string processorId;
         private static string accountFileName;
 
+        public const int ACC_STATUS_ACTIVE = (int)CoreLib.Licensing.AccountStates.Active;
+        public const int ACC_STATUS_TRIAL = (int)CoreLib.Licensing.AccountStates.Trial;
+
         public AccountData AccountData
         {
             get { return this.accountData; }

@@ -10,7 +10,7 @@ namespace CoreLib.Drawing
     /// is given and returns that same instance.
     /// </summary>
     [DebuggerStepThrough]
-    public sealed class Imaging
+    public static class Imaging
     {
         public static Bitmap InvertColors(Bitmap source)
         {
@@ -34,7 +34,7 @@ namespace CoreLib.Drawing
         /// <summary>
         /// Returns null when saving fails, because the exception is swallowed.
         /// </summary>
-        public static byte[] ConvertImageToByteArray(Bitmap bmp, ImageFormat formatOfImage)
+        public static byte[] ConvertImageToByteArray(this Bitmap bmp, ImageFormat formatOfImage)
         {
             byte[] byteArray = null;
             try
@@ -59,7 +59,7 @@ namespace CoreLib.Drawing
         /// result from the stream, since a GDI+ image loaded from a stream needs that stream while
         /// it lives.
         /// </summary>
-        public static Bitmap ConvertByteArrayToImage(byte[] array)
+        public static Bitmap ConvertByteArrayToImage(this byte[] array)
         {
             Bitmap image = null;
             try

@@ -1,0 +1,10 @@
+namespace CoreLib.Licensing
+{
+    /// <summary>
+    /// Message codes (Respuesta.Mensajes.Codigo) of the registration service.
+    /// </summary>
+    public enum RegistrationMessages
+    {
+        Succesfully = 0,
+    }
+}
