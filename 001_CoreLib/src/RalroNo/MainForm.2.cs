@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using NativeLib;
 using Core;
-using CoreLib.IO;
 using CoreLib.Controls;
 using DCR;
 using DCR.Properties;

@@ -1,5 +1,5 @@
 using CoreLib.Controls;
-using CoreLib.Utils;
+using static CoreLib.Utils;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Imaging;
@@ -15,39 +15,6 @@ using CoreLib;
 
 namespace RalroNo {
     public partial class MainForm : Form {
-        private Core.RadioButton matGlass152Button;
-        private Core.RadioButton matGlass170Button;
-        private Core.RadioButton matOrganic150Button;
-        private Core.RadioButton matOrganic153Button;
-        private Core.RadioButton matOrganic156Button;
-        private Core.RadioButton matOrganic161Button;
-        private Core.RadioButton matOrganic167Button;
-        private Core.RadioButton matOrganic174Button;
-        private Core.RadioButton matPoly159Button;
-        private Core.RadioButton treatmentAntiStaticButton;
-        private Core.RadioButton treatmentARButton;
-        private Core.RadioButton treatmentASButton;
-        private Core.RadioButton treatmentBlueProtectionButton;
-        private Core.RadioButton treatmentHydrophobicButton;
-        private Core.RadioButton treatmentPhotoSensitiveButton;
-        private Core.RadioButton treatmentPolarizedButton;
-        private Core.RadioButton treatments10Button;
-        private Core.RadioButton treatments11Button;
-        private Core.RadioButton treatments12Button;
-        private Core.RadioButton treatments1Button;
-        private Core.RadioButton treatments2Button;
-        private Core.RadioButton treatments3Button;
-        private Core.RadioButton treatments4Button;
-        private Core.RadioButton treatments5Button;
-        private Core.RadioButton treatments6Button;
-        private Core.RadioButton treatments7Button;
-        private Core.RadioButton treatments8Button;
-        private Core.RadioButton treatments9Button;
-        private Core.RadioButton treatmentTintColorsButton;
-        private Core.RadioButton treatmentUVProtectButton;
-        private PictureBox matPictureBox;
-        private PictureBox treatmentsPictureBox;
-        private TableLayoutPanel treatmentsBarBottomTableLayoutPanel;
 
         /// <summary>
         /// Fits the before/after view and the bottom option row to the side button that was chosen.

@@ -4,17 +4,11 @@ using Convert = System.Convert;
 using CoreLib;
 using CoreLib.Controls;
 using CoreLib.Dialogs;
-using CoreLib.Management;
 using CoreLib.OneDrive;
-using CoreLib.ServiceProvider;
-using CoreLib.Task;
 
 using DCR;
 using DCR.Properties;
 
-using RalroNo.Authorization;
-using RalroNo.Office;
-using RalroNo.Products;
 
 using System;
 using System.Collections.Concurrent;
@@ -726,7 +720,7 @@ namespace RalroNo
                 UpdateMenuButton(currType, "GEO", svLeftBarTableLayoutPanel, svGeoButton);
 
                 currType = bds.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATPAL") == 0);
-                UpdateMenuButton(currType, "NOVARVSOTHERS", palLeftBarTableLayoutPanel, palNovarVsOthersButton);
+                UpdateMenuButton(currType, "NOVARVSOTHERS", palLeftBarTableLayoutPanel, palBramelinVsOthersButton);
                 UpdateMenuButton(currType, "ELF", palLeftBarTableLayoutPanel, paleLifeButton);
                 UpdateMenuButton(currType, "EVO", palLeftBarTableLayoutPanel, palEvolutionButton);
                 UpdateMenuButton(currType, "PRE", palLeftBarTableLayoutPanel, palPrecisaButton);

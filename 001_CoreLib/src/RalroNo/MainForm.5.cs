@@ -1,8 +1,5 @@
 using CoreLib;
-using CoreLib.Printers;
 using CoreLib.Updates;
-using DCR.CustomTools;
-using DCR.Devices;
 using RalroNo.Properties;
 using Newtonsoft.Json;
 using System;
@@ -114,74 +111,74 @@ namespace RalroNo
                     backColor = Color.FromArgb(tmpc.Background.A, tmpc.Background.R, tmpc.Background.G, tmpc.Background.B);
                     foreach (Control c in svLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).ForeColor = foreColor;
-                            (c as DCR.Core.RadioButton).BackColor = backColor;
+                            (c as Core.RadioButton).ForeColor = foreColor;
+                            (c as Core.RadioButton).BackColor = backColor;
                         }
                     }
                     foreach (Control c in palLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).ForeColor = foreColor;
-                            (c as DCR.Core.RadioButton).BackColor = backColor;
+                            (c as Core.RadioButton).ForeColor = foreColor;
+                            (c as Core.RadioButton).BackColor = backColor;
                         }
                     }
                     foreach (Control c in bfLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).ForeColor = foreColor;
-                            (c as DCR.Core.RadioButton).BackColor = backColor;
+                            (c as Core.RadioButton).ForeColor = foreColor;
+                            (c as Core.RadioButton).BackColor = backColor;
                         }
                     }
                     foreach (Control c in ocLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).ForeColor = foreColor;
-                            (c as DCR.Core.RadioButton).BackColor = backColor;
+                            (c as Core.RadioButton).ForeColor = foreColor;
+                            (c as Core.RadioButton).BackColor = backColor;
                         }
                     }
                     foreach (Control c in treatmentsLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).ForeColor = foreColor;
-                            (c as DCR.Core.RadioButton).BackColor = backColor;
+                            (c as Core.RadioButton).ForeColor = foreColor;
+                            (c as Core.RadioButton).BackColor = backColor;
                         }
                     }
                     foreach (Control c in matLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).ForeColor = foreColor;
-                            (c as DCR.Core.RadioButton).BackColor = backColor;
+                            (c as Core.RadioButton).ForeColor = foreColor;
+                            (c as Core.RadioButton).BackColor = backColor;
                         }
                     }
                     foreach (Control c in evLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).ForeColor = foreColor;
-                            (c as DCR.Core.RadioButton).BackColor = backColor;
+                            (c as Core.RadioButton).ForeColor = foreColor;
+                            (c as Core.RadioButton).BackColor = backColor;
                         }
                     }
                     foreach (Control c in techLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).ForeColor = foreColor;
-                            (c as DCR.Core.RadioButton).BackColor = backColor;
+                            (c as Core.RadioButton).ForeColor = foreColor;
+                            (c as Core.RadioButton).BackColor = backColor;
                         }
                     }
                     foreach (Control c in guaranteeLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).ForeColor = foreColor;
-                            (c as DCR.Core.RadioButton).BackColor = backColor;
+                            (c as Core.RadioButton).ForeColor = foreColor;
+                            (c as Core.RadioButton).BackColor = backColor;
                         }
                     }
                 }
@@ -194,66 +191,66 @@ namespace RalroNo
                     backColor = Color.FromArgb(tmpc.Background.A, tmpc.Background.R, tmpc.Background.G, tmpc.Background.B);
                     foreach (Control c in svLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
-                            (c as DCR.Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
                         }
                     }
                     foreach (Control c in palLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
-                            (c as DCR.Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
                         }
                     }
                     foreach (Control c in bfLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
-                            (c as DCR.Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
                         }
                     }
                     foreach (Control c in ocLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
-                            (c as DCR.Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
                         }
                     }
                     foreach (Control c in treatmentsLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
-                            (c as DCR.Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
                         }
                     }
                     foreach (Control c in matLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
-                            (c as DCR.Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
                         }
                     }
                     foreach (Control c in evLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
-                            (c as DCR.Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
                         }
                     }
                     foreach (Control c in guaranteeLeftBarTableLayoutPanel.Controls)
                     {
-                        if (c is DCR.Core.RadioButton)
+                        if (c is Core.RadioButton)
                         {
-                            (c as DCR.Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
-                            (c as DCR.Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.CheckedBackColor = backColor;
+                            (c as Core.RadioButton).FlatAppearance.MouseOverBackColor = backColor;
                         }
                     }
                 }

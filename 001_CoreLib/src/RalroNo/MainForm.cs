@@ -11,22 +11,15 @@ using System.Windows.Forms;
 
 using CoreLib;
 using DCR;
-using static CoreLib.OneDrive.OneDrive;
+using static CoreLib.OneDrive.OneDriveHelper;
 using static CoreLib.Controls.ControlsExtensions;
 using static CoreLib.Utils;
 using CoreLib.Controls;
 using CoreLib.Dialogs;
 using CoreLib.Video;
-using CoreLib.SASToken;
-using CoreLib.RestAPI.License.v1;
-using OneDrive = CoreLib.OneDrive.OneDrive;
+using OneDrive = CoreLib.OneDrive.OneDriveHelper;
 using System.Net.Http;
 using Newtonsoft.Json;
-using CoreLib.Azure.KeyVault;
-using static CoreLib.Azure.AzureUtilities;
-using DC.Forms.Simulator;
-using static RalroNo.OptometristCalculators;
-using DC.Core.Struct.LensModel;
 using System.Diagnostics.Eventing.Reader;
 using System.Linq;
 using Resources = DCR.Properties.Resources;
@@ -838,26 +831,26 @@ namespace RalroNo
 				{
 					// Each choice clears or replaces both the quality image and the 4K image, so
 					// images left over from the previous choice do not stay on screen.
-					ClearPicture(svQualityPictureBox);
-					ShowPicture(sv4KPictureBox, Resources._4K, true);
-					ShowPicture(svBottomPictureBox, Resources.SV_Comp, true);
+					ControlsExtensions.ClearPicture(svQualityPictureBox);
+					ControlsExtensions.ShowPicture(sv4KPictureBox, Resources._4K, true);
+					ControlsExtensions.ShowPicture(svBottomPictureBox, Resources.SV_Comp, true);
 					// The comparison splits the two images vertically and labels each side with
 					// the customized titles read above.
-					ShowPictures(svPictureBox, Resources.SV_01_SV, Resources.SV_02_Geo, Orientation.Vertical, TextLeft, TextRight);
+					ControlsExtensions.ShowPictures(svPictureBox, Resources.SV_01_SV, Resources.SV_02_Geo, Orientation.Vertical, TextLeft, TextRight);
 				}
 				else if (ctl == svSingleVisionButton)
 				{
-					ClearPicture(sv4KPictureBox);
-					ShowPicture(svQualityPictureBox, Resources.Perf_01, true);
-					ShowPicture(svBottomPictureBox, Resources.SV_SV, true);
-					ShowPictureWithTransition(svPictureBox, Resources.SV_01_SV, false);
+					ControlsExtensions.ClearPicture(sv4KPictureBox);
+					ControlsExtensions.ShowPicture(svQualityPictureBox, Resources.Perf_01, true);
+					ControlsExtensions.ShowPicture(svBottomPictureBox, Resources.SV_SV, true);
+					ControlsExtensions.ShowPictureWithTransition(svPictureBox, Resources.SV_01_SV, false);
 				}
 				else if (ctl == svGeoButton)
 				{
-					ShowPicture(sv4KPictureBox, Resources._4K, true);
-					ShowPicture(svQualityPictureBox, Resources.Perf_03, true);
-					ShowPicture(svBottomPictureBox, Resources.SV_Geo, true);
-					ShowPictureWithTransition(svPictureBox, Resources.SV_02_Geo, false);
+					ControlsExtensions.ShowPicture(sv4KPictureBox, Resources._4K, true);
+					ControlsExtensions.ShowPicture(svQualityPictureBox, Resources.Perf_03, true);
+					ControlsExtensions.ShowPicture(svBottomPictureBox, Resources.SV_Geo, true);
+					ControlsExtensions.ShowPictureWithTransition(svPictureBox, Resources.SV_02_Geo, false);
 				}
 			}
 		}
