@@ -755,8 +755,8 @@ namespace CoreLib.Video
                 {
                     // Only the local pin references are released here. Filters stay referenced
                     // through their fields until CloseInterfaces.
-                    if (pCaptureOut != null) Marshal.ReleaseComObject(pCaptureOut);
-                    if (pSampleIn != null) Marshal.ReleaseComObject(pSampleIn);
+                    if (pCaptureOut != null) ReleaseComObject(pCaptureOut);
+                    if (pSampleIn != null) ReleaseComObject(pSampleIn);
                 }
             }
             else
@@ -1024,7 +1024,7 @@ namespace CoreLib.Video
                 if (pMC != null)
                 {
                     pMC.Stop();
-                    Marshal.ReleaseComObject(pMC);
+                    ReleaseComObject(pMC);
                     pMC = null;
                 }
             }
@@ -1032,61 +1032,71 @@ namespace CoreLib.Video
 
             if (pBmp != null)
             {
-                Marshal.ReleaseComObject(pBmp);
+                ReleaseComObject(pBmp);
                 pBmp = null;
             }
 
             if (pVmr != null)
             {
-                Marshal.ReleaseComObject(pVmr);
+                ReleaseComObject(pVmr);
                 pVmr = null;
             }
 
             if (pWc != null)
             {
-                Marshal.ReleaseComObject(pWc);
+                ReleaseComObject(pWc);
                 pWc = null;
             }
 
             if (pGrabber != null)
             {
-                Marshal.ReleaseComObject(pGrabber);
+                ReleaseComObject(pGrabber);
                 pGrabber = null;
             }
 
             if (pFG != null)
             {
-                Marshal.ReleaseComObject(pFG);
+                ReleaseComObject(pFG);
                 pFG = null;
             }
 
             if (pVC != null)
             {
-                Marshal.ReleaseComObject(pVC);
+                ReleaseComObject(pVC);
                 pVC = null;
             }
 
             if (pinStill != null)
             {
-                Marshal.ReleaseComObject(pinStill);
+                ReleaseComObject(pinStill);
                 pinStill = null;
             }
 
             if (pNull != null)
             {
-                Marshal.ReleaseComObject(pNull);
+                ReleaseComObject(pNull);
                 pNull = null;
             }
 
             if (pSmartTee != null)
             {
-                Marshal.ReleaseComObject(pSmartTee);
+                ReleaseComObject(pSmartTee);
                 pSmartTee = null;
             }
 
             // Forces collection so that released runtime wrappers do not keep the device open
             // longer.
             GC.Collect();
+        }
+
+        /// <summary>
+        /// Releases a COM object's wrapper; an object that is not one (a managed filter) holds
+        /// nothing to release.
+        /// </summary>
+        private static void ReleaseComObject(object o)
+        {
+            if (Marshal.IsComObject(o))
+                Marshal.ReleaseComObject(o);
         }
 
         int ISampleGrabberCB.SampleCB(double SampleTime, IMediaSample pSample)
@@ -1123,8 +1133,9 @@ namespace CoreLib.Video
         private void CreateVMRBitmap()
         {
             // Does nothing until SetMaxStreamConfig has found a size, so setting AlphaColor or
-            // AlphaValue before a device is open only stores the value.
-            if (videoWidth > 0 && videoHeight > 0)
+            // AlphaValue before a device is open only stores the value. A renderer without an
+            // overlay bitmap (the stand-in one) gets none.
+            if (videoWidth > 0 && videoHeight > 0 && pVmr is IVMRMixerBitmap9)
             {
                 using (Bitmap bitmap = new Bitmap(videoWidth, videoHeight, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
                 {
@@ -1174,11 +1185,15 @@ namespace CoreLib.Video
         internal static class NativeMethods
         {
             /// <summary>
-            /// RtlMoveMemory handles overlapping blocks, and the length is passed as an unsigned
-            /// 32-bit value.
+            /// Copies through a managed array, so overlapping blocks are handled and no kernel32
+            /// is needed.
             /// </summary>
-            [DllImport("Kernel32.dll", EntryPoint = "RtlMoveMemory")]
-            internal extern static void CopyMemory(IntPtr Destination, IntPtr Source, [MarshalAs(UnmanagedType.U4)] int Length);
+            internal static void CopyMemory(IntPtr Destination, IntPtr Source, int Length)
+            {
+                byte[] bytes = new byte[Length];
+                Marshal.Copy(Source, bytes, 0, Length);
+                Marshal.Copy(bytes, 0, Destination, Length);
+            }
 
             [DllImport("oleaut32.dll", CharSet = CharSet.Auto)]
             internal static extern int OleCreatePropertyFrame(IntPtr hwndOwner, uint x, uint y, [MarshalAs(UnmanagedType.LPWStr)] string caption, uint objectCount, [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.IUnknown)] object[] lplpUnk, int cPages, IntPtr pageClsID, int lcid, uint dwReserved, IntPtr lpvReserved);
