@@ -80,6 +80,39 @@ namespace RalroNo.Properties
         }
         
         /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string AboutDescription
+        {
+            get
+            {
+                return ResourceManager.GetString("AboutDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string AboutText
+        {
+            get
+            {
+                return ResourceManager.GetString("AboutText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string AboutVersion
+        {
+            get
+            {
+                return ResourceManager.GetString("AboutVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap Accept
@@ -217,6 +250,18 @@ namespace RalroNo.Properties
         }
         
         /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap BF
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("BF", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string.
         /// </summary>
         internal static string BlendingModerate
@@ -284,6 +329,53 @@ namespace RalroNo.Properties
         }
         
         /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap BramelinDCLogo
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("BramelinDCLogo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string BrandingDataSet
+        {
+            get
+            {
+                return ResourceManager.GetString("BrandingDataSet", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Button_Lines
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Button_Lines", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Button_Vision
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Button_Vision", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string.
         /// </summary>
         internal static string ButtonCancel
@@ -313,6 +405,18 @@ namespace RalroNo.Properties
             get
             {
                 object obj = ResourceManager.GetObject("Calculate", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Calculator
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Calculator", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -367,11 +471,55 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string ColumnActive
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnActive", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnADDMax
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnADDMax", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnADDMin
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnADDMin", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string ColumnAddress
         {
             get
             {
                 return ResourceManager.GetString("ColumnAddress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnBackground
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnBackground", resourceCulture);
             }
         }
         
@@ -433,6 +581,28 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string ColumnCYLMax
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnCYLMax", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnCYLMin
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnCYLMin", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string ColumnDefault
         {
             get
@@ -455,6 +625,50 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string ColumnForeground
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnForeground", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnID
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnID", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnLNAM
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnLNAM", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnName
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string ColumnNumber
         {
             get
@@ -471,6 +685,72 @@ namespace RalroNo.Properties
             get
             {
                 return ResourceManager.GetString("ColumnPrefix", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnPRVMMax
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnPRVMMax", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnPRVMMin
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnPRVMMin", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnReadOnly
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnReadOnly", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnSPHMax
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnSPHMax", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnSPHMin
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnSPHMin", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ColumnURL
+        {
+            get
+            {
+                return ResourceManager.GetString("ColumnURL", resourceCulture);
             }
         }
         
@@ -3216,11 +3496,47 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap CustChg
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("CustChg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap CustNew
         {
             get
             {
                 object obj = ResourceManager.GetObject("CustNew", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Customer
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Customer", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap DCLogo
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("DCLogo", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -3234,6 +3550,28 @@ namespace RalroNo.Properties
             {
                 object obj = ResourceManager.GetObject("Delete", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string DesignBF
+        {
+            get
+            {
+                return ResourceManager.GetString("DesignBF", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string DesignPAL
+        {
+            get
+            {
+                return ResourceManager.GetString("DesignPAL", resourceCulture);
             }
         }
         
@@ -3279,6 +3617,18 @@ namespace RalroNo.Properties
             get
             {
                 return ResourceManager.GetString("ErrorsDataSet", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Export
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Export", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
@@ -3333,6 +3683,18 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap FaceBook
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("FaceBook", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap Fed
         {
             get
@@ -3363,6 +3725,17 @@ namespace RalroNo.Properties
             {
                 object obj = ResourceManager.GetObject("FitWidth2", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string FooterText
+        {
+            get
+            {
+                return ResourceManager.GetString("FooterText", resourceCulture);
             }
         }
         
@@ -3415,11 +3788,59 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap Home
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Home", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Import
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Import", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap Info
         {
             get
             {
                 object obj = ResourceManager.GetObject("Info", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Instagram
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Instagram", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Key
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Key", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -3471,11 +3892,83 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap LensCalc
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("LensCalc", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap lensthickness
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("lensthickness", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap LinkedIn
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("LinkedIn", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap LT
         {
             get
             {
                 object obj = ResourceManager.GetObject("LT", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap LT1
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("LT1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap LT2
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("LT2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap LT3
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("LT3", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -3554,6 +4047,42 @@ namespace RalroNo.Properties
             get
             {
                 return ResourceManager.GetString("MaterialPolycarbonate159", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Materials
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Materials", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Measure
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Measure", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Menu
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Menu", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
@@ -3648,6 +4177,63 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string MfgBramelin
+        {
+            get
+            {
+                return ResourceManager.GetString("MfgBramelin", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string MfgOthers
+        {
+            get
+            {
+                return ResourceManager.GetString("MfgOthers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Mirror
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Mirror", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap MKT
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("MKT", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string MKTItemDisplayName
+        {
+            get
+            {
+                return ResourceManager.GetString("MKTItemDisplayName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string MsgAlignCapture
         {
             get
@@ -3686,6 +4272,17 @@ namespace RalroNo.Properties
             get
             {
                 return ResourceManager.GetString("MsgCalculating", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string MsgCheckingActivation
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgCheckingActivation", resourceCulture);
             }
         }
         
@@ -3802,6 +4399,17 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string MsgErrorFeatureNotAvailable
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgErrorFeatureNotAvailable", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string MsgErrorGender
         {
             get
@@ -3829,6 +4437,17 @@ namespace RalroNo.Properties
             get
             {
                 return ResourceManager.GetString("MsgErrorInternetConnection", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string MsgErrorNoCaptureDevice
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgErrorNoCaptureDevice", resourceCulture);
             }
         }
         
@@ -3901,6 +4520,17 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string MsgFailedImport
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgFailedImport", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string MsgFieldNumericRequired
         {
             get
@@ -3939,6 +4569,17 @@ namespace RalroNo.Properties
             get
             {
                 return ResourceManager.GetString("MsgMailSent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string MsgMeasureDelete
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgMeasureDelete", resourceCulture);
             }
         }
         
@@ -4044,6 +4685,17 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string MsgRegistrationDaysToActivate
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgRegistrationDaysToActivate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string MsgRetake
         {
             get
@@ -4066,6 +4718,17 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string MsgSoftwareRegistration
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgSoftwareRegistration", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string MsgSuccessCalc
         {
             get
@@ -4082,6 +4745,17 @@ namespace RalroNo.Properties
             get
             {
                 return ResourceManager.GetString("MsgSuccessExport", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string MsgSuccessImport
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgSuccessImport", resourceCulture);
             }
         }
         
@@ -4132,11 +4806,44 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string MsgWait
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgWait", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string MsgWarnClearance
         {
             get
             {
                 return ResourceManager.GetString("MsgWarnClearance", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string MsgWarning
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgWarning", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string MsgWarningResetScreen
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgWarningResetScreen", resourceCulture);
             }
         }
         
@@ -4179,11 +4886,59 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap OC
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("OC", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Open
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Open", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap Order
         {
             get
             {
                 object obj = ResourceManager.GetObject("Order", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap PAL
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("PAL", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Play
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Play", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -4239,6 +4994,18 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap QRCode
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("QRCode", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap Refraction
         {
             get
@@ -4268,6 +5035,18 @@ namespace RalroNo.Properties
             get
             {
                 object obj = ResourceManager.GetObject("Reset", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Review
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Review", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -4333,6 +5112,30 @@ namespace RalroNo.Properties
         }
         
         /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Supplier
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Supplier", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap SV
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("SV", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string.
         /// </summary>
         internal static string SymmetryFactorHigh
@@ -4379,6 +5182,50 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string TextCurrentVersion
+        {
+            get
+            {
+                return ResourceManager.GetString("TextCurrentVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string TextDownloadCancelled
+        {
+            get
+            {
+                return ResourceManager.GetString("TextDownloadCancelled", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string TextDownloaded
+        {
+            get
+            {
+                return ResourceManager.GetString("TextDownloaded", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string TextDownloadPercent
+        {
+            get
+            {
+                return ResourceManager.GetString("TextDownloadPercent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string TextEyeLeft
         {
             get
@@ -4395,6 +5242,17 @@ namespace RalroNo.Properties
             get
             {
                 return ResourceManager.GetString("TextEyeRight", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string TextNewVersion
+        {
+            get
+            {
+                return ResourceManager.GetString("TextNewVersion", resourceCulture);
             }
         }
         
@@ -4443,6 +5301,28 @@ namespace RalroNo.Properties
         }
         
         /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string TextUpdateTransferRate
+        {
+            get
+            {
+                return ResourceManager.GetString("TextUpdateTransferRate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string TextUpdateWasCancelled
+        {
+            get
+            {
+                return ResourceManager.GetString("TextUpdateWasCancelled", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap Thickness
@@ -4462,6 +5342,17 @@ namespace RalroNo.Properties
             get
             {
                 return ResourceManager.GetString("TitleCapture", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string TitleChangeName
+        {
+            get
+            {
+                return ResourceManager.GetString("TitleChangeName", resourceCulture);
             }
         }
         
@@ -4587,6 +5478,42 @@ namespace RalroNo.Properties
         }
         
         /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Tools
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Tools", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Treatments
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Treatments", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Twitter
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Twitter", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string.
         /// </summary>
         internal static string TypeMetal
@@ -4638,6 +5565,54 @@ namespace RalroNo.Properties
             get
             {
                 return ResourceManager.GetString("TypeUndefined", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Unlock
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Unlock", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Update
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Update", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap web
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("web", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap YouTube
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("YouTube", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
