@@ -1056,9 +1056,13 @@ namespace RalroNo
                     }
                     if (frameImage != null)
                     {
-                        // The bitmap's transparent areas are flattened onto white when it is
-                        // converted.
-                        AddImage(pdfStamper.AcroFields, Image.GetInstance(frameImage, BaseColor.WHITE), "[FRAME]");
+                        // The bitmap goes in as PNG bytes; any transparent areas keep their alpha,
+                        // so the white page shows through them.
+                        using (var frameStream = new MemoryStream())
+                        {
+                            frameImage.Save(frameStream, System.Drawing.Imaging.ImageFormat.Png);
+                            AddImage(pdfStamper.AcroFields, Image.GetInstance(frameStream.ToArray()), "[FRAME]");
+                        }
                     }
                     // The PDF is closed here so the file is complete on success. The finally block
                     // closes the stamper and reader again on every path.
@@ -1098,8 +1102,8 @@ namespace RalroNo
             float x = centerX;
             float y = centerY;
 
-            content.SetColorStroke(new CMYKColor(1f, 0f, 0f, 0f));
-            content.SetColorFill(new CMYKColor(1f, 0f, 0f, 0f));
+            content.SetColorStroke(new CmykColor(1f, 0f, 0f, 0f));
+            content.SetColorFill(new CmykColor(1f, 0f, 0f, 0f));
             content.Circle(x, y, 1);
             content.FillStroke();
 
@@ -1153,15 +1157,15 @@ namespace RalroNo
                 // notch centre 0 pt above y.
                 auxY = y + Utilities.MillimetersToPoints(_ERDRUP) - rw;
                 content.Circle(x, auxY, radio);
-                content.SetColorFill(BaseColor.WHITE);
-                content.SetColorStroke(BaseColor.WHITE);
+                content.SetColorFill(BaseColor.White);
+                content.SetColorStroke(BaseColor.White);
                 content.Fill();
             }
 
             // The colour goes back to cyan here because the multifocal branch left both the fill
             // and the stroke white.
-            content.SetColorFill(new CMYKColor(1f, 0f, 0f, 0f));
-            content.SetColorStroke(new CMYKColor(1f, 0f, 0f, 0f));
+            content.SetColorFill(new CmykColor(1f, 0f, 0f, 0f));
+            content.SetColorStroke(new CmykColor(1f, 0f, 0f, 0f));
             float armSize = Utilities.MillimetersToPoints(1);
             auxY = y + Utilities.MillimetersToPoints(_ERSGUP);
 
