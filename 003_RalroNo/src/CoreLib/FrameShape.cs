@@ -277,8 +277,8 @@ namespace CoreLib {
                     double scale = (Size.Width > Size.Height) ? ((Size.Height - 2.0 * Pen1.Width) / 2) / r : ((Size.Width - 2.0 * Pen1.Width) / 2) / r;
                     double left = double.MaxValue,
                            right = double.MinValue,
-                           top = double.MaxValue,
-                           bottom = double.MinValue;
+                           top = double.MinValue,
+                           bottom = double.MaxValue;
                     using (Bitmap i = new Bitmap(Size.Width, Size.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb)) {
                         using (Graphics g = Graphics.FromImage(i)) {
                             using (GraphicsPath p = new GraphicsPath()) {
@@ -430,7 +430,7 @@ namespace CoreLib {
                 if (radius != null) {
                     int numPoints = radius.Length;
                     double angle = 0, incr = 360.00 / numPoints;
-                    double left = double.MaxValue, right = double.MinValue, top = double.MaxValue, bottom = double.MinValue;
+                    double left = double.MaxValue, right = double.MinValue, top = double.MinValue, bottom = double.MaxValue;
                     int r = 0, rsc, hsc;
                     for (int i = 0; i < numPoints; i++) {
                         if (radius[i] > r) {
@@ -533,7 +533,7 @@ namespace CoreLib {
                 if (radius != null) {
                     int numPoints = radius.Length;
                     double angle = 0, incr = 360.00 / numPoints;
-                    double left = double.MaxValue, right = double.MinValue, top = double.MaxValue, bottom = double.MinValue;
+                    double left = double.MaxValue, right = double.MinValue, top = double.MinValue, bottom = double.MaxValue;
                     int r = 0, rsc, hsc;
                     for (int i = 0; i < numPoints; i++) {
                         if (radius[i] > r) {
@@ -728,7 +728,7 @@ namespace CoreLib {
             if (radius != null) {
                 int numPoints = radius.Length;
                 double angle = 0, incr = 360.00 / numPoints;
-                double left = double.MaxValue, right = double.MinValue, top = double.MaxValue, bottom = double.MinValue;
+                double left = double.MaxValue, right = double.MinValue, top = double.MinValue, bottom = double.MaxValue;
                 int r = 0;
                 for (int i = 0; i < numPoints; i++) {
                     if (radius[i] > r) {
@@ -848,7 +848,7 @@ namespace CoreLib {
                 EvenizeAngles();
                 int numPoints = radius.Length;
                 double incr = 360.00 / numPoints;
-                double left = double.MaxValue, right = double.MinValue, top = double.MaxValue, bottom = double.MinValue;
+                double left = double.MaxValue, right = double.MinValue, top = double.MinValue, bottom = double.MaxValue;
                 // Calc current size
                 double angle = 0.00;
                 int r = 0;
@@ -959,7 +959,7 @@ namespace CoreLib {
                 // Constants
                 int numPoints = radius.Length;
                 double incr = 360.00 / numPoints;
-                double left = double.MaxValue, right = double.MinValue, top = double.MaxValue, bottom = double.MinValue;
+                double left = double.MaxValue, right = double.MinValue, top = double.MinValue, bottom = double.MaxValue;
                 // Convert to trace units
                 x1 = x1 * 100.00;
                 x2 = x2 * 100.00;
@@ -1089,7 +1089,7 @@ namespace CoreLib {
             if (radius != null) {
                 int numPoints = radius.Length;
                 double incr = 360.00 / numPoints;
-                double left = double.MaxValue, right = double.MinValue, top = double.MaxValue, bottom = double.MinValue;
+                double left = double.MaxValue, right = double.MinValue, top = double.MinValue, bottom = double.MaxValue;
                 double angle = 0.00;
                 int r = 0;
                 int half = numPoints / 2;
