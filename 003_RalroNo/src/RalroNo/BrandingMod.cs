@@ -14,6 +14,10 @@ namespace RalroNo
         public MKTTypes MarketingTools { set; get; }
         [XmlElement("Models")]
         public ModelTypes Models { set; get; }
+        [XmlElement("SocialNetworks")]
+        public SocialNetworks SocialNetworks { set; get; }
+        [XmlElement("Customizations")]
+        public Customizations Customizations { set; get; }
     }
 
     // The fuller BrandingDataSource of BrandingDataSource.cs is the one built.

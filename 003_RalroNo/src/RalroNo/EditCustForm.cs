@@ -70,6 +70,23 @@ namespace RalroNo
         public string CustFirstName { get => firstNameTextBox.Text; set => firstNameTextBox.Text = value; }
 
         /// <summary>
+        /// Whole name, as the local customer list keeps it: "LastName, FirstName", the form the
+        /// programs also show a cloud client's name in. The setter splits at the first ", "; a name
+        /// without it goes whole into the last name.
+        /// </summary>
+        public string CustName
+        {
+            get => string.IsNullOrWhiteSpace(firstNameTextBox.Text) ? lastNameTextBox.Text : $"{lastNameTextBox.Text}, {firstNameTextBox.Text}";
+            set
+            {
+                var name = value ?? string.Empty;
+                var idx = name.IndexOf(", ", StringComparison.Ordinal);
+                lastNameTextBox.Text = idx < 0 ? name : name.Substring(0, idx);
+                firstNameTextBox.Text = idx < 0 ? string.Empty : name.Substring(idx + 2);
+            }
+        }
+
+        /// <summary>
         /// Gender.
         /// </summary>
         public GenderEnum Gender
@@ -158,6 +175,22 @@ namespace RalroNo
                 // Zero stands for no stored country, so the country of the account's own customer
                 // is shown instead.
                 if (value == 0)
+                    countryComboBox.SelectedItem = CountriesDataSource.GetDataSource(new Account().AccountData.Customer.Country);
+                else
+                    countryComboBox.SelectedItem = CountriesDataSource.GetDataSource(value);
+            }
+        }
+
+        /// <summary>
+        /// Country code, as the local customer list keeps it. An empty code shows the country of
+        /// the account's own customer.
+        /// </summary>
+        public string Country
+        {
+            get => CountriesDataSource.GetCode(countryComboBox.SelectedItem as CountryDataSource);
+            set
+            {
+                if (string.IsNullOrEmpty(value))
                     countryComboBox.SelectedItem = CountriesDataSource.GetDataSource(new Account().AccountData.Customer.Country);
                 else
                     countryComboBox.SelectedItem = CountriesDataSource.GetDataSource(value);
