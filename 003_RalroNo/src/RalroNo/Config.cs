@@ -67,6 +67,7 @@ namespace RalroNo
         private const string KEY_ACCURACY = "Accuracy";
         private const string KEY_MIRROR_SMOOTHING = "Mirror Smoothing";
         private const string KEY_CLOUD_FOLDER = "Cloud Folder";
+        private const string KEY_ONEDRIVE = "OneDrive";
         private const string KEY_EXE = "Exe";
         private const string KEY_DESIGNER_EXE = "Designer";
         private const string KEY_DESIGNER_INPUT = "Input";
@@ -146,6 +147,7 @@ namespace RalroNo
         private const WorkingModeEnum DEFAULT_WORKING_MODE = WorkingModeEnum.Mobile;
         private const bool AUTO_MODE = true;
         private const bool KEEP_FILES_IN_CLOUD = false;
+        private const bool ONEDRIVE = false;
         private const bool MIRROR_SMOOTHING = true;
         private const int ACCURACY = 1;
         private const bool START_WITH_WINDOWS = true;
@@ -619,6 +621,23 @@ namespace RalroNo
             {
                 InitInstance();
                 mirrorCamera = value;
+            }
+        }
+
+        /// <summary>
+        /// Storage/OneDrive: the data is kept in the OneDrive folder (the key DCApi.Data also reads).
+        /// </summary>
+        public static bool IsOneDriveEnabled
+        {
+            get
+            {
+                InitInstance();
+                return oneDriveEnabled;
+            }
+            set
+            {
+                InitInstance();
+                oneDriveEnabled = value;
             }
         }
 
@@ -1215,6 +1234,7 @@ namespace RalroNo
         private static bool autoMode = AUTO_MODE;
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Performance", "CA1822:Mark members as static", Justification = "<Pending>")]
         private static bool keepFilesInCloud = KEEP_FILES_IN_CLOUD;
+        private static bool oneDriveEnabled = ONEDRIVE;
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Performance", "CA1822:Mark members as static", Justification = "<Pending>")]
         private static bool mirrorSmoothing = MIRROR_SMOOTHING;
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Performance", "CA1822:Mark members as static", Justification = "<Pending>")]
@@ -1378,6 +1398,7 @@ namespace RalroNo
 
                 // Storage folder defaults to an empty string rather than null.
                 cloudFolder = ifh.ReadString(SECTION_STORAGE, KEY_CLOUD_FOLDER, String.Empty);
+                oneDriveEnabled = ifh.ReadBool(SECTION_STORAGE, KEY_ONEDRIVE, ONEDRIVE);
 
                 // Paths
                 exePath = ifh.ReadString(SECTION_PATHS, KEY_EXE, null);
@@ -1492,6 +1513,7 @@ namespace RalroNo
                 ifh.WriteInteger(SECTION_CAMERAS, KEY_CAMERA_MIRROR, mirrorCamera);
 
                 ifh.WriteString(SECTION_STORAGE, KEY_CLOUD_FOLDER, cloudFolder);
+                ifh.WriteBool(SECTION_STORAGE, KEY_ONEDRIVE, oneDriveEnabled);
 
                 // Paths
                 ifh.WriteString(SECTION_PATHS, KEY_EXE, exePath);
