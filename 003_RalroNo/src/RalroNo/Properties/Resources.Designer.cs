@@ -4685,11 +4685,33 @@ namespace RalroNo.Properties
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        internal static string MsgRegistrationConfirm
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgRegistrationConfirm", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         internal static string MsgRegistrationDaysToActivate
         {
             get
             {
                 return ResourceManager.GetString("MsgRegistrationDaysToActivate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string MsgRegistrationOK
+        {
+            get
+            {
+                return ResourceManager.GetString("MsgRegistrationOK", resourceCulture);
             }
         }
         
@@ -4903,6 +4925,18 @@ namespace RalroNo.Properties
             get
             {
                 object obj = ResourceManager.GetObject("Open", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap OpenImage
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("OpenImage", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

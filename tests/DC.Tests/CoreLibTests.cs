@@ -1,0 +1,121 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using CoreLib;
+using CoreLib.Cipher;
+using CoreLib.Helpers;
+using CoreLib.Recognition;
+using CoreLib.VCA;
+using Xunit;
+
+namespace DC.Tests
+{
+    /// <summary>The CoreLib calls the programs rest on (PLAN job 22).</summary>
+    public class CoreLibTests
+    {
+        private static string NewFile(string name)
+        {
+            string folder = Path.Combine(TestFolders.AppData, "corelib");
+            Directory.CreateDirectory(folder);
+            return Path.Combine(folder, name);
+        }
+
+        [Fact]
+        public void OmaWriter_ThenOmaReader_GivesBackTheShapeAndBoxes()
+        {
+            int[] radii = Enumerable.Range(0, 20).Select(i => 2500 + i).ToArray();
+            string vca = new OMAWriter { R = radii }.ToVCA();
+            string file = NewFile("shape.oma");
+            File.WriteAllText(file, "JOB=12\r\nHBOX=50.5;51\r\nVBOX=30;31.25\r\nDBL=18\r\n" + vca);
+
+            using (var reader = new OMAReader(file))
+            {
+                Assert.Equal("12", reader.JOB);
+                Assert.Equal(50.5, reader.HBOX.Value.Right);
+                Assert.Equal(31.25, reader.VBOX.Value.Left);
+                Assert.Equal(18, reader.DBL);
+                var frame = Assert.Single(reader.Values);
+                Assert.Equal("R", frame.Eye);
+                Assert.Equal(radii, frame.R);
+            }
+        }
+
+        [Fact]
+        public void IniFileHelper_WritesReadsListsAndDeletes()
+        {
+            string file = NewFile("test.ini");
+            File.Delete(file);
+            using (var ini = new IniFileHelper(file))
+            {
+                Assert.Equal("none", ini.ReadString("Main", "Name", "none"));
+                Assert.True(ini.WriteString("Main", "Name", "Lens shop"));
+                Assert.True(ini.WriteInteger("Main", "Count", 42));
+                Assert.True(ini.WriteDouble("Sizes", "Width", 52.5));
+                Assert.True(ini.WriteBool("Sizes", "Rimless", true));
+
+                Assert.Equal("Lens shop", ini.ReadString("main", "name"));
+                Assert.Equal(42, ini.ReadInteger("Main", "Count"));
+                Assert.Equal(52.5, ini.ReadDouble("Sizes", "Width"));
+                Assert.True(ini.ReadBool("Sizes", "Rimless"));
+                Assert.Equal(new[] { "Main", "Sizes" }, ini.ReadSections());
+                Assert.Equal(new[] { "Name", "Count" }, ini.ReadKeys("Main"));
+                Assert.Equal(new[] { "Width=52.5", "Rimless=1" }, ini.ReadKeyValuePairs("Sizes"));
+
+                Assert.True(ini.DeleteKey("Main", "Count"));
+                Assert.Equal(7, ini.ReadInteger("Main", "Count", 7));
+                Assert.True(ini.DeleteSection("Sizes"));
+                Assert.Null(ini.ReadKeys("Sizes"));
+            }
+        }
+
+        [Fact]
+        public void CipherAes_DecryptGivesBackTheText_AndAnotherKeyDoesNot()
+        {
+            var cipher = new CipherAes();
+            string encrypted = cipher.Encrypt("CPU-0001");
+            Assert.NotEqual("CPU-0001", encrypted);
+            Assert.Equal("CPU-0001", cipher.Decrypt(encrypted));
+            Assert.NotEqual("CPU-0001", new CipherAes { CipherKey = "another key" }.Decrypt(encrypted));
+        }
+
+        [Fact]
+        public void TargetDetector_FindsTheCrossMark()
+        {
+            using (var bmp = new Bitmap(80, 60, PixelFormat.Format24bppRgb))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.Gray);
+                    // A target mark: light and dark quadrants meeting at (40, 30).
+                    g.FillRectangle(Brushes.White, 30, 20, 10, 10);
+                    g.FillRectangle(Brushes.Black, 40, 20, 10, 10);
+                    g.FillRectangle(Brushes.Black, 30, 30, 10, 10);
+                    g.FillRectangle(Brushes.White, 40, 30, 10, 10);
+                }
+                using (var detector = new TargetDetector(bmp))
+                {
+                    Assert.True(detector.Detect(out Point position, out double value));
+                    Assert.InRange(position.X, 39, 41);
+                    Assert.InRange(position.Y, 29, 31);
+                }
+            }
+        }
+
+        [Fact]
+        public void PupilDetector_FindsTheDarkestSpot()
+        {
+            using (var bmp = new Bitmap(100, 80))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    g.FillEllipse(Brushes.Black, 60, 20, 12, 12);
+                }
+                Point p = new PupilDetector(bmp).Position;
+                Assert.InRange(p.X, 63, 69);
+                Assert.InRange(p.Y, 23, 29);
+            }
+        }
+    }
+}
