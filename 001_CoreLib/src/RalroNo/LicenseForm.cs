@@ -61,7 +61,7 @@ namespace RalroNo
             var json = JsonConvert.SerializeObject(par);
             var content = new StringContent(json, Encoding.UTF8, "application/json"); // CONTENT-TYPE header
 
-            var response = await client.PostAsync("http://licensing.example/api/activacionlicenciaasync", content);
+            var response = await client.PostAsync(Config.ServiceUrl("http://licensing.example/api/activacionlicenciaasync"), content);
             var str = await response.Content.ReadAsStringAsync();
 
             json = str;

@@ -607,7 +607,7 @@ namespace RalroNo
         }
         private void CheckForUpdates()
         {
-            UpdateManager updateManager = new UpdateManager(new Uri("https://software-vendor.example/downloads/updates.json"));
+            UpdateManager updateManager = new UpdateManager(new Uri(Config.ServiceUrl("https://software-vendor.example/downloads/updates.json")));
 
             // The update form is shown only when the feed reports a newer version for this product
             // and also has an entry for it; the language is set first so the dialog is shown in

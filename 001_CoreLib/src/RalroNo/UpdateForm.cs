@@ -97,7 +97,7 @@ namespace RalroNo
 
         try
         {
-          webClient.DownloadFileAsync(new Uri(urlAddress), location);
+          webClient.DownloadFileAsync(new Uri(Config.ServiceUrl(urlAddress)), location);
         }
         catch
         {

@@ -54,7 +54,7 @@ namespace RalroNo
 
         try
         {
-          HttpResponseMessage response = await client.PostAsync("https://services01.example/api/validaregistracionasync", content);
+          HttpResponseMessage response = await client.PostAsync(Config.ServiceUrl("https://services01.example/api/validaregistracionasync"), content);
           strResponse = await response.Content.ReadAsStringAsync();
 
           if (response.IsSuccessStatusCode)
@@ -116,7 +116,7 @@ namespace RalroNo
 
         try
         {
-          HttpResponseMessage response = await client.PostAsync("https://services01.example/api/validarestauracionasync", content);
+          HttpResponseMessage response = await client.PostAsync(Config.ServiceUrl("https://services01.example/api/validarestauracionasync"), content);
           strResponse = await response.Content.ReadAsStringAsync();
           json = strResponse;
 

@@ -72,7 +72,7 @@ namespace RalroNo
             var content = new StringContent(json, Encoding.UTF8, "application/json");
             try
             {
-                var response = client.PostAsync("http://services.example/api/registracionasync", content).Result;
+                var response = client.PostAsync(Config.ServiceUrl("http://services.example/api/registracionasync"), content).Result;
 
                 var streamTask = await response.Content.ReadAsStringAsync();
                 json = streamTask;
@@ -123,7 +123,7 @@ namespace RalroNo
             var content = new StringContent(json, Encoding.UTF8, "application/json");
             try
             {
-                var response = client.PostAsync("http://services.example/api/licenciaasync", content).Result;
+                var response = client.PostAsync(Config.ServiceUrl("http://services.example/api/licenciaasync"), content).Result;
                 
                 var streamTask = await response.Content.ReadAsStringAsync();
                 json = streamTask;
@@ -189,7 +189,7 @@ namespace RalroNo
             var content = new StringContent(json, Encoding.UTF8, "application/json");
             try
             {
-                var response = client.PostAsync("http://services.example/api/licenciaasync", content).Result;
+                var response = client.PostAsync(Config.ServiceUrl("http://services.example/api/licenciaasync"), content).Result;
 
                 var streamTask = await response.Content.ReadAsStringAsync();
                 json = streamTask;

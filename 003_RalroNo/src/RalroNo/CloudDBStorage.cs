@@ -3393,7 +3393,7 @@ namespace RalroNo
             try
             {
                 StringContent objContent = new StringContent(JsonSerializer.Serialize(rApi), Encoding.UTF8, "application/json");
-                HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_USER_REGISTER, objContent).ConfigureAwait(false);
+                HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_USER_REGISTER), objContent).ConfigureAwait(false);
                 string strJson = await rm.Content.ReadAsStringAsync();
                 // On a non-success status the body is parsed as a bare Respuesta, not the wrapper
                 // type, because that is the shape the code expects for error replies.
@@ -3435,7 +3435,7 @@ namespace RalroNo
             try
             {
                 StringContent objContent = new StringContent(JsonSerializer.Serialize(rApi), Encoding.UTF8, "application/json");
-                HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_USER_RECOVER, objContent).ConfigureAwait(false);
+                HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_USER_RECOVER), objContent).ConfigureAwait(false);
                 string strJson = await rm.Content.ReadAsStringAsync();
                 if (rm.IsSuccessStatusCode)
                 {
@@ -3493,7 +3493,7 @@ namespace RalroNo
             try
             {
                 StringContent objContent = new StringContent(JsonSerializer.Serialize(lApi), Encoding.UTF8, "application/json");
-                HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_USER_LOGIN, objContent).ConfigureAwait(false);
+                HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_USER_LOGIN), objContent).ConfigureAwait(false);
                 string strJson = await rm.Content.ReadAsStringAsync();
                 if (rm.IsSuccessStatusCode)
                 {
@@ -3538,7 +3538,7 @@ namespace RalroNo
             try
             {
                 StringContent objContent = new StringContent(JsonSerializer.Serialize(cApi), Encoding.UTF8, "application/json");
-                HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_SHARE, objContent).ConfigureAwait(false);
+                HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_SHARE), objContent).ConfigureAwait(false);
                 string strJson = await rm.Content.ReadAsStringAsync();
                 if (rm.IsSuccessStatusCode)
                 {
@@ -3578,7 +3578,7 @@ namespace RalroNo
             try
             {
                 StringContent objContent = new StringContent(JsonSerializer.Serialize(cApi), Encoding.UTF8, "application/json");
-                HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_UNSHARE, objContent).ConfigureAwait(false);
+                HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_UNSHARE), objContent).ConfigureAwait(false);
                 string strJson = await rm.Content.ReadAsStringAsync();
                 if (rm.IsSuccessStatusCode)
                 {
@@ -3616,7 +3616,7 @@ namespace RalroNo
             try
             {
                 StringContent objContent = new StringContent(JsonSerializer.Serialize(api), Encoding.UTF8, "application/json");
-                HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_SHARE_LIST, objContent).ConfigureAwait(false);
+                HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_SHARE_LIST), objContent).ConfigureAwait(false);
                 string strJson = await rm.Content.ReadAsStringAsync();
                 if (rm.IsSuccessStatusCode)
                 {
@@ -3655,7 +3655,7 @@ namespace RalroNo
             try
             {
                 StringContent objContent = new StringContent(JsonSerializer.Serialize(cApi), Encoding.UTF8, "application/json");
-                HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_MEASURES, objContent).ConfigureAwait(false);
+                HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_MEASURES), objContent).ConfigureAwait(false);
                 string strJson = await rm.Content.ReadAsStringAsync();
                 if (rm.IsSuccessStatusCode)
                 {
@@ -3816,7 +3816,7 @@ namespace RalroNo
             try
             {
                 StringContent objContent = new StringContent(JsonSerializer.Serialize(cApi), Encoding.UTF8, "application/json");
-                HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_CLIENTS, objContent).ConfigureAwait(false);
+                HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_CLIENTS), objContent).ConfigureAwait(false);
                 string strJson = await rm.Content.ReadAsStringAsync();
                 if (rm.IsSuccessStatusCode)
                 {
@@ -3905,7 +3905,7 @@ namespace RalroNo
             try
             {
                 StringContent objContent = new StringContent(JsonSerializer.Serialize(eApi), Encoding.UTF8, "application/json");
-                HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_CLIENT, objContent).ConfigureAwait(false);
+                HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_CLIENT), objContent).ConfigureAwait(false);
                 string strJson = await rm.Content.ReadAsStringAsync();
                 if (rm.IsSuccessStatusCode)
                 {
@@ -3979,7 +3979,7 @@ namespace RalroNo
                     try
                     {
                         StringContent objContent = new StringContent(JsonSerializer.Serialize(eApi), Encoding.UTF8, "application/json");
-                        HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_CLIENT, objContent).ConfigureAwait(false);
+                        HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_CLIENT), objContent).ConfigureAwait(false);
                         string strJson = await rm.Content.ReadAsStringAsync();
                         if (rm.IsSuccessStatusCode)
                         {
@@ -4031,7 +4031,7 @@ namespace RalroNo
                     try
                     {
                         StringContent objContent = new StringContent(JsonSerializer.Serialize(eApi), Encoding.UTF8, "application/json");
-                        HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_CLIENT, objContent).ConfigureAwait(false);
+                        HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_CLIENT), objContent).ConfigureAwait(false);
                         string strJson = await rm.Content.ReadAsStringAsync();
                         if (rm.IsSuccessStatusCode)
                         {
@@ -4305,7 +4305,7 @@ namespace RalroNo
                 try
                 {
                     StringContent objContent = new StringContent(JsonSerializer.Serialize(eApi), Encoding.UTF8, "application/json");
-                    HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_MEASURE, objContent).ConfigureAwait(false);
+                    HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_MEASURE), objContent).ConfigureAwait(false);
                     string strJson = await rm.Content.ReadAsStringAsync();
                     if (rm.IsSuccessStatusCode)
                     {
@@ -4596,7 +4596,7 @@ namespace RalroNo
                 try
                 {
                     StringContent objContent = new StringContent(JsonSerializer.Serialize(eApi), Encoding.UTF8, "application/json");
-                    HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_MEASURE, objContent).ConfigureAwait(false);
+                    HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_MEASURE), objContent).ConfigureAwait(false);
                     string strJson = await rm.Content.ReadAsStringAsync();
                     if (rm.IsSuccessStatusCode)
                     {
@@ -4646,7 +4646,7 @@ namespace RalroNo
                 try
                 {
                     StringContent objContent = new StringContent(JsonSerializer.Serialize(eApi), Encoding.UTF8, "application/json");
-                    HttpResponseMessage rm = await new HttpClient().PostAsync(URL_WEB_MEASURE, objContent).ConfigureAwait(false);
+                    HttpResponseMessage rm = await new HttpClient().PostAsync(Config.ServiceUrl(URL_WEB_MEASURE), objContent).ConfigureAwait(false);
                     string strJson = await rm.Content.ReadAsStringAsync();
                     if (rm.IsSuccessStatusCode)
                     {

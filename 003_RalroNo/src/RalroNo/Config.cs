@@ -17,6 +17,7 @@ namespace RalroNo
         private const string SECTION_ORDER = "Order";
         private const string SECTION_DEBUG = "Debug";
         private const string SECTION_MATERIALS = "Materials";
+        private const string SECTION_SERVICES = "Services";
 
         private const string KEY_CULTURE = "Culture";
         private const string KEY_VERSION = "Version";
@@ -89,6 +90,13 @@ namespace RalroNo
         private const string KEY_MATERIAL_IDX3 = "3";
 
         private const string KEY_DAYS_BEFORE = "Days before";
+
+        private const string KEY_SERVICES_HOST = "Host";
+        /// <summary>
+        /// Where the outside services (hosts under .example) are reached: this machine, by default.
+        /// </summary>
+        private const string SERVICES_HOST = "http://127.0.0.1:8085";
+        private const string SERVICES_DOMAIN = ".example";
 
         // New sections
         private const string SECTION_CAPTURE = "Capture";
@@ -1584,6 +1592,32 @@ namespace RalroNo
             }
 
             return iniFileNameAndPath;
+        }
+
+        /// <summary>
+        /// Maps a service address the code names to the [Services] Host of dc.ini (default
+        /// http://127.0.0.1:8085): when the address's host ends with .example, its scheme, host and
+        /// port are replaced by that Host and its path and query are kept; any other address is
+        /// returned unchanged. The INI file is read on every call, so a changed Host takes effect
+        /// at once.
+        /// </summary>
+        /// <param name="address">Absolute address of the request.</param>
+        /// <returns>The address to send the request to.</returns>
+        public static string ServiceUrl(string address)
+        {
+            if (!Uri.TryCreate(address, UriKind.Absolute, out Uri uri) ||
+                !uri.Host.EndsWith(SERVICES_DOMAIN, StringComparison.OrdinalIgnoreCase))
+            {
+                return address;
+            }
+
+            string host;
+            using (IniFileHelper ifh = new IniFileHelper(IniFileNameAndPath()))
+            {
+                host = ifh.ReadString(SECTION_SERVICES, KEY_SERVICES_HOST, SERVICES_HOST);
+            }
+
+            return host.Trim().TrimEnd('/') + uri.PathAndQuery;
         }
 
         #endregion
