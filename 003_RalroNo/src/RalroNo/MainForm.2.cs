@@ -1,11 +1,7 @@
 using CoreLib;
 using CoreLib.Dialogs;
 using CoreLib.Drawing;
-using CoreLib.FomFile;
-using CoreLib.Interfaces;
 using CoreLib.Measurement;
-using CoreLib.Net;
-using CoreLib.Reports;
 using CoreLib.Types;
 using CoreLib.VCA;
 using Newtonsoft.Json;

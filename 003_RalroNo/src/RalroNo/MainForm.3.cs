@@ -1,9 +1,6 @@
 using CoreLib;
-using CoreLib.Base;
-using CoreLib.Frames;
 using CoreLib.Measurement;
-using CoreLib.Models;
-using CoreLib.Utils;
+using static CoreLib.Utils;
 using Newtonsoft.Json;
 using System;
 using System.Net.Http;

@@ -13,7 +13,6 @@ using CoreLib.Drawing;
 using CoreLib.VCA;
 using CoreLib.Types;
 using CoreLib.Dialogs;
-using CoreLib.Drawing.Rectangles;
 using RalroNo.Properties;
 
 namespace RalroNo

@@ -3,11 +3,8 @@ using System.Drawing;
 using System.IO;
 using Core = CoreLib;
 using System.Windows.Forms;
-using Es.Data;
-using Es.Management;
 using System.Management;
 using System.Collections.Generic;
-using CoreLib.BE;
 using System.Media;
 using System.Drawing.Drawing2D;
 

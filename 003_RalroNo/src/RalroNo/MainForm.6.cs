@@ -1,10 +1,7 @@
 using CoreLib;
-using CoreLib.Calculator;
-using CoreLib.Compression;
 using CoreLib.Dialogs;
 using CoreLib.Drawing;
 using CoreLib.Measurement;
-using CoreLib.Vision;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
 using System;
@@ -19,7 +16,6 @@ using RalroNo;
 using RalroNo.Properties;
 using CoreLib.Types;
 
-using FrntDLL;
 using Newtonsoft.Json.Linq;
 
 namespace RalroNo

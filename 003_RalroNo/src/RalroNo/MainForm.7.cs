@@ -12,7 +12,6 @@ using CoreLib.Drawing;
 using CoreLib.Measurement;
 using CoreLib.VCA;
 
-using RalroNo.Dialogs;
 
 namespace RalroNo
 {

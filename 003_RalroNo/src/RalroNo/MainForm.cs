@@ -2,11 +2,7 @@ namespace RalroNo
 {
     using CoreLib;
     using CoreLib.Controls;
-    using CoreLib.Graphics;
     using CoreLib.Measurement;
-    using CoreLib.Render;
-    using RalroNo.Core;
-    using RalroNo.Core.Controls;
     using System.ComponentModel;
     using System.Drawing;
     using System.Drawing.Imaging;
