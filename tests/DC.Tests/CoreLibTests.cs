@@ -119,3 +119,42 @@ namespace DC.Tests
         }
     }
 }
+namespace DC.Tests
+{
+    public class CaptureTests
+    {
+        [Fact]
+        public void Capture_TakesAPictureFromTheCamera()
+        {
+            string picture = Path.Combine(TestFolders.AppData, "camera.png");
+            using (var bmp = new Bitmap(64, 48))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.FromArgb(200, 30, 10));
+                }
+                bmp.Save(picture, ImageFormat.Png);
+            }
+            System.Environment.SetEnvironmentVariable("DC_CAMERA_PICTURE", picture);
+
+            using (var panel = new System.Windows.Forms.Panel { Size = new Size(64, 48) })
+            using (var capture = new CoreLib.Video.Capture())
+            {
+                Assert.Single(capture.GetDevicesList());
+                capture.OpenDevice(0, panel, true);
+                try
+                {
+                    System.IntPtr frame = capture.TakePicture();
+                    Assert.NotEqual(System.IntPtr.Zero, frame);
+                    byte[] pixel = new byte[3];
+                    System.Runtime.InteropServices.Marshal.Copy(frame, pixel, 0, 3);
+                    Assert.Equal(new byte[] { 10, 30, 200 }, pixel);
+                }
+                finally
+                {
+                    capture.CloseDevice();
+                }
+            }
+        }
+    }
+}
