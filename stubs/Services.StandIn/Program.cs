@@ -1,12 +1,16 @@
-// Stand-in for the outside services the launcher calls (dc.ini [Services] Host points at it):
-// the licence and registration service (license.cs, LicenseForm, WaitConfirmForm) and the update
-// service (updates.json, UpdateForm's download). It listens on 127.0.0.1 only.
+// Stand-in for the outside services the programs call (dc.ini [Services] Host points at it):
+// the licence and registration service (license.cs, LicenseForm, WaitConfirmForm), the update
+// service (updates.json, UpdateForm's download) and the cloud data service (CloudDBStorage, see
+// CloudService.cs). It listens on 127.0.0.1 only.
 //   Services.StandIn.exe [port] [folder]
 // port defaults to 8085; folder (default: the current folder) holds updates.json and any file
-// it names. Every POST (licence, activation, registration, restore) is refused: the answer has
-// the shape of ActivationResponse / RegistrationResponse / RestoreResponse with Respuesta.IsOk
-// false, so no caller ever reads it as a yes. A GET is answered with the file of that name from
-// the folder, or 404. Each request is written to standard output as "METHOD /path status".
+// it names, and the cloud data in cloud/. A POST under /api/servicios/ or /api/serviciossesiones/
+// goes to the cloud service; every other POST (licence, activation, registration, restore) is
+// refused: the answer has the shape of ActivationResponse / RegistrationResponse / RestoreResponse
+// with Respuesta.IsOk false, so no caller ever reads it as a yes. A GET under /cloud/imagenes/ is
+// answered with a stored cloud picture, any other GET under /cloud/ with 404, and the rest with
+// the file of that name from the folder, or 404. Each request is written to standard output as
+// "METHOD /path status".
 using System;
 using System.IO;
 using System.Net;
@@ -46,6 +50,7 @@ namespace Services.StandIn
             }
 
             string folder = Path.GetFullPath(args.Length > 1 ? args[1] : Directory.GetCurrentDirectory());
+            CloudService cloud = new CloudService(folder);
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
@@ -75,7 +80,7 @@ namespace Services.StandIn
 
                 try
                 {
-                    Answer(context, folder);
+                    Answer(context, folder, cloud);
                 }
                 catch (Exception ex)
                 {
@@ -90,13 +95,23 @@ namespace Services.StandIn
 
         #region Answers
 
-        private static void Answer(HttpListenerContext context, string folder)
+        private static void Answer(HttpListenerContext context, string folder, CloudService cloud)
         {
             HttpListenerRequest request = context.Request;
             HttpListenerResponse response = context.Response;
             string path = request.Url.AbsolutePath;
 
-            if (request.HttpMethod == "POST")
+            if (request.HttpMethod == "POST" && CloudService.Handles(path))
+            {
+                string body;
+                using (StreamReader reader = new StreamReader(request.InputStream, Encoding.UTF8))
+                {
+                    body = reader.ReadToEnd();
+                }
+                string answer = cloud.Answer(path, body, request.Url.GetLeftPart(UriPartial.Authority));
+                Send(response, 200, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(answer));
+            }
+            else if (request.HttpMethod == "POST")
             {
                 // The request body is read and dropped: the answer is the same whatever it asks.
                 using (StreamReader reader = new StreamReader(request.InputStream, request.ContentEncoding))
@@ -107,7 +122,9 @@ namespace Services.StandIn
             }
             else if (request.HttpMethod == "GET" || request.HttpMethod == "HEAD")
             {
-                string file = FindFile(folder, path);
+                string file = path.StartsWith("/cloud/", StringComparison.OrdinalIgnoreCase)
+                    ? (path.StartsWith(CloudService.IMAGES_PATH, StringComparison.Ordinal) ? cloud.ImageFile(path) : null)
+                    : FindFile(folder, path);
                 if (file == null)
                 {
                     Send(response, 404, "text/plain; charset=utf-8", Encoding.UTF8.GetBytes("not found"));
