@@ -516,8 +516,10 @@ namespace Services.StandIn
                 {
                     return Refused("Respuesta", "El cliente de la medición no existe.");
                 }
+                // IdMedicion is the job number the program chose; the service numbers only a
+                // measurement sent without one. IM is the service's own unique number.
                 stored = Clean(entity);
-                int id = data.NextId++;
+                int id = ((int?)entity["IdMedicion"] ?? 0) > 0 ? (int)entity["IdMedicion"] : data.Mediciones.Select(m => (int)m["IdMedicion"]).DefaultIfEmpty(0).Max() + 1;
                 long unique = data.Mediciones.Select(m => (long)m["IM"]).DefaultIfEmpty(0).Max() + 1;
                 stored["IdMedicion"] = id;
                 stored["IM"] = unique;
@@ -533,7 +535,7 @@ namespace Services.StandIn
             }
             else
             {
-                stored = data.Mediciones.FirstOrDefault(m => (int)m["IdMedicion"] == ((int?)entity["IdMedicion"] ?? 0) && stores.Contains((int)m["IdOptica"]));
+                stored = data.Mediciones.FirstOrDefault(m => Text(m, "Guid") == Text(entity, "Guid") && stores.Contains((int)m["IdOptica"]));
                 if (stored == null)
                 {
                     return Refused("Respuesta", "La medición no existe.");

@@ -16,6 +16,7 @@ namespace DC.Tests
     /// The launcher's licence gate against the services stand-in (stubs/Services.StandIn), reached
     /// through dc.ini [Services] Host.
     /// </summary>
+    [Collection("dc.ini Services Host")]
     public class ServicesTests
     {
         private const string SECTION_SERVICES = "Services";
