@@ -194,7 +194,7 @@ namespace Services.StandIn
                 return Refused("Respuesta", "El usuario ya existe.");
             }
 
-            JsonObject newStore = Copy(store);
+            JsonObject newStore = Clean(store);
             int storeId = data.NextId++;
             newStore["IdOptica"] = storeId;
             newStore["Guid"] = Guid.NewGuid().ToString();
