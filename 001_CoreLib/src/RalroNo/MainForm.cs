@@ -473,8 +473,8 @@ namespace RalroNo
 						lastCustID = form.CustID;
 						lastMeasureID = form.MeasureID;
 
-						// Builds the command line for the external tool, e.g. custid 12 and
-						// measureid 7 give "mode=review custid=12 measureid=7".
+						// Builds the command line for the thickness tool, the program that reads
+						// local ids, e.g. custid 12 and measureid 7 give "mode=review custid=12 measureid=7".
 						string args = string.Format("{0}={1} {2}={3} {4}={5}", "mode", "review", "custid", lastCustID, "measureid", lastMeasureID);
 
 						//ADD FOR DCVS NC 2.5
@@ -495,7 +495,7 @@ namespace RalroNo
 						// Disabling the button during the launch keeps a second click from
 						// starting another copy while the restore has not yet run.
 						reviewButton.Enabled = false;
-						LaunchExecutable(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "dclc.exe"), args);
+						LaunchExecutable(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "dclt.exe"), args);
 
 						reviewButton.Enabled = true;
 						this.ShowInTaskbar = true;

@@ -59,7 +59,6 @@ namespace RalroNo
             // this after DataSource would leave a generated column for every other public
             // property.
             this.suppliersDataGridView.AutoGenerateColumns = false;
-            this.suppliersDataGridView.DataMember = "Suppliers";
             this.suppliersDataGridView.DataSource = ds.List;
         }
 

@@ -299,6 +299,12 @@ namespace CoreLib
 
 		public static void ShellExecute(string process)
 		{
+			// Mono on Linux no longer hands a web address to the desktop's opener by itself.
+			if (Environment.OSVersion.Platform == PlatformID.Unix && Uri.IsWellFormedUriString(process, UriKind.Absolute))
+			{
+				Process.Start("xdg-open", process);
+				return;
+			}
 			Process.Start(process);
 		}
 

@@ -48,9 +48,17 @@ namespace RalroNo
             }
         }
 
+        /// <summary>
+        /// With OneDrive on and its folder present, the data lives in OneDrive\RalroNo (where the
+        /// launcher's UpdateOneDrive copies it); otherwise in AppFolder.
+        /// </summary>
         public static string StorageFolder
         {
-            get { return AppFolder; }
+            get
+            {
+                string folder = Config.IsOneDriveEnabled ? CoreLib.OneDrive.OneDriveHelper.GetOneDriveFolder() : null;
+                return !string.IsNullOrEmpty(folder) && Directory.Exists(folder) ? Path.Combine(folder, "RalroNo") : AppFolder;
+            }
         }
 
         /// <summary>
