@@ -7,6 +7,7 @@ using Xunit;
 namespace DC.Tests
 {
     /// <summary>The launcher's start: its window and the licence gate's branches (PLAN job 1).</summary>
+    [Collection("Launcher")]
     public class LauncherTests
     {
         private static readonly string AccountFile = Path.Combine(TestFolders.AppData, "RalroNoCloud", "account.xml");

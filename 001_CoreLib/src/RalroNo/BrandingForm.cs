@@ -58,16 +58,16 @@ namespace RalroNo
 			// The combo and this grid share the form's BindingContext and the same CategoriesList.
 			// With DataMember "Models" the grid therefore lists the models of whichever category
 			// the combo has current. Giving the grid its own BindingContext would break that link.
-			this.lensBrandsDataGridView.DataMember = "Models";
 			this.lensBrandsDataGridView.DataSource = this.ds.CategoriesList;
+			this.lensBrandsDataGridView.DataMember = "Models";
 
 			this.mktTypesComboBox.DisplayMember = "Name";
 			this.mktTypesComboBox.ValueMember = "Types";
 			this.mktTypesComboBox.DataSource = this.ds.MarketingTypesList;
 
 			this.mktItemsDataGridView.AutoGenerateColumns = false;
-			this.mktItemsDataGridView.DataMember = "Items";
 			this.mktItemsDataGridView.DataSource = this.ds.MarketingTypesList;
+			this.mktItemsDataGridView.DataMember = "Items";
 			// A separate BindingContext gives this grid its own CurrencyManager, so its current
 			// row is not tied to other controls on the form.
 			this.socialNetworksDataGridView.BindingContext = new BindingContext();
@@ -246,8 +246,10 @@ namespace RalroNo
 					// the import.
 					this.lensTypeComboBox.DataSource = this.ds.CategoriesList;
 					this.lensBrandsDataGridView.DataSource = this.ds.CategoriesList;
+					this.lensBrandsDataGridView.DataMember = "Models";
 					this.mktTypesComboBox.DataSource = this.ds.MarketingTypesList;
 					this.mktItemsDataGridView.DataSource = this.ds.MarketingTypesList;
+					this.mktItemsDataGridView.DataMember = "Items";
 					this.socialNetworksDataGridView.DataSource = this.ds.SocialNetworksList;
 					MessageDlg.Show(Properties.Resources.MsgSuccessImport, Properties.Resources.MsgInformation, MessageBoxButtons.OK);
 				}
