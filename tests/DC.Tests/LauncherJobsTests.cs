@@ -205,5 +205,20 @@ namespace DC.Tests
             Assert.False(manager.UpdatesAvailable("dc"));
             Assert.False(new UpdateManager(Path.Combine(TestFolders.AppData, "none.json")).UpdatesAvailable("dc"));
         }
+        [Fact]
+        public void Calculator_TransposesTheRx_AndClearsOnABadAxis()
+        {
+            using (var form = new CalculatorForm())
+            {
+                form.Show();
+                Get<TextBox>(form, "sphTextBox").Text = "-2";
+                Get<TextBox>(form, "cylTextBox").Text = "-1";
+                Get<TextBox>(form, "axisTextBox").Text = "30";
+                Assert.Contains("120", Get<Label>(form, "transposedValueLabel").Text);
+
+                Get<TextBox>(form, "axisTextBox").Text = "200";
+                Assert.Equal(string.Empty, Get<Label>(form, "transposedValueLabel").Text);
+            }
+        }
     }
 }
