@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 
+// The tests share one application data folder (dc.ini, account.xml, Data), so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DC.Tests
 {
     /// <summary>
