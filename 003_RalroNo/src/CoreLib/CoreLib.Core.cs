@@ -262,7 +262,9 @@ namespace CoreLib
 			Process process = Process.Start(new ProcessStartInfo
 			{
 				WorkingDirectory = myWorkingDirectory,
-				FileName = myFileName,
+				// With shell execute the working directory is where the executable is found; Mono
+				// looks in the current directory instead, so a file there is named in full.
+				FileName = File.Exists(Path.Combine(myWorkingDirectory, myFileName)) ? Path.Combine(myWorkingDirectory, myFileName) : myFileName,
 				Arguments = myArguments
 			});
 			int result;
