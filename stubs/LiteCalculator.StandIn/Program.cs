@@ -173,7 +173,7 @@ namespace LiteCalculator.StandIn
             Pair(sb, "ERDRUP", lens, l => l.DistanceRefUp, "0.0");
             Pair(sb, "ERNRUP", lens, l => l.NearRefUp, "0.0");
             Pair(sb, "ERNRIN", lens, l => l.NearRefIn, "0.0");
-            File.WriteAllText(fileName, sb.ToString(), Encoding.ASCII);
+            File.WriteAllText(fileName, sb.ToString(), new UTF8Encoding(false));
         }
 
         private static void Pair(StringBuilder sb, string key, LensDesign[] lens, Func<LensDesign, double> value, string format)
