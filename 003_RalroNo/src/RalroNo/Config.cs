@@ -98,6 +98,15 @@ namespace RalroNo
         private const string SERVICES_HOST = "http://127.0.0.1:8085";
         private const string SERVICES_DOMAIN = ".example";
 
+        private const string KEY_SMTP_HOST = "SMTP Host";
+        private const string KEY_SMTP_PORT = "SMTP Port";
+        private const string KEY_SMTP_SSL = "SMTP SSL";
+        /// <summary>
+        /// Where the order mail is sent: this machine's SMTP port 25, without TLS, by default.
+        /// </summary>
+        private const string SMTP_HOST = "127.0.0.1";
+        private const int SMTP_PORT = 25;
+
         // New sections
         private const string SECTION_CAPTURE = "Capture";
         private const string SECTION_ALIGNMENT = "Alignment";
@@ -1618,6 +1627,18 @@ namespace RalroNo
             }
 
             return host.Trim().TrimEnd('/') + uri.PathAndQuery;
+        }
+
+        /// <summary>
+        /// The SMTP server the orders are mailed through: dc.ini [Order] SMTP Host, SMTP Port and
+        /// SMTP SSL.
+        /// </summary>
+        public static (string Host, int Port, bool Ssl) SmtpServer()
+        {
+            using (IniFileHelper ifh = new IniFileHelper(IniFileNameAndPath()))
+            {
+                return (ifh.ReadString(SECTION_ORDER, KEY_SMTP_HOST, SMTP_HOST), ifh.ReadInteger(SECTION_ORDER, KEY_SMTP_PORT, SMTP_PORT), ifh.ReadBool(SECTION_ORDER, KEY_SMTP_SSL, false));
+            }
         }
 
         #endregion

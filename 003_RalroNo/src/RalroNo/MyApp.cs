@@ -123,6 +123,23 @@ namespace RalroNo
             {
                 Config.SaveChanges();
             }
+
+            // The data shipped beside the programs (report and order templates, the 3D view page
+            // and its models folder) is copied into the data folder where it is missing; files
+            // already there are kept.
+            string shippedData = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), Constants.DATA_FOLDER);
+            if (Directory.Exists(shippedData))
+            {
+                foreach (string file in Directory.GetFiles(shippedData, "*", SearchOption.AllDirectories))
+                {
+                    string target = Path.Combine(appFolder, Constants.DATA_FOLDER, file.Substring(shippedData.Length + 1));
+                    if (!File.Exists(target))
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(target));
+                        File.Copy(file, target);
+                    }
+                }
+            }
         }
 
         public static void StartWithWindows(bool state)
