@@ -124,7 +124,7 @@ namespace CoreLib.Mail
                         smptClient.EnableSsl = EnableSSL;
                         // Setting UseDefaultCredentials resets Credentials, so the explicit
                         // NetworkCredential must be assigned after it to take effect.
-                        smptClient.UseDefaultCredentials = true;
+                        smptClient.UseDefaultCredentials = false;
                         // Logs in with the sender address as user name; From must be set or this
                         // line throws.
                         smptClient.Credentials = new NetworkCredential(From.Address, Password);
