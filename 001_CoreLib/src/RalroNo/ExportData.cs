@@ -65,6 +65,9 @@ namespace RalroNo
         [XmlElement("BVD")]
         public double? BVD { get; set; }
 
+        [XmlElement("RVD")]
+        public double? RVD { get; set; }
+
         [XmlElement("LIND")]
         public SideData<double?>? LIND { get; set; }
 
@@ -277,6 +280,11 @@ namespace RalroNo
         public bool ShouldSerializeBVD()
         {
             return BVD != null;
+        }
+
+        public bool ShouldSerializeRVD()
+        {
+            return RVD != null;
         }
 
         public bool ShouldSerializeSPH()

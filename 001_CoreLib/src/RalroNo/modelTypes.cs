@@ -66,6 +66,9 @@ namespace RalroNo
         private double _cylMin;
         private double _cylMax;
 
+        private double? _aMin;
+        private double? _aStep;
+
         private BindingList<SubModel> _subModels;
 
         [XmlElement("ID")]
@@ -90,6 +93,36 @@ namespace RalroNo
         {
             get { return _displayName; }
             set { _displayName = value; NotifyPropertyChanged("DisplayName"); }
+        }
+
+        /// <summary>
+        /// The aberration map's lowest value for this design; null keeps the configured one.
+        /// </summary>
+        [XmlElement("AMin")]
+        public double? AMin
+        {
+            get { return _aMin; }
+            set { _aMin = value; NotifyPropertyChanged("AMin"); }
+        }
+
+        public bool ShouldSerializeAMin()
+        {
+            return _aMin != null;
+        }
+
+        /// <summary>
+        /// The aberration map's step for this design; null keeps the configured one.
+        /// </summary>
+        [XmlElement("AStep")]
+        public double? AStep
+        {
+            get { return _aStep; }
+            set { _aStep = value; NotifyPropertyChanged("AStep"); }
+        }
+
+        public bool ShouldSerializeAStep()
+        {
+            return _aStep != null;
         }
 
         [XmlArray("SubModels"), XmlArrayItem("SubModel")]

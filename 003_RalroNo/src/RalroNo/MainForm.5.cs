@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using Core = CoreLib;
 using System.Windows.Forms;
 using System.Management;
 using System.Collections.Generic;
@@ -10,6 +9,9 @@ using System.Drawing.Drawing2D;
 
 namespace RalroNo
 {
+    // Inside the namespace: at file level the alias would clash with the Core namespace.
+    using Core = CoreLib;
+
     partial class MainForm
     {
         private void OnSaveMeasure(object sender, RxFormEventArgs e)
