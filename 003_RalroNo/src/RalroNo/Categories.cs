@@ -36,6 +36,7 @@ namespace RalroNo
         public const string MEASURE = "measure";
         public const string CUST_NAME = "custname";
         public const string CUST_GUID = "custguid";
+        public const string CUST_ID = "custid";
         public const string MEASURE_ID = "measureid";
     }
 

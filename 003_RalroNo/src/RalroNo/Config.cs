@@ -84,6 +84,7 @@ namespace RalroNo
 
         private const string KEY_DETECTOR = "Detector";
         private const string KEY_MY_STORE = "My Store";
+        private const string KEY_CLEANUP_JOBS = "CleanUp Jobs";
 
         private const string KEY_MATERIAL_IDX1 = "1";
         private const string KEY_MATERIAL_IDX2 = "2";
@@ -160,6 +161,7 @@ namespace RalroNo
         private const int ACCURACY = 1;
         private const bool START_WITH_WINDOWS = true;
         private const bool DETECTOR = true;
+        private const bool CLEANUP_JOBS = true;
 
         //default values
         private const int MATERIAL_IDX1 = 0;
@@ -831,6 +833,23 @@ namespace RalroNo
             }
         }
 
+        /// <summary>
+        /// Whether the thickness tool empties the designer input and output folders on closing.
+        /// </summary>
+        public static bool CleanUpJobs
+        {
+            get
+            {
+                InitInstance();
+                return cleanupJobs;
+            }
+            set
+            {
+                InitInstance();
+                cleanupJobs = value;
+            }
+        }
+
         public static int MaterialIdx1
         {
             get
@@ -1271,6 +1290,8 @@ namespace RalroNo
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Performance", "CA1822:Mark members as static", Justification = "<Pending>")]
         private static bool myStore = true;
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Performance", "CA1822:Mark members as static", Justification = "<Pending>")]
+        private static bool cleanupJobs = CLEANUP_JOBS;
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Performance", "CA1822:Mark members as static", Justification = "<Pending>")]
         private static int materialIdx1 = MATERIAL_IDX1;
@@ -1369,6 +1390,7 @@ namespace RalroNo
                 keepFilesInCloud = ifh.ReadBool(SECTION_MAIN, KEY_KEEP_FILES_IN_CLOUD, KEEP_FILES_IN_CLOUD);
                 detector = ifh.ReadBool(SECTION_MAIN, KEY_DETECTOR, DETECTOR);
                 myStore = ifh.ReadBool(SECTION_MAIN, KEY_MY_STORE, true);
+                cleanupJobs = ifh.ReadBool(SECTION_MAIN, KEY_CLEANUP_JOBS, CLEANUP_JOBS);
 
                 // Default Values
                 markerDistHorz = ifh.ReadDouble(SECTION_DEFAULT_VALUES, KEY_MARKER_DIST_HORZ, MARKER_DIST_HORZ);
@@ -1486,6 +1508,7 @@ namespace RalroNo
                 ifh.WriteBool(SECTION_MAIN, KEY_KEEP_FILES_IN_CLOUD, keepFilesInCloud);
                 ifh.WriteBool(SECTION_MAIN, KEY_DETECTOR, detector);
                 ifh.WriteBool(SECTION_MAIN, KEY_MY_STORE, myStore);
+                ifh.WriteBool(SECTION_MAIN, KEY_CLEANUP_JOBS, cleanupJobs);
 
                 // Default Values
                 ifh.WriteDouble(SECTION_DEFAULT_VALUES, KEY_MARKER_DIST_HORZ, markerDistHorz);

@@ -276,6 +276,22 @@ namespace RalroNo
             CustomizeList();
         }
 
+        /// <summary>
+        /// Reads the materials from a settings file instead, one per section (its name is the key
+        /// and the name), with DisplayName and Index; a missing file gives an empty list.
+        /// </summary>
+        public MaterialsDataSource(string fileName)
+        {
+            List = new List<MaterialData>();
+            using (var iniFile = new CoreLib.Helpers.IniFileHelper(fileName))
+            {
+                foreach (string section in iniFile.ReadSections() ?? new List<string>())
+                {
+                    List.Add(new MaterialData(section, section, iniFile.ReadString(section, "DisplayName", null), iniFile.ReadDouble(section, "Index", 0d)));
+                }
+            }
+        }
+
         private void FillList()
         {
             // The first value is the key matched against the branding item IDs; display names come

@@ -74,6 +74,8 @@ namespace RalroNo
         public bool Left_LTFRAME { get; set; }
         public int Right_LTWIDTH { get; set; }
         public int Left_LTWIDTH { get; set; }
+        public SmartBlendingEnum Right_LTSB { get; set; }
+        public SmartBlendingEnum Left_LTSB { get; set; }
         public bool Thinning { get; set; }
         /// <summary>
         /// Null leaves these values unset instead of sending 0.
