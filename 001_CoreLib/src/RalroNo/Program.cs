@@ -26,7 +26,15 @@ namespace RalroNo
                 MyApp.CheckConfig();
                 MyApp.SetLanguage();
 
-                Application.Run(new MainForm());
+                MainForm mainForm = new MainForm();
+                try
+                {
+                    Application.Run(mainForm);
+                }
+                catch (ObjectDisposedException) when (mainForm.IsDisposed)
+                {
+                    // Mono disposes a form closed in its Load (an expired trial) and then still shows it.
+                }
             }
         }
     }
