@@ -212,12 +212,12 @@ namespace RalroNo
 
 		private void SocialNetworksDataGridView_SelectionChanged(object sender, EventArgs e)
 		{
-			this.socialNetworksEditButton.Enabled = this.socialNetworksDataGridView.CurrentRow.DataBoundItem is SocialNetwork;
+			this.socialNetworksEditButton.Enabled = this.socialNetworksDataGridView.CurrentRow?.DataBoundItem is SocialNetwork;
 		}
 
 		private void CustomizationsDataGridView_SelectionChanged(object sender, EventArgs e)
 		{
-			this.customizationsEditButton.Enabled = this.customizationsDataGridView.CurrentRow.DataBoundItem is Customization;
+			this.customizationsEditButton.Enabled = this.customizationsDataGridView.CurrentRow?.DataBoundItem is Customization;
 		}
 
 		private void SocialNetworksEditButton_Click(object sender, EventArgs e)
