@@ -133,6 +133,9 @@ namespace RalroNo
                     MessageDlg.Show ( Properties.Resources.MsgSuccessSaved, Properties.Resources.MsgInformation, MessageBoxButtons.OK);
                 }
             }
+            // Set here rather than on the button: Mono closes the form as soon as the button's
+            // DialogResult is set, before this handler has saved.
+            DialogResult = DialogResult.OK;
         }
         #endregion
 
@@ -216,9 +219,9 @@ namespace RalroNo
             {
                 if (MessageDlg.Show(String.Format(Properties.Resources.MsgQuestionDelete, supplier.CompanyName), this.Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // Removal goes through the grid, which passes it to the bound list. The file
-                    // changes only when Save runs.
-                    suppliersDataGridView.Rows.RemoveAt(index);
+                    // Removal goes through the bound list, which the grid follows (Mono's grid
+                    // does not pass a removed row on to the list). The file changes only when Save runs.
+                    ds.List.Remove(supplier);
                     changed = true;
                 }
             }

@@ -67,7 +67,6 @@ namespace RalroNo
             // saveButton
             // 
             resources.ApplyResources(this.saveButton, "saveButton");
-            this.saveButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.saveButton.Image = global::RalroNo.Properties.Resources.Save;
             this.saveButton.Name = "saveButton";
             this.saveButton.UseVisualStyleBackColor = true;
