@@ -1,7 +1,7 @@
 // Stand-in for DirectShowLib (the .NET DirectShow wrapper) and a video camera: the filters that
 // CoreLib.Video.Capture puts in its graph. No camera can be had here, so the one capture device is
 // a picture camera: it films the picture file named by the environment variable
-// DC_CAMERA_PICTURE, or a plain grey picture when the variable is not set.
+// DC_CAMERA_PICTURE, or a plain grey picture when the variable is not set; "none" lists no camera.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -305,7 +305,8 @@ namespace DirectShowLib
 
         public static DsDevice[] GetDevicesOfCat(Guid FilterCategory)
         {
-            if (FilterCategory == DirectShowLib.FilterCategory.VideoInputDevice)
+            // DC_CAMERA_PICTURE=none stands for a machine with no camera.
+            if (FilterCategory == DirectShowLib.FilterCategory.VideoInputDevice && Environment.GetEnvironmentVariable(PictureCamera.PictureVariable) != "none")
             {
                 return new[] { new DsDevice(new DeviceMoniker(), PictureCamera.FriendlyName, PictureCamera.DevicePath) };
             }
