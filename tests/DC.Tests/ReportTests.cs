@@ -15,9 +15,6 @@ using iTextSharp.text.pdf;
 using RalroNo;
 using Xunit;
 
-// The tests share one data folder (account, data files), so they run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace DC.Tests
 {
     /// <summary>
