@@ -132,6 +132,20 @@ namespace LiteCalculator.StandIn
             get { return new PointF((float)prpX, (float)prpY); }
         }
 
+        /// <summary>
+        /// The fitting point (the pupil), box coordinates.
+        /// </summary>
+        public PointF Pupil
+        {
+            get { return new PointF((float)fittingX, (float)fittingY); }
+        }
+
+        /// <summary>
+        /// Width of the square the map grids cover around the pupil: the request's lens diameter
+        /// (_LTDIA), else its FED, else the box diagonal (mm).
+        /// </summary>
+        public double MapDiameter { get; private set; }
+
         #endregion
 
         #region Methods
@@ -183,6 +197,7 @@ namespace LiteCalculator.StandIn
             fittingY = seght - VBox / 2;
             prpX = fittingX;
             prpY = fittingY;
+            MapDiameter = lds.Number("_LTDIA", side, 0) > 0 ? lds.Number("_LTDIA", side) : lds.Number("FED", side, 0) > 0 ? lds.Number("FED", side) : Math.Sqrt(HBox * HBox + VBox * VBox);
             if (Add > 0)
             {
                 FittingCrossUp = FITTING_CROSS_UP;

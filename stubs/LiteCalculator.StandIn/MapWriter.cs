@@ -60,19 +60,26 @@ namespace LiteCalculator.StandIn
         }
 
         /// <summary>
-        /// One value per millimetre over the frame box: a line per row from the top, values from
-        /// the left as seen on the picture, separated by ','.
+        /// About one value per millimetre over a square the lens diameter wide centred on the pupil
+        /// (as Measure lays the grid over the picture): a line per row from the top, values from
+        /// the left as seen on the picture, separated by ','; NaN where the lens is outside the
+        /// frame outline.
         /// </summary>
         private void WriteGrid(string fileName, Func<double, double, double> value)
         {
-            int columns = (int)Math.Floor(lens.HBox) + 1;
-            int rows = (int)Math.Floor(lens.VBox) + 1;
+            double diameter = lens.MapDiameter;
+            int cells = Math.Max(1, (int)Math.Round(diameter));
+            double step = diameter / cells;
+            PointF pupil = lens.Pupil;
             var sb = new StringBuilder();
-            for (int row = 0; row < rows; row++)
+            for (int row = 0; row < cells; row++)
             {
-                double y = lens.VBox / 2 - row;
-                sb.AppendLine(string.Join(",", Enumerable.Range(0, columns).Select(column =>
-                    value(column - lens.HBox / 2, y).ToString("0.000", CultureInfo.InvariantCulture))));
+                double y = pupil.Y + diameter / 2 - (row + 0.5) * step;
+                sb.AppendLine(string.Join(",", Enumerable.Range(0, cells).Select(column =>
+                {
+                    double x = pupil.X - diameter / 2 + (column + 0.5) * step;
+                    return lens.Inside(x, y) ? value(x, y).ToString("0.000", CultureInfo.InvariantCulture) : "NaN";
+                })));
             }
             File.WriteAllText(fileName, sb.ToString(), Encoding.ASCII);
         }

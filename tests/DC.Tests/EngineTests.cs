@@ -19,14 +19,14 @@ namespace DC.Tests
     {
         /// <summary>
         /// Sets up the designer folders as MyApp.CheckConfig does and installs the engine there
-        /// (the exe and its materials.ini, as built into bin/Debug).
+        /// (the exe and its materials.ini, as built into bin/Debug/designer).
         /// </summary>
         private static void InstallEngine()
         {
             Assert.NotNull(TestFolders.AppData);
             MyApp.CheckConfig();
             string testFolder = Path.GetDirectoryName(new Uri(typeof(EngineTests).Assembly.CodeBase).LocalPath);
-            string built = Path.GetFullPath(Path.Combine(testFolder, "..", "Debug"));
+            string built = Path.GetFullPath(Path.Combine(testFolder, "..", "Debug", "designer"));
             File.Copy(Path.Combine(built, "litecalculator.exe"), Path.Combine(Config.DesignerExePath, "litecalculator.exe"), true);
             File.Copy(Path.Combine(built, "materials.ini"), Path.Combine(Config.DesignerExePath, "materials.ini"), true);
         }
@@ -119,13 +119,15 @@ namespace DC.Tests
                 Assert.InRange(lms.CRIB.Value.Right.Value, 54 + 2 * 2 * Math.Sqrt(2), 65);
 
                 double[,] thickness = Utils.ParseCSV(File.ReadAllText(Path.Combine(Config.DesignerOutputPath, "M-THK-R-00009101.CSV")));
-                Assert.Equal(51, thickness.GetLength(0));
-                Assert.Equal(37, thickness.GetLength(1));
-                // The optical centre (32 mm from the bridge centre, 20 mm up) sits at column
-                // 50/2 + ((50 + 18)/2 - 32) = 27 from the left, row 36 - 20 = 16 from the top.
-                Assert.Equal(lms.CTHICK.Value.Right.Value, thickness[27, 16], 2);
+                // The grid is the square Measure lays over the picture: the FED (54, no _LTDIA)
+                // wide, centred on the pupil, where the optical centre is; corners outside the
+                // frame are NaN.
+                Assert.Equal(54, thickness.GetLength(0));
+                Assert.Equal(54, thickness.GetLength(1));
+                Assert.Equal(lms.CTHICK.Value.Right.Value, thickness[27, 27], 2);
+                Assert.True(double.IsNaN(thickness[0, 0]));
                 double[,] power = Utils.ParseCSV(File.ReadAllText(Path.Combine(Config.DesignerOutputPath, "M-PH-R-00009101.CSV")));
-                Assert.Equal(-4, power[27, 16], 0);
+                Assert.Equal(-4, power[27, 27], 0);
                 using (var image = new Bitmap(Path.Combine(Config.DesignerOutputPath, "THKS-L-00009101.PNG")))
                 using (var area = new Bitmap(Path.Combine(Config.DesignerOutputPath, "FRAME-L-00009101.PNG")))
                 {

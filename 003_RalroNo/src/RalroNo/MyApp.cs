@@ -133,14 +133,16 @@ namespace RalroNo
             }
 
             // The data shipped beside the programs (report and order templates, the 3D view page
-            // and its models folder) is copied into the data folder where it is missing; files
-            // already there are kept.
-            string shippedData = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), Constants.DATA_FOLDER);
+            // and its models folder) is copied into the data folder, and the designer folder (the
+            // engine, its materials table, the frame shapes in oma) into Config.DesignerExePath,
+            // where they are missing; files already there are kept.
+            string exeFolder = Path.GetDirectoryName(Application.ExecutablePath);
+            foreach (var (shippedData, targetFolder) in new[] { (Path.Combine(exeFolder, Constants.DATA_FOLDER), Path.Combine(appFolder, Constants.DATA_FOLDER)), (Path.Combine(exeFolder, "designer"), Config.DesignerExePath) })
             if (Directory.Exists(shippedData))
             {
                 foreach (string file in Directory.GetFiles(shippedData, "*", SearchOption.AllDirectories))
                 {
-                    string target = Path.Combine(appFolder, Constants.DATA_FOLDER, file.Substring(shippedData.Length + 1));
+                    string target = Path.Combine(targetFolder, file.Substring(shippedData.Length + 1));
                     if (!File.Exists(target))
                     {
                         Directory.CreateDirectory(Path.GetDirectoryName(target));
