@@ -720,20 +720,17 @@ namespace RalroNo
             lensTypeComboBox.TabletMode = tabletmode;
             lensTypeComboBox.DisplayMember = "Name";
             lensTypeComboBox.ValueMember = "Types";
-            lensTypeComboBox.DataSource = items;
 
             lensBrandComboBox.TabletMode = tabletmode;
-            // All three lens combo boxes bind to the same list under the form's BindingContext, so
-            // they share position. Selecting a category changes which Models list the design box
-            // shows, and selecting a design changes which SubModels the sub-model box shows.
-            lensBrandComboBox.DisplayMember = "Models.DisplayName";
-            lensBrandComboBox.ValueMember = "Models";
-            lensBrandComboBox.DataSource = items;
+            // Selecting a category shows its Models in the design box, and selecting a design its
+            // SubModels in the sub-model box: the SelectedIndexChanged handlers hand each box the
+            // child list (Mono's list binding has no "Models.DisplayName" child paths).
+            lensBrandComboBox.DisplayMember = "DisplayName";
 
             subModelComboBox.TabletMode = tabletmode;
-            subModelComboBox.DisplayMember = "Models.SubModels.Text";
-            subModelComboBox.ValueMember = "Models.SubModels.Value";
-            subModelComboBox.DataSource = items;
+            subModelComboBox.DisplayMember = "Text";
+            subModelComboBox.ValueMember = "Value";
+            lensTypeComboBox.DataSource = items;
 
             frameTypeComboBox.TabletMode = tabletmode;
             frameTypeComboBox.DisplayMember = "Text";
@@ -1616,6 +1613,7 @@ namespace RalroNo
         private void LensTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             var categories = lensTypeComboBox.SelectedItem as Categories;
+            lensBrandComboBox.DataSource = categories?.Models;
             if (categories != null)
             {
                 if (categories.ID == "SINGLEVISION")
@@ -1639,6 +1637,7 @@ namespace RalroNo
 
         private void LensBrandComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
+            subModelComboBox.DataSource = (lensBrandComboBox.SelectedItem as DesignModel)?.SubModels;
             if (lensTypeComboBox.SelectedItem != null && lensBrandComboBox.SelectedItem != null)
             {
                 var designModel = lensBrandComboBox.SelectedItem as DesignModel;
