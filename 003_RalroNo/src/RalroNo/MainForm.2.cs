@@ -603,6 +603,8 @@ namespace RalroNo
             // was created, for example when an order is saved under a new number.
             this.rxForm.CurrentJob = jobNum;
             this.rxForm.ShowDialog(this);
+            // The Rx form ends by hiding itself, after which Mono leaves its owner disabled.
+            this.Enabled = true;
             this.WindowState = FormWindowState.Maximized;
         }
 

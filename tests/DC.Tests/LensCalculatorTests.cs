@@ -1,0 +1,305 @@
+extern alias dclc;
+
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CoreLib.Controls;
+using CoreLib.Measurement;
+using CoreLib.VCA;
+using RalroNo;
+using Xunit;
+using LensCalculator = dclc::RalroNo.MainForm;
+using RxForm = dclc::RalroNo.RxForm;
+
+namespace DC.Tests
+{
+    /// <summary>
+    /// The lens calculator's jobs (dclc.exe) through its main window: a new job and its frame,
+    /// measuring, Rx and lens design with the engine, the low-clearance and engine-failure
+    /// branches, the report viewer, the 3D view and the clean-up on close. The modal dialogs the
+    /// window opens are answered as a user would, from a timer running in their message loop.
+    /// </summary>
+    public class LensCalculatorTests
+    {
+        public LensCalculatorTests()
+        {
+            // The Data and designer folders as MyApp.CheckConfig seeds them from the ones beside
+            // the programs (report templates, 3D page; the engine, its materials, frame shapes).
+            Assert.NotNull(TestFolders.AppData);
+            MyApp.CheckConfig();
+            string testFolder = Path.GetDirectoryName(new Uri(typeof(LensCalculatorTests).Assembly.CodeBase).LocalPath);
+            Copy(Path.Combine(testFolder, "Data"), Path.Combine(MyApp.AppFolder, "Data"));
+            Copy(Path.GetFullPath(Path.Combine(testFolder, "..", "Debug", "designer")), Config.DesignerExePath);
+            new BrandingDataSource(Path.Combine(MyApp.AppFolder, "Data", "branding.xml")).CheckFiles();
+            Config.ClearanceMin = 0;
+        }
+
+        #region Jobs
+
+        [Fact]
+        public void NewJob_FrameFromAnOmaShape_SetsTheBoxes()
+        {
+            var shown = new List<Form>();
+            using (var form = Open(dialog =>
+            {
+                shown.Add(dialog);
+                if (dialog is FrameForm frame)
+                {
+                    // The user opens the shape list (designer\oma) and takes the oval.
+                    Call(frame, "SelectShapeToolStripMenuItem_Click", null, EventArgs.Empty);
+                }
+                else if (dialog is ShapeForm shape)
+                {
+                    shape.ShapeName = "oval";
+                    shape.DialogResult = DialogResult.OK;
+                }
+            }))
+            {
+                Assert.Contains(shown, d => d is FrameForm);
+                Assert.Contains(shown, d => d is ShapeForm);
+                Measure measure = Get<Measure>(form, "measure");
+                Assert.Equal("oval", Get<string>(form, "shapeName"));
+                Assert.Equal(50, measure.RightHBOX, 0);
+                Assert.Equal(34, measure.LeftVBOX, 0);
+                Assert.Equal("50 mm", Get<Label>(form, "rightHBOXLabel").Text);
+            }
+        }
+
+        [Fact]
+        public void Measure_MovedPupil_ShowsItsValues()
+        {
+            using (var form = Open(null))
+            {
+                Measure measure = Get<Measure>(form, "measure");
+                measure.RightIPD = 33;
+                measure.LeftSEGHT = 21;
+                Assert.Equal("33 mm", Get<Label>(form, "rightIPDLabel").Text);
+                Assert.Equal("21 mm", Get<Label>(form, "leftSEGHTLabel").Text);
+                Assert.Equal(string.Format("{0} mm", Math.Round(measure.RightIPD + measure.LeftIPD, 1)), Get<Label>(form, "ipdtLabel").Text);
+            }
+        }
+
+        [Fact]
+        public void RxCalculate_EngineResults_LabelsMapsAndTransparency()
+        {
+            using (var form = Open(null))
+            {
+                Calculate(form, -2, -0.5);
+                Measure measure = Get<Measure>(form, "measure");
+                Assert.Equal(0, measure.LMS.STATUS);
+                Assert.EndsWith(" mm", Get<Label>(form, "rightCTHIKLabel").Text);
+                Assert.Equal("-2.00", Get<Label>(form, "rightSPHLabel").Text);
+                Assert.True(Get<ToolStripItem>(form, "thickMapRadioButton").Enabled);
+                Assert.Equal(Measure.SelMode.ThicknessMap, measure.SelectionMode);
+                // The engine's grids are the square Measure lays over the lens (its diameter wide).
+                double diameter = measure.LMS._LTDIA.Value.Right.Value;
+                Assert.Equal((int)Math.Round(diameter), measure.RightThicknessValues.GetLength(0));
+                Assert.InRange(measure.RightPowerValues[measure.RightPowerValues.GetLength(0) / 2, measure.RightPowerValues.GetLength(1) / 2], -2.5, -2.0);
+
+                Get<ColorSlider>(form, "transpSlider").Value = 40;
+                Assert.Equal(0.4f, measure.TransparencyMap, 3);
+            }
+        }
+
+        [Fact]
+        public void RxButton_LowClearance_AsksAndStopsOnNo()
+        {
+            var messages = new List<string>();
+            using (var form = Open(null))
+            {
+                Config.ClearanceMin = 100;
+                using (Answer(dialog =>
+                {
+                    messages.Add(Texts(dialog));
+                    dialog.DialogResult = DialogResult.No;
+                }))
+                {
+                    Get<ToolStripItem>(form, "rxButton").PerformClick();
+                }
+                Assert.Contains(string.Format(RalroNo.Properties.Resources.MsgWarnClearance, 100.0), messages.Single());
+                Assert.Null(Get<RxForm>(form, "rxForm"));
+            }
+        }
+
+        [Fact]
+        public void RxCalculate_EngineRefuses_ShowsItsErrorAndClearsResults()
+        {
+            var messages = new List<string>();
+            using (var form = Open(null))
+            {
+                Calculate(form, -25, 0, messages);
+                Measure measure = Get<Measure>(form, "measure");
+                var lms = Get<LMSReader>(form, "lms");
+                Assert.NotEqual(0, lms.STATUS);
+                Assert.Contains(Errors.GetTextError(lms.XSTATUS), messages.Single());
+                Assert.Equal(string.Empty, Get<Label>(form, "rightCTHIKLabel").Text);
+                Assert.Equal(Measure.SelMode.BoxNoMove, measure.SelectionMode);
+            }
+        }
+
+        [Fact]
+        public void Report_ViewerOpensTheJobsPdf()
+        {
+            using (var form = Open(null))
+            {
+                Calculate(form, 1, 0);
+                string viewed = null;
+                using (Answer(dialog =>
+                {
+                    viewed = (dialog as ViewerForm)?.FileName;
+                    dialog.Close();
+                }))
+                {
+                    Get<ToolStripItem>(form, "viewReportButton").PerformClick();
+                }
+                Assert.Equal(Path.Combine(Config.DesignerOutputPath, string.Format("{0:00000000}.PDF", Get<int>(form, "jobNum"))), viewed);
+                Assert.True(File.Exists(viewed));
+            }
+        }
+
+        [Fact]
+        public void ThreeDView_OpensOnTheLensModels()
+        {
+            using (var form = Open(null))
+            {
+                Calculate(form, -3, 0);
+                bool opened = false;
+                using (Answer(dialog =>
+                {
+                    opened = dialog is ThreeDViewForm;
+                    dialog.Close();
+                }))
+                {
+                    Get<ToolStripItem>(form, "threeDButton").PerformClick();
+                }
+                Assert.True(opened);
+                Assert.True(File.Exists(Path.Combine(MyApp.AppFolder, "Data", "html", "models", "LENS-R.OBJ")));
+            }
+        }
+
+        [Fact]
+        public void Close_EmptiesTheDesignerInputAndOutput()
+        {
+            using (var form = Open(null))
+            {
+                Calculate(form, -1, 0);
+                Assert.NotEmpty(Directory.GetFiles(Config.DesignerOutputPath));
+                Call(form, "CleanUpFiles");
+                Assert.Empty(Directory.GetFiles(Config.DesignerInputPath));
+                Assert.Empty(Directory.GetFiles(Config.DesignerOutputPath));
+            }
+        }
+
+        #endregion
+
+        #region Helpers
+
+        /// <summary>
+        /// A new job's window shown: each dialog goes to <paramref name="answer"/>, and the frame
+        /// dialog is then closed with OK.
+        /// </summary>
+        private static LensCalculator Open(Action<Form> answer)
+        {
+            var form = new LensCalculator();
+            using (Answer(dialog =>
+            {
+                answer?.Invoke(dialog);
+                if (dialog is FrameForm) dialog.DialogResult = DialogResult.OK;
+            }))
+            {
+                form.Show();
+                Pump(() => Get<Measure>(form, "measure") != null && !Application.OpenForms.OfType<FrameForm>().Any());
+            }
+            return form;
+        }
+
+        /// <summary>
+        /// Rx and lens design: the Rx dialog opened from the tool bar, the sphere and cylinder set
+        /// on both eyes and Calculate clicked; messages shown on the way are collected and closed.
+        /// </summary>
+        private static void Calculate(LensCalculator form, double sph, double cyl, List<string> messages = null)
+        {
+            using (Answer(dialog =>
+            {
+                if (dialog is RxForm rx)
+                {
+                    rx.RightSPH = rx.LeftSPH = sph;
+                    rx.RightCYL = rx.LeftCYL = cyl;
+                    Get<Button>(rx, "calculateButton").PerformClick();
+                }
+                else
+                {
+                    messages?.Add(Texts(dialog));
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            }))
+            {
+                Get<ToolStripItem>(form, "rxButton").PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// Hands each modal dialog that opens to <paramref name="answer"/> once, posted from a timer
+        /// ticking in the dialog's own message loop; stops on Dispose.
+        /// </summary>
+        private static IDisposable Answer(Action<Form> answer)
+        {
+            var seen = new HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !seen.Contains(f));
+                if (dialog != null)
+                {
+                    seen.Add(dialog);
+                    dialog.BeginInvoke((Action)(() => answer(dialog)));
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void Copy(string folder, string target)
+        {
+            foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(target, file.Substring(folder.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy, true);
+            }
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 30000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done(), "the window did not get there in time");
+        }
+
+        private static string Texts(Control control)
+        {
+            return control.Text + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(Texts));
+        }
+
+        private static T Get<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        private static void Call(object target, string name, params object[] args)
+        {
+            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        #endregion
+    }
+}
