@@ -170,7 +170,7 @@ namespace DC.Tests
         /// The built stand-in started with mono on a free port and a new data folder, dc.ini Host
         /// pointed at it; both undone on Dispose.
         /// </summary>
-        private sealed class CloudService : IDisposable
+        internal sealed class CloudService : IDisposable
         {
             private readonly Process process;
             private readonly string ini = Config.IniFileNameAndPath();

@@ -195,6 +195,50 @@ namespace DC.Tests
             }
         }
 
+        [Fact]
+        public void Cloud_SavedWithItsPictures_ReopensFromTheCommandLine()
+        {
+            using (var service = new CloudTests.CloudService())
+            {
+                CloudDBStorage cds = service.NewUser("lc" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Assert.True(cds.Login().IsOK);
+                Assert.Empty(cds.Clients);
+                Assert.True(cds.AddClient(new Client { CustNumber = "1", LastName = "Silva", FirstName = "Rita" }).IsOK);
+                // The lens calculator logs in with the account's e-mail and password.
+                var account = new Account();
+                account.AccountData.Customer.Email = cds.LoginName;
+                account.AccountData.Customer.Password = cds.Password;
+                account.AccountData = account.AccountData;
+
+                int jobNum;
+                double rightIPD;
+                using (var form = Open(null))
+                {
+                    Calculate(form, -1.5, 0);
+                    rightIPD = Get<Measure>(form, "measure").RightIPD;
+                    jobNum = Get<int>(form, "jobNum");
+                    // Save asks for the client (NewMeasForm, logged in, the client chosen: OK).
+                    using (Answer(dialog => Get<Button>(dialog, "okButton").PerformClick()))
+                    {
+                        Get<ToolStripItem>(form, "saveButton").PerformClick();
+                    }
+                    Assert.True(Get<bool>(form, "saved"));
+                }
+
+                Client client = cds.Clients.Single(c => c.LastName == "Silva");
+                MeasureItem saved = cds.GetMeasures(client.Guid).Single(m => m.MeasureID == jobNum);
+                Assert.NotNull(WebHelper.DownloadImage(saved.ImagenUrl));
+
+                // mode=review custguid=... custname=... measureid=...
+                using (var review = new LensCalculator(client.Guid, "Silva, Rita", jobNum))
+                {
+                    Assert.Equal(rightIPD, Get<double?>(review, "rightIPD").Value, 6);
+                    Assert.Equal(-1.5, Get<CoreLib.Types.SideData<double?>?>(review, "sph").Value.Right);
+                    Assert.NotNull(Get<System.Drawing.Bitmap>(review, "image"));
+                }
+            }
+        }
+
         #endregion
 
         #region Helpers
