@@ -14,6 +14,7 @@ using CoreLib.VCA;
 using RalroNo;
 using Xunit;
 using LensCalculator = dclc::RalroNo.MainForm;
+using OrderForm = dclc::RalroNo.OrderForm;
 using RxForm = dclc::RalroNo.RxForm;
 
 namespace DC.Tests
@@ -21,7 +22,8 @@ namespace DC.Tests
     /// <summary>
     /// The lens calculator's jobs (dclc.exe) through its main window: a new job and its frame,
     /// measuring, Rx and lens design with the engine, the low-clearance and engine-failure
-    /// branches, the report viewer, the 3D view and the clean-up on close. The modal dialogs the
+    /// branches, the report viewer, the 3D view, cloud save and review, the order and the clean-up
+    /// on close. The modal dialogs the
     /// window opens are answered as a user would, from a timer running in their message loop.
     /// </summary>
     public class LensCalculatorTests
@@ -200,16 +202,7 @@ namespace DC.Tests
         {
             using (var service = new CloudTests.CloudService())
             {
-                CloudDBStorage cds = service.NewUser("lc" + Guid.NewGuid().ToString("N").Substring(0, 8));
-                Assert.True(cds.Login().IsOK);
-                Assert.Empty(cds.Clients);
-                Assert.True(cds.AddClient(new Client { CustNumber = "1", LastName = "Silva", FirstName = "Rita" }).IsOK);
-                // The lens calculator logs in with the account's e-mail and password.
-                var account = new Account();
-                account.AccountData.Customer.Email = cds.LoginName;
-                account.AccountData.Customer.Password = cds.Password;
-                account.AccountData = account.AccountData;
-
+                CloudDBStorage cds = CloudAccount(service);
                 int jobNum;
                 double rightIPD;
                 using (var form = Open(null))
@@ -239,9 +232,60 @@ namespace DC.Tests
             }
         }
 
+        [Fact]
+        public void Order_NewJob_SavedExportedAndShown()
+        {
+            using (var service = new CloudTests.CloudService())
+            {
+                CloudDBStorage cds = CloudAccount(service);
+                string orderPath = null, xmlFile = null;
+                using (var form = Open(null))
+                {
+                    Calculate(form, -2, -1);
+                    // Order on a new job: the client first (NewMeasForm), then the order form.
+                    using (Answer(dialog =>
+                    {
+                        if (dialog is OrderForm order)
+                        {
+                            orderPath = Get<string>(order, "orderPath");
+                            xmlFile = Get<string>(order, "xmlFile");
+                            order.Close();
+                        }
+                        else
+                        {
+                            Get<Button>(dialog, "okButton").PerformClick();
+                        }
+                    }))
+                    {
+                        Get<ToolStripItem>(form, "orderButton").PerformClick();
+                    }
+                    Assert.Single(cds.GetMeasures(cds.Clients.Single().Guid), m => m.MeasureID == Get<int>(form, "jobNum"));
+                }
+                Assert.True(File.Exists(orderPath), orderPath);
+                Assert.Contains("-2", File.ReadAllText(xmlFile));
+            }
+        }
+
         #endregion
 
         #region Helpers
+
+        /// <summary>
+        /// A cloud user with one client, whose e-mail and password the account holds (the lens
+        /// calculator logs in with them).
+        /// </summary>
+        private static CloudDBStorage CloudAccount(CloudTests.CloudService service)
+        {
+            CloudDBStorage cds = service.NewUser("lc" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Assert.True(cds.Login().IsOK);
+            Assert.Empty(cds.Clients);
+            Assert.True(cds.AddClient(new Client { CustNumber = "1", LastName = "Silva", FirstName = "Rita" }).IsOK);
+            var account = new Account();
+            account.AccountData.Customer.Email = cds.LoginName;
+            account.AccountData.Customer.Password = cds.Password;
+            account.AccountData = account.AccountData;
+            return cds;
+        }
 
         /// <summary>
         /// A new job's window shown: each dialog goes to <paramref name="answer"/>, and the frame
