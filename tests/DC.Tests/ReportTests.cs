@@ -15,7 +15,6 @@ using iTextSharp.text.pdf;
 using RalroNo;
 using Xunit;
 
-
 namespace DC.Tests
 {
     /// <summary>
