@@ -1152,6 +1152,7 @@ namespace RalroNo
                 // that single value is given to both sides.
                 frmFrame.Fed = (this.measure.RightFED + this.measure.LeftFED)/2.0;
                 frmFrame.Bvd = this.measure.Bvd;
+                frmFrame.Rvd = Config.Rvd;
                 frmFrame.Panto = this.measure.Panto;
                 frmFrame.ZTilt = this.measure.ZTilt;
                 frmFrame.ShapeName = this.shapeName;

@@ -593,25 +593,20 @@ namespace RalroNo
                 }
             }
 
-            // The type, brand and sub-model combos are all bound to the same categories list
-            // through the form's one BindingContext, so they form a master-detail chain. The brand
-            // combo lists the Models of the current category, and the sub-model combo lists the
-            // SubModels of the current brand. Keep them on the shared context, or that chain
-            // breaks.
+            // The brand combo lists the Models of the chosen category, and the sub-model combo the
+            // SubModels of the chosen brand: the SelectedIndexChanged handlers hand each box its
+            // child list (Mono's list binding has no "Models.DisplayName" child paths).
             lensTypeComboBox.TabletMode = tabletMode;
             lensTypeComboBox.DisplayMember = "Name";
             lensTypeComboBox.ValueMember = "Types";
-            lensTypeComboBox.DataSource = categories;
 
             lensBrandComboBox.TabletMode = tabletMode;
-            lensBrandComboBox.DisplayMember = "Models.DisplayName";
-            lensBrandComboBox.ValueMember = "Models";
-            lensBrandComboBox.DataSource = categories;
+            lensBrandComboBox.DisplayMember = "DisplayName";
 
             subModelComboBox.TabletMode = tabletMode;
-            subModelComboBox.DisplayMember = "Models.SubModels.Text";
-            subModelComboBox.ValueMember = "Models.SubModels.Value";
-            subModelComboBox.DataSource = categories;
+            subModelComboBox.DisplayMember = "Text";
+            subModelComboBox.ValueMember = "Value";
+            lensTypeComboBox.DataSource = categories;
 
             // Тип Оправы
             frameTypeComboBox.TabletMode = tabletMode;
@@ -1447,6 +1442,7 @@ namespace RalroNo
         private void LensTypeComboBox_SelectedIndexChanged(Object sender, EventArgs e)
         {
             var type = lensTypeComboBox.SelectedItem as Categories;
+            lensBrandComboBox.DataSource = type?.Models;
             if (type != null)
             {
                 // A single-vision category forces both ADD values to zero and disables their
@@ -1479,6 +1475,7 @@ namespace RalroNo
 
         private void LensBrandComboBox_SelectedIndexChanged(Object sender, EventArgs e)
         {
+            subModelComboBox.DataSource = (lensBrandComboBox.SelectedItem as DesignModel)?.SubModels;
             if (lensTypeComboBox.SelectedItem != null && lensBrandComboBox.SelectedItem != null)
             {
                 var model = lensBrandComboBox.SelectedItem as DesignModel;
