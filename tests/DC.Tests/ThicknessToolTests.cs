@@ -11,12 +11,14 @@ using CoreLib.Types;
 using RalroNo;
 using Xunit;
 using ThicknessWindow = dclt::RalroNo.MainForm;
+using ThicknessRxForm = dclt::RalroNo.RxForm;
 
 namespace DC.Tests
 {
     /// <summary>
-    /// The thickness tool (PLAN job 20): a local measurement opened for review, and the material
-    /// choices kept in dc.ini when the window closes.
+    /// The thickness tool (PLAN job 20): a local measurement opened for review, three materials
+    /// compared through the engine, an engine failure, and the material choices kept in dc.ini when
+    /// the window closes.
     /// </summary>
     public class ThicknessToolTests
     {
@@ -34,7 +36,7 @@ namespace DC.Tests
         }
 
         /// <summary>Stores a customer and one measurement the way the launcher's local store holds them.</summary>
-        private static int StoreMeasurement()
+        private static int StoreMeasurement(double rightSph = -2.25, double leftSph = -1.75)
         {
             using (var customers = new CustomersDetList())
             {
@@ -52,7 +54,7 @@ namespace DC.Tests
                 {
                     FED = new SideData<double?>(52.3, 51.9),
                     FEDPos = new SideData<CoreLib.FEDPosition>(new CoreLib.FEDPosition(), new CoreLib.FEDPosition()),
-                    SPH = new SideData<double?>(-2.25, -1.75),
+                    SPH = new SideData<double?>(rightSph, leftSph),
                     CTHICK = new SideData<double?>(1.8, 1.75),
                     Material = new MaterialData("POLY159", "POLY159", "Polycarbonate 1.59", 1.586),
                     BVD = 12,
@@ -122,6 +124,138 @@ namespace DC.Tests
                 Assert.Equal(2, ini.ReadInteger("Materials", "1", -1));
                 Assert.Equal(0, ini.ReadInteger("Materials", "2", -1));
                 Assert.Equal(1, ini.ReadInteger("Materials", "3", -1));
+            }
+        }
+
+        /// <summary>
+        /// Seeds branding.xml and installs the engine stand-in in the designer folder (from bin/Debug,
+        /// or bin/Debug/designer where the build puts it there) when it is not there yet.
+        /// </summary>
+        private static void InstallEngine()
+        {
+            // The lens types and designs the Rx dialog lists, as the launcher seeds them.
+            new BrandingDataSource(Path.Combine(MyApp.StorageFolder, "Data", "branding.xml")).CheckFiles();
+            string target = Path.Combine(Config.DesignerExePath, "litecalculator.exe");
+            if (File.Exists(target)) return;
+            string built = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(ThicknessToolTests).Assembly.CodeBase).LocalPath), "..", "Debug"));
+            string source = new[] { built, Path.Combine(built, "designer") }.Select(f => Path.Combine(f, "litecalculator.exe")).First(File.Exists);
+            Directory.CreateDirectory(Config.DesignerExePath);
+            File.Copy(source, target);
+        }
+
+        /// <summary>
+        /// Opens the Rx dialog through the window's Rx button, lets <paramref name="fill"/> fill it,
+        /// presses Calculate, and closes the error message the window may show; returns that
+        /// message's details (the engine's XSTATUS), or null when none was shown.
+        /// </summary>
+        private static string Calculate(ThicknessWindow form, Action<ThicknessRxForm> fill)
+        {
+            string details = null;
+            bool calculated = false;
+            // Two timers: Mono does not tick a timer again while its own Tick handler runs, and the
+            // message box opens inside the Rx timer's handler.
+            var messageTimer = new Timer { Interval = 100 };
+            messageTimer.Tick += (s, e) =>
+            {
+                Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.CancelButton != null && f.Controls.OfType<TextBox>().Any(t => t.Multiline));
+                if (message == null) return;
+                details = message.Controls.OfType<TextBox>().First(t => t.Multiline).Text;
+                ((Button)message.CancelButton).PerformClick();
+            };
+            var rxTimer = new Timer { Interval = 100 };
+            rxTimer.Tick += (s, e) =>
+            {
+                var rx = Application.OpenForms.OfType<ThicknessRxForm>().FirstOrDefault(f => f.Visible);
+                if (rx == null || calculated) return;
+                calculated = true;
+                fill(rx);
+                ((Button)rx.Controls.Find("calculateButton", true).Single()).PerformClick();
+                if (rx.Visible)
+                {
+                    ((Button)rx.Controls.Find("cancelButton", true).Single()).PerformClick();
+                }
+            };
+            messageTimer.Start();
+            rxTimer.Start();
+            ((ToolStrip)form.Controls.Find("toolStrip", true).Single()).Items["rxButton"].PerformClick();
+            rxTimer.Dispose();
+            messageTimer.Dispose();
+            Assert.True(calculated);
+            return details;
+        }
+
+        private static ToolStripButton Option(Form form, int option) =>
+            (ToolStripButton)((ToolStrip)form.Controls.Find("toolStrip", true).Single()).Items["lensThickness" + option + "RadioButton"];
+
+        private static double CentreThickness(Form form) =>
+            double.Parse(TextOf(form, "rightCTHIKLabel").Replace(" mm", string.Empty));
+
+        [Fact]
+        public void ThreeMaterials_TheHigherIndexGivesTheThinnerLensAndEachOptionShowsItsOwn()
+        {
+            InstallEngine();
+            int job = StoreMeasurement(4.0, 4.0);
+
+            using (var form = new ThicknessWindow(CustID, job))
+            {
+                form.Show();
+                Application.DoEvents();
+
+                // Option 1 MR-10 1.67, option 2 CR-39 1.50, option 3 Polycarbonate 1.59.
+                Assert.Null(Calculate(form, rx =>
+                {
+                    ((ComboBox)rx.Controls.Find("materials1ComboBox", true).Single()).SelectedIndex = 2;
+                    ((ComboBox)rx.Controls.Find("materials2ComboBox", true).Single()).SelectedIndex = 0;
+                    ((ComboBox)rx.Controls.Find("materials3ComboBox", true).Single()).SelectedIndex = 1;
+                }));
+
+                Assert.True(Option(form, 1).Checked);
+                Assert.Equal("MR-10 1.67", TextOf(form, "lensMaterialLabel"));
+                double index167 = CentreThickness(form);
+
+                Option(form, 2).PerformClick();
+                Assert.True(Option(form, 2).Checked);
+                Assert.False(Option(form, 1).Checked);
+                Assert.Equal("CR-39 1.50", TextOf(form, "lensMaterialLabel"));
+                double index150 = CentreThickness(form);
+
+                Option(form, 3).PerformClick();
+                Assert.True(Option(form, 3).Checked);
+                Assert.Equal("Polycarbonate 1.59", TextOf(form, "lensMaterialLabel"));
+                double index159 = CentreThickness(form);
+
+                // A plus lens: its centre is thicker the lower the index.
+                Assert.True(index150 > index159, index150 + " > " + index159);
+                Assert.True(index159 > index167, index159 + " > " + index167);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void EngineFailure_ShowsTheEnginesErrorAndDisablesTheOptions()
+        {
+            InstallEngine();
+            int job = StoreMeasurement();
+
+            using (var form = new ThicknessWindow(CustID, job))
+            {
+                form.Show();
+                Application.DoEvents();
+
+                // A prescription beyond the engine's range: it answers STATUS=2, XSTATUS=R;1;....
+                string details = Calculate(form, rx =>
+                {
+                    ((ComboBox)rx.Controls.Find("materials1ComboBox", true).Single()).SelectedIndex = 0;
+                    ((ComboBox)rx.Controls.Find("materials2ComboBox", true).Single()).SelectedIndex = 1;
+                    ((ComboBox)rx.Controls.Find("materials3ComboBox", true).Single()).SelectedIndex = 2;
+                    rx.RightSPH = -25.0;
+                });
+
+                Assert.StartsWith("R;1;", details);
+                Assert.False(Option(form, 1).Enabled);
+                Assert.False(Option(form, 2).Enabled);
+                Assert.False(Option(form, 3).Enabled);
+                form.Close();
             }
         }
     }
