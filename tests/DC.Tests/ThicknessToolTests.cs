@@ -168,8 +168,26 @@ namespace DC.Tests
                 var rx = Application.OpenForms.OfType<ThicknessRxForm>().FirstOrDefault(f => f.Visible);
                 if (rx == null || calculated) return;
                 calculated = true;
+                // A lens type and design that takes no addition (other tests may have changed
+                // branding.xml), then the test's materials and prescription.
+                var type = (ComboBox)rx.Controls.Find("lensTypeComboBox", true).Single();
+                var design = (ComboBox)rx.Controls.Find("lensBrandComboBox", true).Single();
+                for (int t = 0; t < type.Items.Count; ++t)
+                {
+                    type.SelectedIndex = t;
+                    int d = design.Items.Cast<DesignModel>().ToList().FindIndex(m => m.ADDMin == 0.0);
+                    if (d >= 0)
+                    {
+                        design.SelectedIndex = d;
+                        break;
+                    }
+                }
+                // The dialog re-checks its Calculate button when a material changes (not when the
+                // design does), so the materials are chosen afresh after the design.
+                ((ComboBox)rx.Controls.Find("materials1ComboBox", true).Single()).SelectedIndex = -1;
                 fill(rx);
-                ((Button)rx.Controls.Find("calculateButton", true).Single()).PerformClick();
+                var calculate = (Button)rx.Controls.Find("calculateButton", true).Single();
+                calculate.PerformClick();
                 if (rx.Visible)
                 {
                     ((Button)rx.Controls.Find("cancelButton", true).Single()).PerformClick();
