@@ -227,6 +227,8 @@ namespace DC.Tests
                     ((ComboBox)rx.Controls.Find("materials3ComboBox", true).Single()).SelectedIndex = 1;
                 }));
 
+                // The window takes input again once the Rx dialog is gone.
+                Assert.True(form.Enabled);
                 Assert.True(Option(form, 1).Checked);
                 Assert.Equal("MR-10 1.67", TextOf(form, "lensMaterialLabel"));
                 double index167 = CentreThickness(form);

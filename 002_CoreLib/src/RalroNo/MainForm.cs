@@ -881,6 +881,8 @@ namespace RalroNo
 
             this.rxForm.CurrentJob = this.jobNum;
             this.rxForm.ShowDialog(this);
+            // The Rx form ends by hiding itself, after which Mono leaves its owner disabled.
+            this.Enabled = true;
 
             WindowState = FormWindowState.Maximized;
         }
