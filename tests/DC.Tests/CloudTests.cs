@@ -176,6 +176,9 @@ namespace DC.Tests
             private readonly string ini = Config.IniFileNameAndPath();
             private readonly string oldHost;
 
+            /// <summary>What the stand-in printed: one line per request, "METHOD /path status".</summary>
+            public ConcurrentQueue<string> Lines { get; } = new ConcurrentQueue<string>();
+
             public CloudService()
             {
                 string folder = Path.Combine(TestFolders.AppData, "cloud-" + Guid.NewGuid().ToString("N"));
@@ -185,7 +188,7 @@ namespace DC.Tests
                 string exe = Path.GetFullPath(Path.Combine(testFolder, "..", "Debug", "Services.StandIn.exe"));
                 Assert.True(File.Exists(exe), exe);
 
-                var lines = new ConcurrentQueue<string>();
+                var lines = Lines;
                 process = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, folder))
                 {
                     UseShellExecute = false,
