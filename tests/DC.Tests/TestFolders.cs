@@ -14,7 +14,12 @@ namespace DC.Tests
     {
         internal static readonly string AppData = Path.Combine(Path.GetTempPath(), "dc-tests-" + Guid.NewGuid().ToString("N"));
 
-        static TestFolders()
+        /// <summary>
+        /// Runs when the test assembly is first entered, before any test class (whatever the order
+        /// of the classes) reads the programs' settings, which keep the folder of their first read.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void PointAppDataAtATemporaryFolder()
         {
             Directory.CreateDirectory(AppData);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", AppData);
@@ -22,5 +27,14 @@ namespace DC.Tests
 
         /// <summary>The storage folder of the programs: AppData\RalroNo.</summary>
         internal static string Storage => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "RalroNo");
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's module initializer attribute, which .NET Framework 4.8 does not hold.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
     }
 }

@@ -133,7 +133,9 @@ namespace DC.Tests
         /// </summary>
         private static void InstallEngine()
         {
-            // The lens types and designs the Rx dialog lists, as the launcher seeds them.
+            // The lens types and designs the Rx dialog lists, as the launcher seeds them (in the Data
+            // folder its first start makes; when this class runs first, nothing has made it yet).
+            Directory.CreateDirectory(Path.Combine(MyApp.StorageFolder, "Data"));
             new BrandingDataSource(Path.Combine(MyApp.StorageFolder, "Data", "branding.xml")).CheckFiles();
             string target = Path.Combine(Config.DesignerExePath, "litecalculator.exe");
             if (File.Exists(target)) return;
