@@ -141,8 +141,8 @@ namespace LiteCalculator.StandIn
         }
 
         /// <summary>
-        /// Width of the square the map grids cover around the pupil: the request's lens diameter
-        /// (_LTDIA), else its FED, else the box diagonal (mm).
+        /// Width of the square the map grids cover around the pupil: the request's lenticular
+        /// diameter (_LTDIA) where lenticular is on (_LTLVL), else its FED, else the box diagonal (mm).
         /// </summary>
         public double MapDiameter { get; private set; }
 
@@ -197,7 +197,7 @@ namespace LiteCalculator.StandIn
             fittingY = seght - VBox / 2;
             prpX = fittingX;
             prpY = fittingY;
-            MapDiameter = lds.Number("_LTDIA", side, 0) > 0 ? lds.Number("_LTDIA", side) : lds.Number("FED", side, 0) > 0 ? lds.Number("FED", side) : Math.Sqrt(HBox * HBox + VBox * VBox);
+            MapDiameter = lds.Number("_LTLVL", side, 0) > 0 && lds.Number("_LTDIA", side, 0) > 0 ? lds.Number("_LTDIA", side) : lds.Number("FED", side, 0) > 0 ? lds.Number("FED", side) : Math.Sqrt(HBox * HBox + VBox * VBox);
             if (Add > 0)
             {
                 FittingCrossUp = FITTING_CROSS_UP;

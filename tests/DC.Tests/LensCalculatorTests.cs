@@ -69,6 +69,12 @@ namespace DC.Tests
                 Assert.Equal(50, measure.RightHBOX, 0);
                 Assert.Equal(34, measure.LeftVBOX, 0);
                 Assert.Equal("50 mm", Get<Label>(form, "rightHBOXLabel").Text);
+                // The frame dialog's FED (the oval's widest), not the box diagonal.
+                Assert.Equal(50, measure.RightFED, 0);
+                // The frame overlay and the lens mask are clear around and inside the frame.
+                Assert.Equal(0, measure.Image.GetPixel(0, 0).A);
+                Calculate(form, -2, 0);
+                Assert.Equal(0, measure.RightMaskImage.GetPixel(measure.RightMaskImage.Width / 2, measure.RightMaskImage.Height / 2).A);
             }
         }
 
@@ -98,8 +104,9 @@ namespace DC.Tests
                 Assert.Equal("-2.00", Get<Label>(form, "rightSPHLabel").Text);
                 Assert.True(Get<ToolStripItem>(form, "thickMapRadioButton").Enabled);
                 Assert.Equal(Measure.SelMode.ThicknessMap, measure.SelectionMode);
-                // The engine's grids are the square Measure lays over the lens (its diameter wide).
-                double diameter = measure.LMS._LTDIA.Value.Right.Value;
+                // The engine's grids are the square Measure lays over the lens (the FED wide, as
+                // lenticular is off).
+                double diameter = measure.RightFED;
                 Assert.Equal((int)Math.Round(diameter), measure.RightThicknessValues.GetLength(0));
                 Assert.InRange(measure.RightPowerValues[measure.RightPowerValues.GetLength(0) / 2, measure.RightPowerValues.GetLength(1) / 2], -2.5, -2.0);
 
@@ -134,6 +141,7 @@ namespace DC.Tests
             var messages = new List<string>();
             using (var form = Open(null))
             {
+                Calculate(form, -2, 0);
                 Calculate(form, -25, 0, messages);
                 Measure measure = Get<Measure>(form, "measure");
                 var lms = Get<LMSReader>(form, "lms");
@@ -141,6 +149,44 @@ namespace DC.Tests
                 Assert.Contains(Errors.GetTextError(lms.XSTATUS), messages.Single());
                 Assert.Equal(string.Empty, Get<Label>(form, "rightCTHIKLabel").Text);
                 Assert.Equal(Measure.SelMode.BoxNoMove, measure.SelectionMode);
+                // The previous lens's report and 3D model are not offered.
+                Assert.False(Get<ToolStripItem>(form, "viewReportButton").Enabled);
+                Assert.False(Get<ToolStripItem>(form, "threeDButton").Enabled);
+            }
+        }
+
+        [Fact]
+        public void RxCalculate_PrismFromThePrismDialog_ReachesTheDesign()
+        {
+            using (var form = Open(null))
+            {
+                using (Answer(dialog =>
+                {
+                    if (dialog is RxForm rx)
+                    {
+                        Call(rx, "ShowPrism");
+                        Get<Button>(rx, "calculateButton").PerformClick();
+                    }
+                    else if (dialog is PrismForm prism)
+                    {
+                        // Left: 1.5 nasal and 1 down.
+                        Get<TextBox>(prism, "leftPXTextBox").Text = "1.5";
+                        Get<ComboBox>(prism, "leftPYComboBox").SelectedIndex = 1;
+                        Get<TextBox>(prism, "leftPYTextBox").Text = "1";
+                        Get<Button>(prism, "calculateButton").PerformClick();
+                        Get<Button>(prism, "okButton").PerformClick();
+                    }
+                    else
+                    {
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                }))
+                {
+                    Get<ToolStripItem>(form, "rxButton").PerformClick();
+                }
+                LMSReader lms = Get<Measure>(form, "measure").LMS;
+                Assert.Equal(1.75, lms.PRVM.Value.Left);
+                Assert.Equal(214, lms.PRVA.Value.Left);
             }
         }
 

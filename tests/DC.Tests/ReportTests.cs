@@ -34,10 +34,9 @@ namespace DC.Tests
             {
                 File.Copy(file, Path.Combine(ReportFolder, Path.GetFileName(file)), true);
             }
-            // The account details the sheets print, as AccountForm stores them.
+            // The account details the sheets print, as AccountForm stores them; a new install has
+            // no business or owner name until it registers.
             var account = new Account();
-            account.AccountData.Business.Name = "Optics Test";
-            account.AccountData.Customer.Name = "Ann Owner";
             account.AccountData.Customer.City = "Porto";
             account.AccountData.Customer.Country = "PT";
             account.AccountData = account.AccountData;
@@ -56,7 +55,7 @@ namespace DC.Tests
 
             var fields = ReadFields(pdf);
             Assert.Equal("JOB: 1234", fields.GetField("[JOBNUMBER]"));
-            Assert.Equal("Optics Test", fields.GetField("[LABORATORY]"));
+            Assert.Equal(string.Empty, fields.GetField("[LABORATORY]"));
             Assert.Equal("Smith, Ann", fields.GetField("[CUSTOMER]"));
             Assert.Equal(string.Format("Prog_FHA [14] {0:0.000}", 1.6), fields.GetField("[LENS]"));
             Assert.Equal(Utils.FormatWithSign(1.25), fields.GetField("[RSPH]"));

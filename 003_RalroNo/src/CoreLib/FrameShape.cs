@@ -573,7 +573,8 @@ namespace CoreLib {
                     hsc = Convert.ToInt32((top - bottom) / 100.00 * Scale);
                     double dw1 = (rsc - 1) / 2.0;
                     double dh1 = (hsc - 1) / 2.0;
-                    using (Bitmap i = new Bitmap(rsc, hsc, PixelFormat.Format24bppRgb)) {
+                    // An alpha format: under Mono MakeTransparent does nothing on a 24-bit bitmap.
+                    using (Bitmap i = new Bitmap(rsc, hsc, PixelFormat.Format32bppArgb)) {
                         using (Graphics g = Graphics.FromImage(i)) {
                             using (GraphicsPath p = new GraphicsPath()) {
                                 angle = 0.00;

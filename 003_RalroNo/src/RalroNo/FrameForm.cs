@@ -569,6 +569,7 @@ namespace RalroNo
                     double angle = Math.Abs((Math.Atan2(vr, hr) - Math.Atan2(0, 10)) * 180 / Math.PI);
                     fedTextBox.Text = $"{fed:0.0}";
                     fedaxTextBox.Text = $"{angle:0}º";
+                    FedAx = angle;
                 }
                 else
                 {
@@ -588,6 +589,7 @@ namespace RalroNo
                             shapeImage.Box = new SizeD(hbox, vbox);
                             fedTextBox.Text = $"{shapeImage.FED.Value:0.0}";
                             fedaxTextBox.Text = $"{shapeImage.FED.Angle:0}º";
+                            FedAx = shapeImage.FED.Angle;
                             shapePictureBox.Image = shapeImage.ScaledImage;
                         }
                     }

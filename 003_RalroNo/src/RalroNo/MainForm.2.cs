@@ -378,7 +378,8 @@ namespace RalroNo
                         fs.Scale = ((markers[2].Y + markers[3].Y) / 2 - (markers[0].Y + markers[1].Y) / 2) / (Config.MarkerDistHorz / 2.3);
                         using (Bitmap bm = fs.Frame(dbl, true))
                         {
-                            using (Bitmap b = new Bitmap(image.Width, image.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+                            // An alpha format: under Mono MakeTransparent does nothing on a 24-bit bitmap.
+                            using (Bitmap b = new Bitmap(image.Width, image.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
                             {
                                 using (Graphics g = System.Drawing.Graphics.FromImage(b))
                                 {

@@ -582,6 +582,14 @@ namespace RalroNo
                     gbasex = null;
                     frnt = null;
                     ClearTextBoxes();
+                    // The maps, report and 3D model on disk are the previous lens's or none.
+                    abMapRadioButton.Enabled = false;
+                    thickMapRadioButton.Enabled = false;
+                    pwrMapRadioButton.Enabled = false;
+                    lensThicknessRadioButton.Enabled = false;
+                    areaModelRadioButton.Enabled = false;
+                    viewReportButton.Enabled = false;
+                    threeDButton.Enabled = false;
                     MessageDlg.Show(Errors.GetTextError(lms.XSTATUS), Resources.MsgError, Text, lms.XSTATUS);
                     measure.SelectionMode = Measure.SelMode.BoxNoMove;
                 }

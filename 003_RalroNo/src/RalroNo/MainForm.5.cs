@@ -369,7 +369,8 @@ namespace RalroNo
 
                                 using (var frame = shape.Frame(form.Dbl, true))
                                 {
-                                    using (var bitmap = new Bitmap(image.Width, image.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+                                    // An alpha format: under Mono MakeTransparent does nothing on a 24-bit bitmap.
+                                    using (var bitmap = new Bitmap(image.Width, image.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
                                     {
                                         using (var g = System.Drawing.Graphics.FromImage(bitmap))
                                         {

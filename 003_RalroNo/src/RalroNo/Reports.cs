@@ -67,7 +67,7 @@ namespace RalroNo
                     {
                         pdfStamper.AcroFields.SetField("[JOBNUMBER]", string.Format("JOB: {0}", uniqueMeasureID));
                     }
-                    pdfStamper.AcroFields.SetField("[LABORATORY]", new Account().AccountData.Business.Name);
+                    pdfStamper.AcroFields.SetField("[LABORATORY]", new Account().AccountData.Business.Name ?? string.Empty);
 
                     pdfStamper.AcroFields.SetField("[DATETIME]", string.Format("{0:d} {0:t}", DateTime.Now));
 
@@ -725,10 +725,10 @@ namespace RalroNo
 
 
                     pdfStamper.AcroFields.SetField("[JOBNUMBER]", string.Format("{0}", uniqueMeasureID));
-                    pdfStamper.AcroFields.SetField("[BIZNAME]", account.AccountData.Business.Name);
-                    pdfStamper.AcroFields.SetField("[CITY]", account.AccountData.Customer.City);
-                    pdfStamper.AcroFields.SetField("[COUNTRY]", CountriesDataSource.GetName(account.AccountData.Customer.Country));
-                    pdfStamper.AcroFields.SetField("[NAME]", account.AccountData.Customer.Name);
+                    pdfStamper.AcroFields.SetField("[BIZNAME]", account.AccountData.Business.Name ?? string.Empty);
+                    pdfStamper.AcroFields.SetField("[CITY]", account.AccountData.Customer.City ?? string.Empty);
+                    pdfStamper.AcroFields.SetField("[COUNTRY]", CountriesDataSource.GetName(account.AccountData.Customer.Country) ?? string.Empty);
+                    pdfStamper.AcroFields.SetField("[NAME]", account.AccountData.Customer.Name ?? string.Empty);
                     pdfStamper.AcroFields.SetField("[DATETIME]", string.Format("{0:d} {0:t}", DateTime.Now));
                     pdfStamper.AcroFields.SetField("[CUSTOMER]", custName);
 

@@ -1822,8 +1822,8 @@ namespace RalroNo
         }
 
         /// <summary>
-        /// Text written here reaches eventArgs only when each box is later validated. PRVA is read
-        /// only when PRVM is set and is expected to be set along with it.
+        /// The values are set through the properties, so they reach eventArgs as well as the boxes.
+        /// PRVA is read only when PRVM is set and is expected to be set along with it.
         /// </summary>
         private void ShowPrism()
         {
@@ -1834,14 +1834,14 @@ namespace RalroNo
                     if (f.PRVM != null)
                     {
                         if (f.PRVM.Value.Right != null)
-                            rightPRVMTextBox.Text = string.Format("{0:0.00}", f.PRVM.Value.Right.Value);
+                            RightPRVM = f.PRVM.Value.Right.Value;
                         if (f.PRVM.Value.Left != null)
-                            leftPRVMTextBox.Text = string.Format("{0:0.00}", f.PRVM.Value.Left.Value);
+                            LeftPRVM = f.PRVM.Value.Left.Value;
 
                         if (f.PRVA.Value.Right != null)
-                            rightPRVATextBox.Text = string.Format("{0}", f.PRVA.Value.Right.Value);
+                            RightPRVA = f.PRVA.Value.Right.Value;
                         if (f.PRVA.Value.Left != null)
-                            leftPRVATextBox.Text = string.Format("{0}", f.PRVA.Value.Left.Value);
+                            LeftPRVA = f.PRVA.Value.Left.Value;
                     }
                 }
             }

@@ -334,8 +334,9 @@ namespace CoreLib.Measurement
 
         /// <summary>
         /// Map grids as read by Utils.ParseCSV ([column, row]): a square of the lens diameter
-        /// (LMS _LTDIA, else the FED) centred on the pupil, rows from top to bottom and columns
-        /// from left to right as the lens is seen on the picture. NaN cells are left uncoloured.
+        /// (LMS _LTDIA where lenticular is on, else the FED) centred on the pupil, rows from top
+        /// to bottom and columns from left to right as the lens is seen on the picture. NaN cells
+        /// are left uncoloured.
         /// </summary>
         public double[,] RightAberrationsValues { get => values[0, RIGHT]; set { values[0, RIGHT] = value; ReMap(); } }
         public double[,] LeftAberrationsValues { get => values[0, LEFT]; set { values[0, LEFT] = value; ReMap(); } }
@@ -417,8 +418,8 @@ namespace CoreLib.Measurement
 
         /// <summary>
         /// Places the boxes again on the frame: their tops at DefaultBoxVertPos, centred on the
-        /// markers with Dbl between them, keeping the sizes, IPD, SEGHT and FED lines; then raises
-        /// Changed and draws again.
+        /// markers with Dbl between them, keeping the sizes, IPD, SEGHT, FED and FED lines; then
+        /// raises Changed and draws again.
         /// </summary>
         public void ReInvalidate()
         {
@@ -431,8 +432,6 @@ namespace CoreLib.Measurement
             PlacePupil(RIGHT, rIpd, rSeg);
             PlacePupil(LEFT, lIpd, lSeg);
             if (AutoDetectPupils) DetectPupils();
-            ComputeFed(RIGHT);
-            ComputeFed(LEFT);
             ReMap();
             Update(false);
         }
@@ -1109,12 +1108,13 @@ namespace CoreLib.Measurement
             }
         }
 
-        /// <summary>Lens diameter in mm covered by the map grid: the designer's, else the FED, else the box diagonal.</summary>
+        /// <summary>Lens diameter in mm covered by the map grid: the lenticular one (_LTLVL on), else the FED, else the box diagonal.</summary>
         private double LensDiameter(int side)
         {
-            Types.SideData<double?>? dia = lms?._LTDIA;
+            Types.SideData<double?>? dia = lms?._LTDIA, lvl = lms?._LTLVL;
             double? d = dia == null ? null : (side == RIGHT ? dia.Value.Right : dia.Value.Left);
-            if (d.HasValue && d.Value > 0) return d.Value;
+            double? on = lvl == null ? null : (side == RIGHT ? lvl.Value.Right : lvl.Value.Left);
+            if (on > 0 && d.HasValue && d.Value > 0) return d.Value;
             if (fed[side] > 0) return fed[side];
             return ToMM(Math.Sqrt(box[side].Width * box[side].Width + box[side].Height * box[side].Height));
         }
