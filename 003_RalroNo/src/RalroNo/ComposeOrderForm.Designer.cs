@@ -62,7 +62,6 @@ namespace RalroNo
             // changeSenderButton
             // 
             resources.ApplyResources(this.changeSenderButton, "changeSenderButton");
-            this.changeSenderButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.changeSenderButton.Name = "changeSenderButton";
             this.changeSenderButton.TabStop = false;
             this.changeSenderButton.UseVisualStyleBackColor = true;
@@ -71,7 +70,6 @@ namespace RalroNo
             // changeSupplierButton
             // 
             resources.ApplyResources(this.changeSupplierButton, "changeSupplierButton");
-            this.changeSupplierButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.changeSupplierButton.Name = "changeSupplierButton";
             this.changeSupplierButton.TabStop = false;
             this.changeSupplierButton.UseVisualStyleBackColor = true;

@@ -83,6 +83,7 @@ namespace RalroNo
 
         private void ChangeSenderButton_Click(object sender, EventArgs e)
         {
+            // No DialogResult on the change buttons: Mono would close this dialog as they are clicked.
             using (SenderForm dlg = new SenderForm())
             {
                 if (dlg.ShowDialog(this) == DialogResult.OK)
@@ -90,9 +91,6 @@ namespace RalroNo
                     UpdateSender();
                 }
             }
-            // The change buttons carry DialogResult.Cancel from the designer, so resetting to None
-            // keeps this dialog open after the child dialog returns.
-            DialogResult = DialogResult.None;
         }
 
         private void ChangeSupplierButton_Click(object sender, EventArgs e)
@@ -104,9 +102,6 @@ namespace RalroNo
                     UpdateSupplier();
                 }
             }
-            // Same as above: without this reset, the Cancel result on the button would close the
-            // compose dialog.
-            DialogResult = DialogResult.None;
         }
 
         private void UpdateSender()
