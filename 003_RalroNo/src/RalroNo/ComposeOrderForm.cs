@@ -126,7 +126,7 @@ namespace RalroNo
             if (ds.List.Count > 0)
             {
                 supplierComboBox.DataSource = ds.List;
-                supplierComboBox.DisplayMember = "Suppliers";
+                supplierComboBox.DisplayMember = "CompanyName";
                 supplierComboBox.ValueMember = "CompanyName";
                 sendButton.Enabled = true;
                 supplierComboBox.Enabled = true;
