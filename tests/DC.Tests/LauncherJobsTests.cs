@@ -137,8 +137,19 @@ namespace DC.Tests
             {
                 Assert.False(Get<Button>(edit, "okButton").Enabled);
                 Get<TextBox>(edit, "companyNameTextBox").Text = "Optica";
-                edit.Show();
-                Get<Button>(edit, "okButton").PerformClick();
+                Get<TextBox>(edit, "emailTextBox").Text = "order-at-nord";
+                // OK on a wrong e-mail keeps the dialog open; with the e-mail mended, OK closes it.
+                int clicks = 0;
+                using (var user = new Timer { Interval = 200 })
+                {
+                    user.Tick += (s, e) =>
+                    {
+                        if (++clicks == 2) Get<TextBox>(edit, "emailTextBox").Text = "order@nord.example";
+                        if (clicks <= 2) Get<Button>(edit, "okButton").PerformClick();
+                    };
+                    edit.Shown += (s, e) => user.Start();
+                    Assert.Equal(DialogResult.OK, edit.ShowDialog());
+                }
                 Assert.Equal("Optica", edit.Supplier.CompanyName);
             }
         }

@@ -114,7 +114,6 @@ namespace RalroNo
         {
             if (!(CheckCompanyName() && CheckEmail() && CheckNumber(prefixTextBox) && CheckNumber(numberTextBox) && CheckDefault()))
             {
-                this.DialogResult = DialogResult.None;
                 return;
             }
 
@@ -132,6 +131,8 @@ namespace RalroNo
             Supplier.Prefix = ParseNumber(prefixTextBox.Text);
             Supplier.Number = ParseNumber(numberTextBox.Text);
             Supplier.Default = defaultCheckBox.Checked;
+            // Set here rather than on the button: Mono would close the form before the checks above.
+            this.DialogResult = DialogResult.OK;
         }
 
         #endregion Events Methods
