@@ -266,6 +266,31 @@ namespace DC.Tests
             }
         }
 
+        [Fact]
+        public void Order_ToASupplierWithoutEmail_EndsInTheCouldNotBeSentMessage()
+        {
+            var ds = new SuppliersDataSource(Path.Combine(MyApp.AppFolder, "Data", "suppliers.xml"));
+            ds.List.Clear();
+            ds.List.Add(new Supplier { CompanyName = "Lens Lab" });
+            ds.Save();
+            string xmlFile = Path.Combine(MyApp.AppFolder, "Data", "00042.xml");
+            File.WriteAllText(xmlFile, "<job />");
+            var messages = new List<string>();
+            using (var order = new OrderForm(null, xmlFile, 42))
+            {
+                order.Show();
+                using (Answer(dialog =>
+                {
+                    if (dialog is ComposeOrderForm) Get<Button>(dialog, "sendButton").PerformClick();
+                    else { messages.Add(Texts(dialog)); dialog.DialogResult = DialogResult.OK; }
+                }))
+                {
+                    Get<ToolStripItem>(order, "sendButton").PerformClick();
+                }
+            }
+            Assert.Contains(RalroNo.Properties.Resources.MsgErrSendMail, messages.Single());
+        }
+
         #endregion
 
         #region Helpers

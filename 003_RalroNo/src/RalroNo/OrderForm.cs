@@ -90,6 +90,11 @@ namespace RalroNo
                 {
                     return;
                 }
+                if (string.IsNullOrEmpty(compose.Supplier.Email))
+                {
+                    MessageDlg.Show(Resources.MsgErrSendMail, Resources.MsgError, MessageBoxButtons.OK);
+                    return;
+                }
 
                 SendMail mail = CreateMail(compose.Supplier, compose.SenderName, compose.SenderEmail, compose.Subject, compose.MailBody);
                 mail.SendComplete += Mail_SendComplete;
