@@ -115,6 +115,36 @@ namespace DC.Tests
         }
 
         [Fact]
+        public void ComposeOrder_ChangingTheSender_KeepsTheDialogOpen()
+        {
+            var ds = new SuppliersDataSource(Path.Combine(MyApp.AppFolder, "Data", "suppliers.xml"));
+            ds.List.Clear();
+            ds.List.Add(new Supplier { CompanyName = "Lens Lab", Email = "orders@lab.example" });
+            ds.Save();
+            using (var compose = new ComposeOrderForm())
+            using (var user = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                // Change opens the sender dialog, answered with a new name; then Send.
+                int step = 0;
+                user.Tick += (s, e) =>
+                {
+                    var sender = Application.OpenForms.OfType<SenderForm>().SingleOrDefault();
+                    if (sender != null)
+                    {
+                        sender.Controls.Find("senderNameTextBox", true).Single().Text = "Optics Nord";
+                        ((Button)sender.Controls.Find("okButton", true).Single()).PerformClick();
+                    }
+                    else if (++step == 1) compose.BeginInvoke((Action)(() => ((Button)compose.Controls.Find("changeSenderButton", true).Single()).PerformClick()));
+                    else if (step == 3) ((Button)compose.Controls.Find("sendButton", true).Single()).PerformClick();
+                };
+                compose.Shown += (s, e) => user.Start();
+                Assert.Equal(DialogResult.OK, compose.ShowDialog());
+                Assert.Equal("Optics Nord", compose.SenderName);
+                Assert.Equal("Lens Lab", compose.Controls.Find("supplierComboBox", true).Single().Text);
+            }
+        }
+
+        [Fact]
         public void SendMail_DeliversTheOrderToTheConfiguredServer()
         {
             string port = Environment.GetEnvironmentVariable("DC_SMTP_PORT");
