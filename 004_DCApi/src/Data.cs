@@ -17,7 +17,7 @@ namespace DCApi
     {
         #region Paths and Filenames
 
-        private const string RALRONO_FOLDER = "RalroNo";
+        private const string RALRONO_FOLDER = "RalroNoCloud";
         private const string DATA_FOLDER = "Data";
         private const string EXPORT_FOLDER = "Export";
 
@@ -128,6 +128,7 @@ namespace DCApi
         private const string ONEDRIVE_STORAGE_FOLDER_KEY = "Storage";
         private const string ONEDRIVE_REGKEY = @"HKEY_CURRENT_USER\SOFTWARE\Microsoft\OneDrive";
         private const string ONEDRIVE_STORAGE_USERFOLDER_REGKEY = @"UserFolder";
+        private const string ONEDRIVE_RALRONO_FOLDER = "RalroNo";
 
         /// <summary>
         /// Reads an integer from the ini file and returns the default when the file, section or key
@@ -163,7 +164,7 @@ namespace DCApi
                 string folder = GetOneDriveFolder();
                 // The registry is read a second time here, so the returned path can differ from
                 // the value just checked.
-                return (!string.IsNullOrEmpty(folder) && Directory.Exists(folder) ? Path.Combine(GetOneDriveFolder(), RALRONO_FOLDER) :
+                return (!string.IsNullOrEmpty(folder) && Directory.Exists(folder) ? Path.Combine(GetOneDriveFolder(), ONEDRIVE_RALRONO_FOLDER) :
                                                                                     Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), RALRONO_FOLDER));
             }
 

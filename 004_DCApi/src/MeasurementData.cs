@@ -39,9 +39,13 @@ namespace DCApi
         [XmlElement("SEGHT")]
         public EyeData<double?>? SEGHT { get; set; }
 
-        // Boxing system FED (right/left, lowest X pos, lowest Y pos, uppper X pos, upper Y pos)
+        // Boxing system FED (right/left)
         [XmlElement("FED")]
-        public EyeData<FEDPosition>? FED { get; set; }
+        public EyeData<double?>? FED { get; set; }
+
+        // Boxing system FED position (right/left, lowest X pos, lowest Y pos, uppper X pos, upper Y pos)
+        [XmlElement("FEDPos")]
+        public EyeData<FEDPosition>? FEDPos { get; set; }
 
         // frame pantoscopic value
         [XmlElement("Panto")]
@@ -61,7 +65,7 @@ namespace DCApi
 
         // Lens material
         [XmlElement("Material")]
-        public string Material { get; set; }
+        public MaterialData? Material { get; set; }
 
         // Lens SPH (right/left, near, distance)
         [XmlElement("SPH")]
@@ -96,7 +100,7 @@ namespace DCApi
         public bool? PTOK { get; set; }
 
         // Lens add flag
-        [XmlElement("OCRPOK")]
+        [XmlElement("OCR")]
         public bool? OCRPOK { get; set; }
 
         // Lens thickness location
@@ -225,6 +229,11 @@ namespace DCApi
             return FED.HasValue;
         }
 
+        public bool ShouldSerializeFEDPos()
+        {
+            return FEDPos.HasValue;
+        }
+
         public bool ShouldSerializePanto()
         {
             return Panto.HasValue;
@@ -242,6 +251,11 @@ namespace DCApi
         public bool ShouldSerializeVBD()
         {
             return (BVD.HasValue);
+        }
+
+        public bool ShouldSerializeMaterial()
+        {
+            return (Material.HasValue);
         }
 
         public bool ShouldSerializeSPH()

@@ -1,4 +1,7 @@
 using System.IO;
+using System.Xml.Serialization;
+using CoreLib.Types;
+using RalroNo;
 using Xunit;
 
 namespace DC.Tests
@@ -6,28 +9,46 @@ namespace DC.Tests
     public class DCApiTests
     {
         [Fact]
-        public void Data_ReadsCustomersMeasurementListAndOneMeasurement()
+        public void Data_ReadsTheCustomersAndMeasurementTheProgramsWrite()
         {
-            string data = Path.Combine(TestFolders.Storage, "Data");
-            Directory.CreateDirectory(Path.Combine(data, "F001"));
-            File.WriteAllText(Path.Combine(data, "customers.xml"),
-                "<RalroNo><Customers><Customer><CustID>7</CustID><Name>Ann Lee</Name><Gender>Female</Gender><CustNumber>70</CustNumber></Customer></Customers></RalroNo>");
-            File.WriteAllText(Path.Combine(data, "measures.xml"),
-                "<RalroNo><Measures><Measure><CustID>7</CustID><Job>3</Job><FolderName>F001</FolderName><FileName>00003.xml</FileName></Measure>" +
-                "<Measure><CustID>8</CustID><Job>4</Job><FolderName>F001</FolderName><FileName>00004.xml</FileName></Measure></Measures></RalroNo>");
-            File.WriteAllText(Path.Combine(data, "F001", "00003.xml"),
-                "<MeasurementData><Alignment>1</Alignment><IPD><Right>31.5</Right><Left>32</Left></IPD><Material>1.6</Material></MeasurementData>");
+            // Stored by the programs' own classes in their storage folder.
+            Directory.CreateDirectory(Path.Combine(MyApp.StorageFolder, "Data"));
+            using (var customers = new CustomersDetList())
+            {
+                customers.AddCustomer(new CustomerDet { CustID = 907, Name = "Ann Lee" });
+            }
+            using (var measures = new MeasurementDataList())
+            {
+                string relative = measures.GetNewMeasureFileName();
+                var data = new MeasurementData
+                {
+                    ATYP = 1,
+                    IPD = new SideData<double?>(31.5, 32),
+                    FED = new SideData<double?>(52.3, 51.9),
+                    FEDPos = new SideData<CoreLib.FEDPosition>(new CoreLib.FEDPosition { LowestY = 4.5 }, new CoreLib.FEDPosition()),
+                    Material = new MaterialData("POLY159", "POLY159", "Polycarbonate 1.59", 1.586),
+                    OCR = true,
+                };
+                using (var writer = new StreamWriter(Path.Combine(MyApp.StorageFolder, "Data", relative)))
+                {
+                    new XmlSerializer(typeof(MeasurementData)).Serialize(writer, data);
+                }
+                measures.AddMeasure(new MeasurementHeader { CustID = 907, Job = 3, FolderName = Path.GetDirectoryName(relative), FileName = Path.GetFileName(relative) });
+            }
 
             var api = new DCApi.Data();
-            var customer = Assert.Single(api.GetCustomersDetList());
-            Assert.Equal("Ann Lee", customer.Name);
-            var head = Assert.Single(api.GetMeasurementsDataList(7));
+            Assert.Contains(api.GetCustomersDetList(), c => c.CustID == 907 && c.Name == "Ann Lee");
+            var head = Assert.Single(api.GetMeasurementsDataList(907));
             Assert.Equal(3, head.Job);
-            var measure = api.GetMeasurementDet(7, 3);
+            var measure = api.GetMeasurementDet(907, 3);
             Assert.Equal(1, measure.ATYP);
             Assert.Equal(31.5, measure.IPD.Value.Right);
-            Assert.Equal("1.6", measure.Material);
-            Assert.Equal(Path.Combine(data, "Export"), api.ExportFolder());
+            Assert.Equal(52.3, measure.FED.Value.Right);
+            Assert.Equal(4.5, measure.FEDPos.Value.Right.LowestY);
+            Assert.Equal("Polycarbonate 1.59", measure.Material.Value.DisplayName);
+            Assert.Equal(1.586, measure.Material.Value.Index);
+            Assert.True(measure.OCRPOK);
+            Assert.Equal(Path.Combine(TestFolders.Storage, "Data", "Export"), api.ExportFolder());
         }
     }
 }

@@ -20,7 +20,7 @@ namespace DC.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", AppData);
         }
 
-        /// <summary>The storage folder of the programs: AppData\RalroNo.</summary>
-        internal static string Storage => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "RalroNo");
+        /// <summary>The storage folder of the programs and DCApi: AppData\RalroNoCloud.</summary>
+        internal static string Storage => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "RalroNoCloud");
     }
 }
