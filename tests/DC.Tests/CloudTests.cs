@@ -121,7 +121,7 @@ namespace DC.Tests
                 Client client = cds.Clients.Single();
 
                 byte[] picture = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4, 0xFF, 0xD9 };
-                var m = new MeasureItem { MeasureID = 42, MarkerTopRightX = 120, RightIPD = 31.5, RightSPH = -2.25, MeasureDate = DateTime.Now };
+                var m = new MeasureItem { MeasureID = 42, MarkerTopRightX = 120, RightIPD = 31.5, RightSPH = -2.25, RightFRNT = 4.25, MeasureDate = DateTime.Now };
                 Response added = cds.AddMeasure(client, m, picture);
                 Assert.True(added.IsOK, added.Message);
                 Assert.Equal(42, added.MeasureID);
@@ -134,6 +134,7 @@ namespace DC.Tests
                 Assert.Equal(120, item.MarkerTopRightX);
                 Assert.Equal(31.5, item.RightIPD);
                 Assert.Equal(-2.25, item.RightSPH);
+                Assert.Equal(4.25, item.RightFRNT);
                 Assert.Equal("Luis Gomez", item.ClientName);
                 Assert.Equal(picture, WebHelper.DownloadImage(item.ImagenUrl));
 

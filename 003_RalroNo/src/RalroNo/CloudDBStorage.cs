@@ -3746,6 +3746,8 @@ namespace RalroNo
                                 LeftWEIGHT = dbM.WEIGHTLeft != null ? (double?)dbM.WEIGHTLeft : null,
                                 RightGBASEX = dbM.GBASEXRight != null ? (double?)dbM.GBASEXRight : null,
                                 LeftGBASEX = dbM.GBASEXLeft != null ? (double?)dbM.GBASEXLeft : null,
+                                RightFRNT = dbM.FRNTRight != null ? (double?)dbM.FRNTRight : null,
+                                LeftFRNT = dbM.FRNTLeft != null ? (double?)dbM.FRNTLeft : null,
                                 ShapeFileName = dbM.ShapeFileName,
                                 TraceData = dbM.TraceData,
                                 FEDPosRightLowestX = Convert.ToDouble(dbM.FEDPosRightLowestX),
@@ -4271,6 +4273,16 @@ namespace RalroNo
                     cMeasure.GBASEXLeft = Convert.ToDecimal(m.LeftGBASEX);
                 else
                     cMeasure.GBASEXLeft = null;
+
+                if (m.RightFRNT != null)
+                    cMeasure.FRNTRight = Convert.ToDecimal(m.RightFRNT);
+                else
+                    cMeasure.FRNTRight = null;
+
+                if (m.LeftFRNT != null)
+                    cMeasure.FRNTLeft = Convert.ToDecimal(m.LeftFRNT);
+                else
+                    cMeasure.FRNTLeft = null;
 
                 cMeasure.TraceData = m.TraceData;
                 cMeasure.ShapeFileName = m.ShapeFileName;
