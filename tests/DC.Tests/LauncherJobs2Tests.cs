@@ -87,6 +87,11 @@ namespace DC.Tests
         {
             Directory.CreateDirectory(DataFolder);
             File.WriteAllText(Path.Combine(DataFolder, "suppliers.xml"), "<RalroNo />");
+            Directory.CreateDirectory(Path.Combine(DataFolder, "Report"));
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Report")))
+            {
+                File.Copy(file, Path.Combine(DataFolder, "Report", Path.GetFileName(file)), true);
+            }
             string oneDrive = Path.Combine(TestFolders.AppData, "OneDrive2");
             Directory.CreateDirectory(oneDrive);
             new RegistryHelper(OneDriveKey).WriteString("UserFolder", oneDrive);
@@ -99,6 +104,11 @@ namespace DC.Tests
                     typeof(MainForm).GetMethod("UpdateOneDrive", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 }
                 Assert.True(File.Exists(Path.Combine(oneDrive, "RalroNo", "Data", "suppliers.xml")));
+                // Each report template under its own name.
+                foreach (string name in new[] { "order.pdf", "order.png", "report.pdf", "report.png" })
+                {
+                    Assert.Equal(File.ReadAllBytes(Path.Combine(DataFolder, "Report", name)), File.ReadAllBytes(Path.Combine(oneDrive, "RalroNo", "Data", "Report", name)));
+                }
             }
             finally
             {

@@ -502,15 +502,6 @@ namespace RalroNo
             /// Suppliers file.
             String destSuppliersFile = Path.Combine(destDataFolder, "suppliers.xml");
 
-            /// Report files.
-            String destReportFile = Path.Combine(destReportFolder, "order{0}.pdf");
-
-            String destReportImageFile = Path.Combine(destReportFolder, "order{0}.png");
-
-            _ = Path.Combine(destReportFolder, "report{0}.pdf");
-
-            String destReportImageFile2 = Path.Combine(destReportFolder, "report.png");
-
             /// Synchornization files.
             if (File.Exists(destBrandingFile) == false)
             {
@@ -594,39 +585,23 @@ namespace RalroNo
                 }
             }
 
-            if (File.Exists(destReportFile) == false)
+            /// Report files.
+            foreach (String reportFile in new[] { "order{0}.pdf", "order{0}.png", "report{0}.pdf", "report.png" })
             {
-                // The culture-specific file is tried first. For example, when Config.Culture
-                // yields a suffix and the matching order file is missing, the copy falls back to
-                // the name built with an empty suffix. The copy happens only if one of the two
-                // candidates exists.
-                String sourceReportFile = Path.Combine(sourceFolder, "Data", "Report", String.Format("order{0}.pdf", Config.Culture));
+                // The culture-specific file is tried first, then the name built with an empty
+                // suffix; the one found is copied under its own name unless it is already there.
+                String sourceReportFile = Path.Combine(sourceFolder, "Data", "Report", String.Format(reportFile, Config.Culture));
 
                 if (File.Exists(sourceReportFile) == false)
                 {
-                    sourceReportFile = Path.Combine(sourceFolder, "Data", "Report", String.Format("report{0}.pdf", string.Empty));
+                    sourceReportFile = Path.Combine(sourceFolder, "Data", "Report", String.Format(reportFile, string.Empty));
                 }
 
-                if (File.Exists(sourceReportFile))
+                String destReportFile = Path.Combine(destReportFolder, Path.GetFileName(sourceReportFile));
+
+                if (File.Exists(sourceReportFile) && File.Exists(destReportFile) == false)
                 {
                     File.Copy(sourceReportFile, destReportFile, true);
-                }
-            }
-
-            if (File.Exists(destReportImageFile) == false)
-            {
-                // The same two-step lookup is used for the image: first the culture-suffixed name,
-                // then the name with an empty suffix.
-                String sourceReportImageFile = Path.Combine(sourceFolder, "Data", "Report", String.Format("order{0}.png", Config.Culture));
-
-                if (File.Exists(sourceReportImageFile) == false)
-                {
-                    sourceReportImageFile = Path.Combine(sourceFolder, "Data", "Report", String.Format("order{0}.png", string.Empty));
-                }
-
-                if (File.Exists(sourceReportImageFile))
-                {
-                    File.Copy(sourceReportImageFile, destReportImageFile2, true);
                 }
             }
 
