@@ -44,8 +44,9 @@ namespace DC.Tests
         [Fact]
         public void IniFileHelper_WritesReadsListsAndDeletes()
         {
+            // The file's comment and blank lines stay as written: a new key goes at its section's end.
             string file = NewFile("test.ini");
-            File.Delete(file);
+            File.WriteAllText(file, "; shop settings\r\n[Main]\r\n; the shop's name\r\n\r\n[Sizes]\r\n");
             using (var ini = new IniFileHelper(file))
             {
                 Assert.Equal("none", ini.ReadString("Main", "Name", "none"));
@@ -66,6 +67,7 @@ namespace DC.Tests
                 Assert.Equal(7, ini.ReadInteger("Main", "Count", 7));
                 Assert.True(ini.DeleteSection("Sizes"));
                 Assert.Null(ini.ReadKeys("Sizes"));
+                Assert.Equal("; shop settings\r\n[Main]\r\n; the shop's name\r\nName=Lens shop\r\n\r\n", File.ReadAllText(file));
             }
         }
 

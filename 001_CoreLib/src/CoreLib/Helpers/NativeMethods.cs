@@ -65,41 +65,35 @@ namespace CoreLib.Helpers
                 return false;
             try
             {
-                var ini = Read(filePath);
-                var keys = Find(ini, section);
+                // Only the key's line changes, as with kernel32: comments and blank lines stay, a new
+                // key goes after the last line of its section, a new section at the end of the file.
+                var lines = File.Exists(filePath) ? File.ReadAllLines(filePath).ToList() : new List<string>();
+                int start = lines.FindIndex(l => Same(SectionOf(l), section));
+                int end = start < 0 ? -1 : lines.FindIndex(start + 1, l => SectionOf(l) != null);
+                if (end < 0)
+                    end = lines.Count;
+                int index = start < 0 ? -1 : lines.FindIndex(start + 1, end - start - 1, l => Same(KeyOf(l), key));
                 if (key == null)
                 {
-                    ini.RemoveAll(s => Same(s.Key, section));
+                    if (start >= 0) lines.RemoveRange(start, end - start);
                 }
-                else
+                else if (index >= 0)
                 {
-                    if (keys == null && value != null)
-                        ini.Add(new KeyValuePair<string, List<KeyValuePair<string, string>>>(section, keys = new List<KeyValuePair<string, string>>()));
-                    if (keys != null)
-                    {
-                        int index = keys.FindIndex(k => Same(k.Key, key));
-                        if (value == null)
-                        {
-                            if (index >= 0) keys.RemoveAt(index);
-                        }
-                        else if (index >= 0)
-                            keys[index] = new KeyValuePair<string, string>(keys[index].Key, value);
-                        else
-                            keys.Add(new KeyValuePair<string, string>(key, value));
-                    }
+                    if (value == null) lines.RemoveAt(index);
+                    else lines[index] = KeyOf(lines[index]) + "=" + value;
+                }
+                else if (value != null && start < 0)
+                    lines.AddRange(new[] { "[" + section + "]", key + "=" + value });
+                else if (value != null)
+                {
+                    while (end > start + 1 && lines[end - 1].Trim().Length == 0) end--;
+                    lines.Insert(end, key + "=" + value);
                 }
 
-                var text = new StringBuilder();
-                foreach (var s in ini)
-                {
-                    text.Append('[').Append(s.Key).Append("]\r\n");
-                    foreach (var k in s.Value)
-                        text.Append(k.Key).Append('=').Append(k.Value).Append("\r\n");
-                }
                 string folder = Path.GetDirectoryName(Path.GetFullPath(filePath));
                 if (!Directory.Exists(folder))
                     return false;
-                File.WriteAllText(filePath, text.ToString());
+                File.WriteAllText(filePath, string.Concat(lines.Select(l => l + "\r\n")));
                 return true;
             }
             catch (Exception)
@@ -109,6 +103,18 @@ namespace CoreLib.Helpers
         }
 
         private static bool Same(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
+
+        private static string SectionOf(string line)
+        {
+            line = line.Trim();
+            return line.StartsWith("[") && line.IndexOf(']') > 0 ? line.Substring(1, line.IndexOf(']') - 1).Trim() : null;
+        }
+
+        private static string KeyOf(string line)
+        {
+            line = line.Trim();
+            return line.Length > 0 && line[0] != ';' && line.IndexOf('=') > 0 ? line.Substring(0, line.IndexOf('=')).Trim() : null;
+        }
 
         private static List<KeyValuePair<string, string>> Find(List<KeyValuePair<string, List<KeyValuePair<string, string>>>> ini, string section)
         {
