@@ -72,6 +72,29 @@ namespace DC.Tests
         }
 
         [Fact]
+        public void ThresholdFilter_KeepsTheRowsOfAPaddedPicture()
+        {
+            // 321 pixels of 3 bytes: each row is padded to a Stride of 964 bytes.
+            using (var bmp = new Bitmap(321, 4, PixelFormat.Format24bppRgb))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.Blue);
+                    g.FillRectangle(Brushes.White, 0, 0, 100, 4);
+                }
+                using (Bitmap result = new CoreLib.Filters.ThresholdFilter(128).Apply(bmp))
+                {
+                    for (int y = 0; y < 4; y++)
+                    {
+                        Assert.Equal(Color.White.ToArgb(), result.GetPixel(0, y).ToArgb());
+                        Assert.Equal(Color.Black.ToArgb(), result.GetPixel(200, y).ToArgb());
+                        Assert.Equal(Color.Black.ToArgb(), result.GetPixel(320, y).ToArgb());
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void CipherAes_DecryptGivesBackTheText_AndAnotherKeyDoesNot()
         {
             var cipher = new CipherAes();

@@ -205,12 +205,12 @@ namespace CoreLib.Filters
                     if (srcBmpd != null)
                     {
                         int pixelSize = Image.GetPixelFormatSize(image.PixelFormat) / 8;
-                        // This length ignores row padding: Stride can exceed Width*3 when Width*3
-                        // is not a multiple of 4, so pixel offsets line up only when no padding
-                        // exists.
+                        // Rows are copied one by one, so the Stride padding (Stride can exceed
+                        // Width*3 when Width*3 is not a multiple of 4) is left out.
                         int srcLength = image.Width * image.Height * pixelSize;
                         byte[] srcData = new byte[srcLength];
-                        Marshal.Copy(srcBmpd.Scan0, srcData, 0, srcLength);
+                        for (int y = 0; y < image.Height; y++)
+                            Marshal.Copy(srcBmpd.Scan0 + y * srcBmpd.Stride, srcData, y * image.Width * pixelSize, image.Width * pixelSize);
 
                         int[] hist = new int[GRAY_LEVELS];
 
@@ -302,14 +302,14 @@ namespace CoreLib.Filters
             /* установка - перевод основного изображения (Src) в бинарную матрицу с использованием THRESHOLD-ATTITUDE-RATIO */
             if (srcBmpData != null)
             {
-                // The source is read with its own pixel format, and pixel offsets again ignore
-                // Stride padding.
+                // The source is read with its own pixel format, again row by row by Stride.
                 int pixelSize = Image.GetPixelFormatSize(srcBmp.PixelFormat) / 8;
                 int srcLength = srcBmp.Width * srcBmp.Height * pixelSize;
                 byte[] srcData = new byte[srcLength];
 
                 /* копия byte[] */
-                Marshal.Copy(srcBmpData.Scan0, srcData, 0, srcLength);
+                for (int y = 0; y < srcBmp.Height; y++)
+                    Marshal.Copy(srcBmpData.Scan0 + y * srcBmpData.Stride, srcData, y * srcBmp.Width * pixelSize, srcBmp.Width * pixelSize);
 
                 for (int i = 0; i < srcData.Length; i += pixelSize)
                 {
@@ -322,7 +322,8 @@ namespace CoreLib.Filters
                 }
 
                 /* копия byte[] */
-                Marshal.Copy(srcData, 0, dstBmpData.Scan0, srcLength);
+                for (int y = 0; y < srcBmp.Height; y++)
+                    Marshal.Copy(srcData, y * srcBmp.Width * pixelSize, dstBmpData.Scan0 + y * dstBmpData.Stride, srcBmp.Width * pixelSize);
             }
 
             /* разблокирование бит в памяти */
@@ -358,7 +359,8 @@ namespace CoreLib.Filters
                 byte[] srcData = new byte[srcLength];
 
                 /* копия byte[] */
-                Marshal.Copy(bitmapSrcData.Scan0, srcData, 0, srcLength);
+                for (int y = 0; y < srcBmp.Height; y++)
+                    Marshal.Copy(bitmapSrcData.Scan0 + y * bitmapSrcData.Stride, srcData, y * srcBmp.Width * pixelSize, srcBmp.Width * pixelSize);
 
                 // Unlike ProcessFilter, the histogram here is built from the full frame, so the
                 // ROI setting has no effect in green mode.
@@ -436,7 +438,8 @@ namespace CoreLib.Filters
                 }
 
                 /* копия byte[] */
-                Marshal.Copy(srcData, 0, bitmapDstData.Scan0, srcLength);
+                for (int y = 0; y < srcBmp.Height; y++)
+                    Marshal.Copy(srcData, y * srcBmp.Width * pixelSize, bitmapDstData.Scan0 + y * bitmapDstData.Stride, srcBmp.Width * pixelSize);
             }
 
             /* разблокирование бит в памяти */
