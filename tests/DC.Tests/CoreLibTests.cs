@@ -44,8 +44,9 @@ namespace DC.Tests
         [Fact]
         public void IniFileHelper_WritesReadsListsAndDeletes()
         {
+            // The file's comment and blank lines stay as written: a new key goes at its section's end.
             string file = NewFile("test.ini");
-            File.Delete(file);
+            File.WriteAllText(file, "; shop settings\r\n[Main]\r\n; the shop's name\r\n\r\n[Sizes]\r\n");
             using (var ini = new IniFileHelper(file))
             {
                 Assert.Equal("none", ini.ReadString("Main", "Name", "none"));
@@ -66,6 +67,30 @@ namespace DC.Tests
                 Assert.Equal(7, ini.ReadInteger("Main", "Count", 7));
                 Assert.True(ini.DeleteSection("Sizes"));
                 Assert.Null(ini.ReadKeys("Sizes"));
+                Assert.Equal("; shop settings\r\n[Main]\r\n; the shop's name\r\nName=Lens shop\r\n\r\n", File.ReadAllText(file));
+            }
+        }
+
+        [Fact]
+        public void ThresholdFilter_KeepsTheRowsOfAPaddedPicture()
+        {
+            // 321 pixels of 3 bytes: each row is padded to a Stride of 964 bytes.
+            using (var bmp = new Bitmap(321, 4, PixelFormat.Format24bppRgb))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.Blue);
+                    g.FillRectangle(Brushes.White, 0, 0, 100, 4);
+                }
+                using (Bitmap result = new CoreLib.Filters.ThresholdFilter(128).Apply(bmp))
+                {
+                    for (int y = 0; y < 4; y++)
+                    {
+                        Assert.Equal(Color.White.ToArgb(), result.GetPixel(0, y).ToArgb());
+                        Assert.Equal(Color.Black.ToArgb(), result.GetPixel(200, y).ToArgb());
+                        Assert.Equal(Color.Black.ToArgb(), result.GetPixel(320, y).ToArgb());
+                    }
+                }
             }
         }
 
