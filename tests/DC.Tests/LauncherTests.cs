@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using RalroNo;
 using Xunit;
@@ -47,9 +48,21 @@ namespace DC.Tests
         [Fact]
         public void MainWindow_OpensWithItsPages()
         {
+            File.Delete(AccountFile);
             using (var form = new MainForm())
             {
                 Assert.True(form.Controls.Count > 0);
+                form.Show();
+                Application.DoEvents();
+                var tabs = (TabControl)form.Controls.Find("mainTabControl", true).Single();
+                ((Button)form.Controls.Find("guaranteeButton", true).Single()).PerformClick();
+                Assert.Equal("guaranteeTabPage", tabs.SelectedTab.Name);
+
+                // The social buttons, packed at start, leave Home free.
+                var home = (Button)form.Controls.Find("homeButton", true).Single();
+                Assert.DoesNotContain(home.Parent.Controls.OfType<Button>(), b => b != home && b.Bounds.IntersectsWith(home.Bounds));
+                home.PerformClick();
+                Assert.Equal(0, tabs.SelectedIndex);
             }
         }
     }

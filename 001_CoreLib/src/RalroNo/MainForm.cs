@@ -613,14 +613,17 @@ namespace RalroNo
 		private void EvButton_Click(object sender, EventArgs e)
 		{
 			this.mainTabControl.SelectedIndex = 7;
-			// The eye view and technology pages always open on a fixed button rather than on the
-			// checked one.
+			// The eye view, guarantee and technology pages always open on a fixed button rather
+			// than on the checked one.
 			this.evHWSButton.Checked = true;
 			EVSideButtons(evHWSButton);
 		}
 
 		private void GuaranteeButton_Click(object sender, EventArgs e)
 		{
+			this.mainTabControl.SelectedIndex = 8;
+			this.guarantee1SideButton.Checked = true;
+			GuaranteeSideButtons(guarantee1SideButton);
 		}
 
 		private void TechButton_Click(object sender, EventArgs e)
