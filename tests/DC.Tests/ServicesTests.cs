@@ -1,6 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using RalroNo;
 using Xunit;
 
@@ -41,6 +44,43 @@ namespace DC.Tests
                 Assert.True(service.Lines.Contains("POST /api/registracionasync 200"),
                     "the registration request did not reach the stand-in: " + string.Join(" | ", service.Lines));
             }
+        }
+
+        [Fact]
+        public void RefusedRegistration_ShowsTheServiceAnswer_AndWaitsForNoConfirmation()
+        {
+            using (var service = new CloudTests.CloudService())
+            using (var form = new AccountForm())
+            {
+                form.Show();
+                foreach (string box in new[] { "businessNameTextBox", "businessEmailTextBox", "custNameTextBox", "custEmailTextBox" })
+                {
+                    form.Controls.Find(box, true).Single().Text = "shop@test.invalid";
+                }
+                var dialogs = Dialogs(((Button)form.Controls.Find("registerButton", true).Single()).PerformClick);
+                Assert.Contains(dialogs, d => d.Contains("Refused"));
+                Assert.DoesNotContain(dialogs, d => d.StartsWith(nameof(WaitConfirmForm)));
+            }
+        }
+
+        /// <summary>Runs <paramref name="click"/>, closing each modal dialog it opens; returns their types and texts.</summary>
+        private static List<string> Dialogs(Action click)
+        {
+            var seen = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        seen.Add(dialog.GetType().Name + ": " + string.Join(" ", dialog.Controls.OfType<Label>().Select(l => l.Text)));
+                        dialog.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                click();
+            }
+            return seen;
         }
     }
 }

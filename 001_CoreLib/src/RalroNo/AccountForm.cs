@@ -70,9 +70,9 @@ namespace RalroNo
         }
 
         /// <summary>
-        /// Saves the data, sends the registration request and waits, in WaitConfirmForm, for the
-        /// service to confirm it. WaitConfirmForm alone raises the status to active, on the
-        /// service's yes.
+        /// Saves the data, sends the registration request and, when the service accepts it, waits
+        /// in WaitConfirmForm for the service to confirm it. WaitConfirmForm alone raises the
+        /// status to active, on the service's yes.
         /// </summary>
         private void RegisterButton_Click(object sender, EventArgs e)
         {
@@ -104,11 +104,18 @@ namespace RalroNo
             };
 
             // The registration request goes out through License, off the UI thread since License
-            // waits on its own awaits; a registration the service does not confirm yet waits for
-            // the e-mail confirmation.
+            // waits on its own awaits; a refusal shows the service's answer, and only a
+            // registration the service accepted waits for the e-mail confirmation.
             Cursor = Cursors.WaitCursor;
-            bool confirmed = Task.Run(() => new License { AccountData = data }.IsLicenseActivated).Result;
+            License license = new License { AccountData = data };
+            bool confirmed = Task.Run(() => license.IsLicenseActivated).Result;
             Cursor = Cursors.Default;
+
+            if (license.Answer == null || !license.Answer.IsOk)
+            {
+                MessageDlg.Show(license.Answer == null ? Properties.Resources.MsgNoInternetConnection : license.Answer.Texto, Text, MessageBoxButtons.OK);
+                return;
+            }
 
             if (!confirmed)
             {

@@ -9,6 +9,9 @@ namespace RalroNo
     {
         public AccountData AccountData { get; set; }
 
+        // The service's answer to the last registration request; null when none came.
+        public Respuesta Answer { get; private set; }
+
         public struct LicenseData
         {
             public int Type { get; set; }
@@ -93,6 +96,7 @@ namespace RalroNo
                     }).Result;
                 }
 
+                Answer = r.Respuesta;
                 if (r.Respuesta.IsOk)
                 {
                     return r.Respuesta.Mensajes.Codigo != 2;
