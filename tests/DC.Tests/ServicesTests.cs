@@ -63,6 +63,20 @@ namespace DC.Tests
             }
         }
 
+        [Fact]
+        public void SettingsReset_KeepsTheServicesHost()
+        {
+            using (var service = new CloudTests.CloudService())
+            using (var form = new ResetForm())
+            {
+                string host = Config.ServiceUrl("http://services.example/");
+                form.Show();
+                ((CheckBox)form.Controls.Find("settingsCheckBox", true).Single()).Checked = true;
+                Dialogs(((Button)form.Controls.Find("resetButton", true).Single()).PerformClick);
+                Assert.Equal(host, Config.ServiceUrl("http://services.example/"));
+            }
+        }
+
         /// <summary>Runs <paramref name="click"/>, closing each modal dialog it opens; returns their types and texts.</summary>
         private static List<string> Dialogs(Action click)
         {

@@ -1,5 +1,6 @@
 using CoreLib;
 using CoreLib.Dialogs;
+using CoreLib.Helpers;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -8,8 +9,9 @@ namespace RalroNo
 {
     /// <summary>
     /// The hidden reset screen: puts the chosen files back to their defaults. The settings
-    /// (dc.ini, keeping the cloud folder the registration gave), the branding (branding.xml) and
-    /// the error texts (errors.xml) can be reset; the account and its licence are not touched.
+    /// (dc.ini, keeping the cloud folder the registration gave and the services address), the
+    /// branding (branding.xml) and the error texts (errors.xml) can be reset; the account and its
+    /// licence are not touched.
     /// </summary>
     public partial class ResetForm : Form
     {
@@ -36,6 +38,11 @@ namespace RalroNo
             if (settingsCheckBox.Checked)
             {
                 string cloudFolder = Config.CloudFolder;
+                string servicesHost;
+                using (IniFileHelper ifh = new IniFileHelper(Config.IniFileNameAndPath()))
+                {
+                    servicesHost = ifh.ReadString("Services", "Host", null);
+                }
 
                 // With the file gone, the next read gives the defaults, and CheckConfig writes the
                 // default paths again.
@@ -45,6 +52,10 @@ namespace RalroNo
 
                 Config.CloudFolder = cloudFolder;
                 Config.SaveChanges();
+                using (IniFileHelper ifh = new IniFileHelper(Config.IniFileNameAndPath()))
+                {
+                    ifh.WriteString("Services", "Host", servicesHost);
+                }
             }
 
             if (brandingCheckBox.Checked)
