@@ -37,6 +37,8 @@ namespace DC.Tests
             // The account details the sheets print, as AccountForm stores them; a new install has
             // no business or owner name until it registers.
             var account = new Account();
+            account.AccountData.Business.Name = null;
+            account.AccountData.Customer.Name = null;
             account.AccountData.Customer.City = "Porto";
             account.AccountData.Customer.Country = "PT";
             account.AccountData = account.AccountData;
