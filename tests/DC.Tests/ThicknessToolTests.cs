@@ -20,7 +20,7 @@ namespace DC.Tests
     /// compared through the engine, an engine failure, and the material choices kept in dc.ini when
     /// the window closes.
     /// </summary>
-    public class ThicknessToolTests
+    public class ThicknessToolTests : IDisposable
     {
         private const int CustID = 4711;
 
@@ -33,6 +33,15 @@ namespace DC.Tests
                 "[ORG150]\nDisplayName=CR-39 1.50\nIndex=1.499\n" +
                 "[POLY159]\nDisplayName=Polycarbonate 1.59\nIndex=1.586\n" +
                 "[ORG167]\nDisplayName=MR-10 1.67\nIndex=1.661\n");
+        }
+
+        /// <summary>
+        /// Closing the window ends the program (Application.Exit); with no Application.Run here its
+        /// quit message would end the next test's first modal dialog at once, so it is taken now.
+        /// </summary>
+        public void Dispose()
+        {
+            Application.DoEvents();
         }
 
         /// <summary>Stores a customer and one measurement the way the launcher's local store holds them.</summary>
