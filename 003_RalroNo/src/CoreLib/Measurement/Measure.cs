@@ -418,7 +418,7 @@ namespace CoreLib.Measurement
 
         /// <summary>
         /// Places the boxes again on the frame: their tops at DefaultBoxVertPos, centred on the
-        /// markers with Dbl between them, keeping the sizes, IPD, SEGHT, FED and FED lines; then
+        /// markers with Dbl between them, keeping the sizes, IPD, SEGHT, the FEDs and the FED lines; then
         /// raises Changed and draws again.
         /// </summary>
         public void ReInvalidate()
