@@ -128,21 +128,17 @@ namespace CoreLib.Helpers
                 return ini;
 
             List<KeyValuePair<string, string>> keys = null;
-            foreach (string raw in File.ReadAllLines(filePath))
+            foreach (string line in File.ReadAllLines(filePath))
             {
-                string line = raw.Trim();
-                if (line.Length == 0 || line[0] == ';')
-                    continue;
-                if (line[0] == '[' && line.IndexOf(']') > 0)
+                string name = SectionOf(line);
+                if (name != null)
                 {
-                    string name = line.Substring(1, line.IndexOf(']') - 1).Trim();
                     keys = Find(ini, name);
                     if (keys == null)
                         ini.Add(new KeyValuePair<string, List<KeyValuePair<string, string>>>(name, keys = new List<KeyValuePair<string, string>>()));
                 }
-                else if (keys != null && line.IndexOf('=') > 0)
+                else if (keys != null && (name = KeyOf(line)) != null)
                 {
-                    string name = line.Substring(0, line.IndexOf('=')).Trim();
                     if (!keys.Any(k => Same(k.Key, name)))
                         keys.Add(new KeyValuePair<string, string>(name, line.Substring(line.IndexOf('=') + 1).Trim()));
                 }
