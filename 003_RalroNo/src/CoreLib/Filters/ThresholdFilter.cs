@@ -209,8 +209,7 @@ namespace CoreLib.Filters
                         // Width*3 when Width*3 is not a multiple of 4) is left out.
                         int srcLength = image.Width * image.Height * pixelSize;
                         byte[] srcData = new byte[srcLength];
-                        for (int y = 0; y < image.Height; y++)
-                            Marshal.Copy(srcBmpd.Scan0 + y * srcBmpd.Stride, srcData, y * image.Width * pixelSize, image.Width * pixelSize);
+                        ReadRows(srcBmpd, srcData, image.Width * pixelSize);
 
                         int[] hist = new int[GRAY_LEVELS];
 
@@ -308,8 +307,7 @@ namespace CoreLib.Filters
                 byte[] srcData = new byte[srcLength];
 
                 /* копия byte[] */
-                for (int y = 0; y < srcBmp.Height; y++)
-                    Marshal.Copy(srcBmpData.Scan0 + y * srcBmpData.Stride, srcData, y * srcBmp.Width * pixelSize, srcBmp.Width * pixelSize);
+                ReadRows(srcBmpData, srcData, srcBmp.Width * pixelSize);
 
                 for (int i = 0; i < srcData.Length; i += pixelSize)
                 {
@@ -322,8 +320,7 @@ namespace CoreLib.Filters
                 }
 
                 /* копия byte[] */
-                for (int y = 0; y < srcBmp.Height; y++)
-                    Marshal.Copy(srcData, y * srcBmp.Width * pixelSize, dstBmpData.Scan0 + y * dstBmpData.Stride, srcBmp.Width * pixelSize);
+                WriteRows(srcData, dstBmpData, srcBmp.Width * pixelSize);
             }
 
             /* разблокирование бит в памяти */
@@ -359,8 +356,7 @@ namespace CoreLib.Filters
                 byte[] srcData = new byte[srcLength];
 
                 /* копия byte[] */
-                for (int y = 0; y < srcBmp.Height; y++)
-                    Marshal.Copy(bitmapSrcData.Scan0 + y * bitmapSrcData.Stride, srcData, y * srcBmp.Width * pixelSize, srcBmp.Width * pixelSize);
+                ReadRows(bitmapSrcData, srcData, srcBmp.Width * pixelSize);
 
                 // Unlike ProcessFilter, the histogram here is built from the full frame, so the
                 // ROI setting has no effect in green mode.
@@ -438,13 +434,26 @@ namespace CoreLib.Filters
                 }
 
                 /* копия byte[] */
-                for (int y = 0; y < srcBmp.Height; y++)
-                    Marshal.Copy(srcData, y * srcBmp.Width * pixelSize, bitmapDstData.Scan0 + y * bitmapDstData.Stride, srcBmp.Width * pixelSize);
+                WriteRows(srcData, bitmapDstData, srcBmp.Width * pixelSize);
             }
 
             /* разблокирование бит в памяти */
             srcBmp.UnlockBits(bitmapSrcData);
             dstBmp.UnlockBits(bitmapDstData);
+        }
+
+        /// <summary>Copies the rows of locked bits into a packed array, leaving out the Stride padding.</summary>
+        private static void ReadRows(BitmapData data, byte[] pixels, int rowLength)
+        {
+            for (int y = 0; y < data.Height; y++)
+                Marshal.Copy(data.Scan0 + y * data.Stride, pixels, y * rowLength, rowLength);
+        }
+
+        /// <summary>Copies a packed array into the rows of locked bits, each at its Stride.</summary>
+        private static void WriteRows(byte[] pixels, BitmapData data, int rowLength)
+        {
+            for (int y = 0; y < data.Height; y++)
+                Marshal.Copy(pixels, y * rowLength, data.Scan0 + y * data.Stride, rowLength);
         }
 
         #endregion
