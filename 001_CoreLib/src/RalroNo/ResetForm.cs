@@ -41,7 +41,7 @@ namespace RalroNo
                 string servicesHost;
                 using (IniFileHelper ifh = new IniFileHelper(Config.IniFileNameAndPath()))
                 {
-                    servicesHost = ifh.ReadString("Services", "Host", null);
+                    servicesHost = ifh.ReadString(Config.SECTION_SERVICES, Config.KEY_SERVICES_HOST, null);
                 }
 
                 // With the file gone, the next read gives the defaults, and CheckConfig writes the
@@ -54,7 +54,7 @@ namespace RalroNo
                 Config.SaveChanges();
                 using (IniFileHelper ifh = new IniFileHelper(Config.IniFileNameAndPath()))
                 {
-                    ifh.WriteString("Services", "Host", servicesHost);
+                    ifh.WriteString(Config.SECTION_SERVICES, Config.KEY_SERVICES_HOST, servicesHost);
                 }
             }
 

@@ -17,7 +17,7 @@ namespace RalroNo
         private const string SECTION_ORDER = "Order";
         private const string SECTION_DEBUG = "Debug";
         private const string SECTION_MATERIALS = "Materials";
-        private const string SECTION_SERVICES = "Services";
+        internal const string SECTION_SERVICES = "Services";
 
         private const string KEY_CULTURE = "Culture";
         private const string KEY_VERSION = "Version";
@@ -92,7 +92,7 @@ namespace RalroNo
 
         private const string KEY_DAYS_BEFORE = "Days before";
 
-        private const string KEY_SERVICES_HOST = "Host";
+        internal const string KEY_SERVICES_HOST = "Host";
         /// <summary>
         /// Where the outside services (hosts under .example) are reached: this machine, by default.
         /// </summary>
