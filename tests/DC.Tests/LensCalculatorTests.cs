@@ -406,7 +406,7 @@ namespace DC.Tests
         /// Hands each modal dialog that opens to <paramref name="answer"/> once, posted from a timer
         /// ticking in the dialog's own message loop; stops on Dispose.
         /// </summary>
-        private static IDisposable Answer(Action<Form> answer)
+        internal static IDisposable Answer(Action<Form> answer)
         {
             var seen = new HashSet<Form>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };

@@ -81,17 +81,12 @@ namespace DC.Tests
         private static List<string> Dialogs(Action click)
         {
             var seen = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            using (LensCalculatorTests.Answer(dialog =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-                    {
-                        seen.Add(dialog.GetType().Name + ": " + string.Join(" ", dialog.Controls.OfType<Label>().Select(l => l.Text)));
-                        dialog.DialogResult = DialogResult.Cancel;
-                    }
-                };
-                timer.Start();
+                seen.Add(dialog.GetType().Name + ": " + string.Join(" ", dialog.Controls.OfType<Label>().Select(l => l.Text)));
+                dialog.DialogResult = DialogResult.Cancel;
+            }))
+            {
                 click();
             }
             return seen;
