@@ -516,10 +516,16 @@ namespace Services.StandIn
                 {
                     return Refused("Respuesta", "El cliente de la medición no existe.");
                 }
-                // IdMedicion is the job number the program chose; the service numbers only a
-                // measurement sent without one. IM is the service's own unique number.
+                // IdMedicion is the job number the program chose; one sent without a number, or
+                // with a number the client already has, gets the client's highest + 1. IM is the
+                // service's own unique number.
                 stored = Clean(entity);
-                int id = ((int?)entity["IdMedicion"] ?? 0) > 0 ? (int)entity["IdMedicion"] : data.Mediciones.Select(m => (int)m["IdMedicion"]).DefaultIfEmpty(0).Max() + 1;
+                List<int> taken = data.Mediciones.Where(m => Text(m, "GuidCliente") == Text(client, "Guid")).Select(m => (int)m["IdMedicion"]).ToList();
+                int id = (int?)entity["IdMedicion"] ?? 0;
+                if (id <= 0 || taken.Contains(id))
+                {
+                    id = taken.DefaultIfEmpty(0).Max() + 1;
+                }
                 long unique = data.Mediciones.Select(m => (long)m["IM"]).DefaultIfEmpty(0).Max() + 1;
                 stored["IdMedicion"] = id;
                 stored["IM"] = unique;

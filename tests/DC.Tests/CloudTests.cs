@@ -143,6 +143,12 @@ namespace DC.Tests
                 MeasureItem edited = cds.GetMeasures(client.Guid).Single();
                 Assert.Equal(32, edited.RightIPD);
                 Assert.Equal(picture, WebHelper.DownloadImage(edited.ImagenUrl));
+
+                // A second new job of the client sent with the same number gets its own.
+                Response second = cds.AddMeasure(client, new MeasureItem { MeasureID = 42, RightIPD = 30, MeasureDate = DateTime.Now }, picture);
+                Assert.True(second.IsOK, second.Message);
+                Assert.Equal(43, second.MeasureID);
+                Assert.Equal(new[] { 42, 43 }, cds.GetMeasures(client.Guid).Select(i => i.MeasureID).OrderBy(i => i));
             }
         }
 
