@@ -94,7 +94,7 @@ namespace Core
 					return;
 
 				tabletMode = value;
-				DrawMode = tabletMode ? DrawMode.OwnerDrawFixed : DrawMode.Normal;
+				DrawMode = tabletMode ? DrawMode.OwnerDrawVariable : DrawMode.Normal;
 				if (IsHandleCreated)
 					RecreateHandle();
 			}
