@@ -99,14 +99,14 @@ namespace CoreLib.Controls
                             destGraph.SmoothingMode = SmoothingMode.HighQuality;
                             Rectangle srcRectangle = new Rectangle(0, 0, image.Width, image.Height);
                             Rectangle destRectangle;
-                            if ((double)pictureBox.Width / (double)pictureBox.Height < (double)bitmap.Width / (double)bitmap.Height)
+                            if ((double)pictureBox.Width / (double)pictureBox.Height < (double)image.Width / (double)image.Height)
                             {
-                                int adjustedPictureBoxHeight = Convert.ToInt32(pictureBox.Width / ((double)bitmap.Width / (double)bitmap.Height));
+                                int adjustedPictureBoxHeight = Convert.ToInt32(pictureBox.Width / ((double)image.Width / (double)image.Height));
                                 destRectangle = new Rectangle(0, 0, pictureBox.Width, adjustedPictureBoxHeight);
                             }
                             else
                             {
-                                int adjustedPictureBoxWidth = Convert.ToInt32(pictureBox.Height / ((double)bitmap.Height / (double)bitmap.Width));
+                                int adjustedPictureBoxWidth = Convert.ToInt32(pictureBox.Height / ((double)image.Height / (double)image.Width));
                                 destRectangle = new Rectangle((pictureBox.Width - adjustedPictureBoxWidth) / 2, 0, adjustedPictureBoxWidth, pictureBox.Height);
                             }
                             destGraph.DrawImage(image, destRectangle, srcRectangle, GraphicsUnit.Pixel);
@@ -139,6 +139,13 @@ namespace CoreLib.Controls
             {
                 pictureBoxSlider.Dispose();
                 pictureBoxSlider = null;
+            }
+
+            if (timer != null)
+            {
+                timer.Stop();
+                timer.Tick -= Timer_Tick;
+                timer.Dispose();
             }
 
             step = 0;
