@@ -115,11 +115,11 @@ namespace CoreLib.Controls
                 int y = rc.Height / 2;
                 using (Pen p = new Pen(gradientColorStart))
                 {
-                    e.Graphics.DrawLine(p, rc.Left, y, rc.Right, rc.Bottom - 1);
+                    e.Graphics.DrawLine(p, rc.Left, y, rc.Right, y);
                 }
                 using (Pen p = new Pen(gradientColorEnd))
                 {
-                    e.Graphics.DrawLine(p, rc.Left + 1, y + 1, rc.Right + 1, rc.Bottom);
+                    e.Graphics.DrawLine(p, rc.Left + 1, y + 1, rc.Right + 1, y + 1);
                 }
             }
         }
