@@ -189,6 +189,7 @@ namespace CoreLib.Controls
         /// <param name="e"></param>
         private void ResizeEvent(object sender, EventArgs e)
         {
+            this.paintBkImg = false;
             this.pictureBox.Invalidate();
         }
 
@@ -248,6 +249,7 @@ namespace CoreLib.Controls
             else
             {
                 this.pictureBox.Cursor = Cursors.Default;
+                isMoving = false;
             }
         }
 
