@@ -289,11 +289,12 @@ namespace CoreLib.Dialogs
                         Size = new Size(90, 30),
                         TabIndex = 0,
                         Text = RalroNo.Properties.Resources.MessageDlgOK,
-                        UseVisualStyleBackColor = true
+                        UseVisualStyleBackColor = true,
+                        DialogResult = DialogResult.OK
                     };
 
-                    // This button has no DialogResult, so both a click and Escape close the form
-                    // through CancelButton and return DialogResult.Cancel, not OK.
+                    // This button carries DialogResult.OK, so both a click and Escape close the
+                    // form through CancelButton and return DialogResult.OK.
                     form.CancelButton = okButton;
                     form.Controls.Add(okButton);
                     break;
