@@ -82,14 +82,16 @@ namespace CoreLib.Drawing
         }
         public static Bitmap RotateImage(Bitmap bitmap, float angle, Point p)
         {
+             using (var original = (Bitmap)bitmap.Clone())
              using (var bitmapGraphic = Graphics.FromImage(bitmap))
              {
+                bitmapGraphic.Clear(Color.Transparent);
                 // Translate, rotate, translate back: this turns the drawing around point p instead
                 // of the origin.
                 bitmapGraphic.TranslateTransform(p.X, p.Y);
                 bitmapGraphic.RotateTransform(angle);
                 bitmapGraphic.TranslateTransform(-p.X, -p.Y);
-                bitmapGraphic.DrawImageUnscaled(bitmap, new Point(0, 0));
+                bitmapGraphic.DrawImageUnscaled(original, new Point(0, 0));
              }
 
             return bitmap;
