@@ -1,8 +1,10 @@
 // Stand-in for System.Management (WMI), whose Mono version throws: the searcher, collection and
-// object types that CoreLib.WMI calls. A query "SELECT * FROM <class>" is answered by
-// LinuxClasses from what Linux shows in /proc and /sys, read when the query runs.
+// object types that CoreLib.WMI calls, and the converter of its datetime strings. A query
+// "SELECT * FROM <class>" is answered by LinuxClasses from what Linux shows in /proc and /sys,
+// read when the query runs.
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace System.Management
@@ -108,6 +110,20 @@ namespace System.Management
         internal ManagementObject(string className, Dictionary<string, object> properties)
             : base(className, properties)
         {
+        }
+    }
+
+    /// <summary>
+    /// WMI gives a datetime as a DMTF string, yyyymmddHHMMSS.mmmmmmsUUU, sUUU being the offset from
+    /// UTC in minutes; it is turned into local time.
+    /// </summary>
+    public static class ManagementDateTimeConverter
+    {
+        public static DateTime ToDateTime(string dmtfDate)
+        {
+            DateTime time = DateTime.ParseExact(dmtfDate.Substring(0, 21), "yyyyMMddHHmmss.ffffff", CultureInfo.InvariantCulture);
+            int offset = int.Parse(dmtfDate.Substring(21), CultureInfo.InvariantCulture);
+            return new DateTime(time.AddMinutes(-offset).Ticks, DateTimeKind.Utc).ToLocalTime();
         }
     }
 }

@@ -55,7 +55,7 @@ namespace CoreLib.WMI
                             ErrorMethodology = (string)Object["ErrorMethodology"],
                             FirmwareRevision = (string)Object["FirmwareRevision"],
                             Index = (uint?)Object["Index"],
-                            InstallDate = (DateTime?)Object["InstallDate"],
+                            InstallDate = Object["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)Object["InstallDate"]),
                             InterfaceType = (string)Object["InterfaceType"],
                             LastErrorCode = (uint?)Object["LastErrorCode"],
                             Manufacturer = (string)Object["Manufacturer"],
