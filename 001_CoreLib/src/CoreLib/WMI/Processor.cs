@@ -52,7 +52,7 @@ namespace CoreLib.WMI
                             ErrorDescription = (string)Object["ErrorDescription"],
                             ExtClock = (uint?)Object["ExtClock"],
                             Family = (ushort?)Object["Family"],
-                            InstallDate = (DateTime?)Object["InstallDate"],
+                            InstallDate = Object["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)Object["InstallDate"]),
                             L2CacheSize = (uint?)Object["L2CacheSize"],
                             L2CacheSpeed = (uint?)Object["L2CacheSpeed"],
                             L3CacheSize = (uint?)Object["L3CacheSize"],
