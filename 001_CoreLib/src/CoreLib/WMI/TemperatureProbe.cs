@@ -44,7 +44,7 @@ namespace CoreLib.WMI
                             DeviceID = (string)Object["DeviceID"],
                             ErrorCleared = (bool?)Object["ErrorCleared"],
                             ErrorDescription = (string)Object["ErrorDescription"],
-                            InstallDate = (DateTime?)Object["InstallDate"],
+                            InstallDate = Object["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)Object["InstallDate"]),
                             IsLinear = (bool?)Object["IsLinear"],
                             LastErrorCode = (uint?)Object["LastErrorCode"],
                             LowerThresholdCritical = (int?)Object["LowerThresholdCritical"],
