@@ -51,7 +51,7 @@ namespace CoreLib.WMI
                             ErrorMethodology = (string)PartitionBase["ErrorMethodology"],
                             HiddenSectors = (uint?)PartitionBase["HiddenSectors"],
                             Index = (uint?)PartitionBase["Index"],
-                            InstallDate = (DateTime?)PartitionBase["InstallDate"],
+                            InstallDate = PartitionBase["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)PartitionBase["InstallDate"]),
                             LastErrorCode = (uint?)PartitionBase["LastErrorCode"],
                             Name = (string)PartitionBase["Name"],
                             NumberOfBlocks = (ulong?)PartitionBase["NumberOfBlocks"],
@@ -131,7 +131,7 @@ namespace CoreLib.WMI
                             DisplayType = (ushort?)entry["DisplayType"],
                             ErrorCleared = (bool?)entry["ErrorCleared"],
                             ErrorDescription = (string)entry["ErrorDescription"],
-                            InstallDate = (DateTime?)entry["InstallDate"],
+                            InstallDate = entry["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)entry["InstallDate"]),
                             IsLocked = (bool?)entry["IsLocked"],
                             LastErrorCode = (uint?)entry["LastErrorCode"],
                             MonitorManufacturer = (string)entry["MonitorManufacturer"],
@@ -203,7 +203,7 @@ namespace CoreLib.WMI
                             DisplayName = (string)entry["DisplayName"],
                             ErrorControl = (string)entry["ErrorControl"],
                             ExitCode = (uint?)entry["ExitCode"],
-                            InstallDate = (DateTime?)entry["InstallDate"],
+                            InstallDate = entry["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)entry["InstallDate"]),
                             Name = (string)entry["Name"],
                             PathName = (string)entry["PathName"],
                             ServiceSpecificExitCode = (uint?)entry["ServiceSpecificExitCode"],
@@ -261,7 +261,7 @@ namespace CoreLib.WMI
                         {
                             Caption = (string)collectionTable["Caption"],
                             Description = (string)collectionTable["Description"],
-                            InstallDate = (DateTime?)collectionTable["InstallDate"],
+                            InstallDate = collectionTable["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)collectionTable["InstallDate"]),
                             Name = (string)collectionTable["Name"],
                             Status = (string)collectionTable["Status"],
                             CreationClassName = (string)collectionTable["CreationClassName"],
@@ -333,7 +333,7 @@ namespace CoreLib.WMI
                             DeviceID = (string)entry["DeviceID"],
                             ErrorCleared = (bool?)entry["ErrorCleared"],
                             ErrorDescription = (string)entry["ErrorDescription"],
-                            InstallDate = (DateTime?)entry["InstallDate"],
+                            InstallDate = entry["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)entry["InstallDate"]),
                             IsLocked = (bool?)entry["IsLocked"],
                             LastErrorCode = (uint?)entry["LastErrorCode"],
                             Layout = (string)entry["Layout"],
@@ -387,8 +387,8 @@ namespace CoreLib.WMI
                     foreach (ManagementObject entry in Results)
                     {
                         // String[] and ushort[] properties are null when WMI has no value.
-                        // DateTime? fields are unboxed directly from the WMI value, so any value
-                        // that is not a boxed DateTime makes the cast throw.
+                        // InstallDate, StartTime, TimeOfLastReset and UntilTime are converted from
+                        // WMI datetime strings.
                         Win32_Printer printer = new Win32_Printer()
                         {
                             Attributes = (uint?)entry["Attributes"],
@@ -432,7 +432,7 @@ namespace CoreLib.WMI
                             ExtendedPrinterStatus = (ushort?)entry["ExtendedPrinterStatus"],
                             Hidden = (bool?)entry["Hidden"],
                             HorizontalResolution = (uint?)entry["HorizontalResolution"],
-                            InstallDate = (DateTime?)entry["InstallDate"],
+                            InstallDate = ToNullableDateTime(entry["InstallDate"]),
                             JobCountSinceLastReset = (uint?)entry["JobCountSinceLastReset"],
                             KeepPrintedJobs = (bool?)entry["KeepPrintedJobs"],
                             LanguagesSupported = (ushort[])entry["LanguagesSupported"],
@@ -468,13 +468,13 @@ namespace CoreLib.WMI
                             Shared = (bool?)entry["Shared"],
                             ShareName = (string)entry["ShareName"],
                             SpoolEnabled = (bool?)entry["SpoolEnabled"],
-                            StartTime = (DateTime?)entry["StartTime"],
+                            StartTime = ToNullableDateTime(entry["StartTime"]),
                             Status = (string)entry["Status"],
                             StatusInfo = (ushort?)entry["StatusInfo"],
                             SystemCreationClassName = (string)entry["SystemCreationClassName"],
                             SystemName = (string)entry["SystemName"],
-                            TimeOfLastReset = (DateTime?)entry["TimeOfLastReset"],
-                            UntilTime = (DateTime?)entry["UntilTime"],
+                            TimeOfLastReset = ToNullableDateTime(entry["TimeOfLastReset"]),
+                            UntilTime = ToNullableDateTime(entry["UntilTime"]),
                             VerticalResolution = (uint?)entry["VerticalResolution"],
                             WorkOffline = (bool?)entry["WorkOffline"]
                         };
@@ -495,6 +495,11 @@ namespace CoreLib.WMI
             }
         }
         public List<Win32_Printer> Get { get; private set; }
+
+        private static DateTime? ToNullableDateTime(object value)
+        {
+            return value == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)value);
+        }
     }
     /// <summary>
     /// Snapshot of every Win32_SoundDevice instance read at construction.
@@ -528,7 +533,7 @@ namespace CoreLib.WMI
                             DMABufferSize = (ushort?)entry["DMABufferSize"],
                             ErrorCleared = (bool?)entry["ErrorCleared"],
                             ErrorDescription = (string)entry["ErrorDescription"],
-                            InstallDate = (DateTime?)entry["InstallDate"],
+                            InstallDate = entry["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)entry["InstallDate"]),
                             LastErrorCode = (uint?)entry["LastErrorCode"],
                             Manufacturer = (string)entry["Manufacturer"],
                             MPU401Address = (uint?)entry["MPU401Address"],
