@@ -170,6 +170,11 @@ namespace DC.Tests
             string mybrand = Path.Combine(TestFolders.AppData, "mybrand.xml");
             Assert.True(ds.Export(mybrand));
             Assert.True(ds.Import(mybrand));
+
+            // A file without the marketing tools gets the defaults.
+            ds.DataSource.MarketingTools = null;
+            ds.Pair();
+            Assert.NotEmpty(ds.MarketingTypesList);
         }
 
         [Fact]

@@ -409,6 +409,12 @@ namespace RalroNo
                 }
             }
 
+            if (ds.MarketingTools == null)
+            {
+                ds.MarketingTools = lenses.MarketingTools;
+                isChanged = true;
+            }
+
             foreach (MKTType mkt in lenses.MarketingTools.Type)
             {
                 MKTType temp = null;
@@ -466,7 +472,7 @@ namespace RalroNo
             // Older files may lack these sections, so they are created before the merge adds the
             // defaults into them.
             if (ds.SocialNetworks == null)
-                ds.SocialNetworks = new SocialNetworks();
+                ds.SocialNetworks = new SocialNetworks { List = new BindingList<SocialNetwork>() };
 
             foreach (SocialNetwork s in lenses.SocialNetworks.List)
             {
