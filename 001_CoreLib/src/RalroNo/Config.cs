@@ -491,6 +491,7 @@ namespace RalroNo
         /// </summary>
         public static void SaveChanges()
         {
+            InitInstance();
             SaveIniFile();
         }
         

@@ -1602,11 +1602,11 @@ namespace RalroNo
         }
 
         /// <summary>
-        /// Writes the static fields as they are and never loads first. Called before any property
-        /// access, it writes the field initialisers and not the file's content.
+        /// Loads the file first if nothing has loaded it yet, then writes the static fields.
         /// </summary>
         public static void SaveChanges()
         {
+            InitInstance();
             SaveIniFile();
         }
 
