@@ -23,8 +23,8 @@ namespace RalroNo
         private readonly string fileName;
         #region Creation
         /// <summary>
-        /// Creates the Data folder if it is missing, then loads. A missing or unreadable file
-        /// leaves the list empty.
+        /// Creates the Data folder if it is missing, then loads. A missing file leaves the list
+        /// empty; an unreadable file raises an exception.
         /// </summary>
         public CustomersDetList()
         {
@@ -95,8 +95,8 @@ namespace RalroNo
         /// </summary>
         private void ReadList()
         {
-            // Every failure is swallowed, including a missing file on first run, and the list
-            // keeps its previous contents.
+            // A missing file on first run is ignored and the list keeps its previous contents.
+            // Any other failure is passed to the caller.
             try
             {
                 using (TextReader reader = new StreamReader(fileName))
@@ -107,13 +107,14 @@ namespace RalroNo
                         List = (xs.Deserialize(xr) as Customers).CustDet;
                 }
             }
-            catch { }
+            catch (FileNotFoundException) { }
         }
         /// <summary>
         /// Сохраняет список в файл.
         /// </summary>
         private void SaveList()
         {
+            var tempName = fileName + ".tmp";
             try
             {
                 Customers customers = new Customers { CustDet = List };
@@ -122,16 +123,24 @@ namespace RalroNo
                 // An empty prefix and namespace stop the xsi and xsd declarations from being
                 // written on the root.
                 ns.Add(string.Empty, string.Empty);
-                // The file is truncated and rewritten. Failures are swallowed, so the list in
-                // memory can differ from the file afterwards.
-                using (TextWriter writer = new StreamWriter(fileName))
+                // The list is written to a temporary file that then replaces the data file.
+                // Failures are passed to the caller and the previous file stays intact.
+                using (TextWriter writer = new StreamWriter(tempName))
                 {
                     var xs = new XmlSerializer(typeof(Customers));
                     using (XmlWriter xw = XmlWriter.Create(writer, settings))
                         xs.Serialize(xw, customers, ns);
                 }
+                if (File.Exists(fileName))
+                    File.Replace(tempName, fileName, null);
+                else
+                    File.Move(tempName, fileName);
             }
-            catch { }
+            catch
+            {
+                try { File.Delete(tempName); } catch { }
+                throw;
+            }
         }
         #endregion
     }
