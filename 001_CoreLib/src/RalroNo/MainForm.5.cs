@@ -80,28 +80,33 @@ namespace RalroNo
                 }
 
                 Customization tmpc;
-                // Unlike the other sections, MAINSCREEN has no null check; a customizations list
-                // without it makes the next line throw.
+                // Like the other sections, MAINSCREEN is skipped when the customizations list
+                // does not contain it.
                 tmpc = dataSource.Customizations.List.FirstOrDefault(r => string.Compare(r.ID, "MAINSCREEN") == 0);
-                Color foreColor = Color.FromArgb(tmpc.Foreground.A, tmpc.Foreground.R, tmpc.Foreground.G, tmpc.Foreground.B);
-                Color backColor = Color.FromArgb(tmpc.Background.A, tmpc.Background.R, tmpc.Background.G, tmpc.Background.B);
-                this.ForeColor = foreColor;
-                this.BackColor = backColor;
-                this.toolsLabel.ForeColor = foreColor;
-                this.learnLabel.ForeColor = foreColor;
-                // Tab pages do not take the form's colours on their own, so each page is set
-                // explicitly.
-                for (int pgn = 0; pgn < this.mainTabControl.TabPages.Count; pgn++)
+                Color foreColor;
+                Color backColor;
+                if (tmpc != null)
                 {
-                    this.mainTabControl.TabPages[pgn].ForeColor = foreColor;
-                    this.mainTabControl.TabPages[pgn].BackColor = backColor;
+                    foreColor = Color.FromArgb(tmpc.Foreground.A, tmpc.Foreground.R, tmpc.Foreground.G, tmpc.Foreground.B);
+                    backColor = Color.FromArgb(tmpc.Background.A, tmpc.Background.R, tmpc.Background.G, tmpc.Background.B);
+                    this.ForeColor = foreColor;
+                    this.BackColor = backColor;
+                    this.toolsLabel.ForeColor = foreColor;
+                    this.learnLabel.ForeColor = foreColor;
+                    // Tab pages do not take the form's colours on their own, so each page is set
+                    // explicitly.
+                    for (int pgn = 0; pgn < this.mainTabControl.TabPages.Count; pgn++)
+                    {
+                        this.mainTabControl.TabPages[pgn].ForeColor = foreColor;
+                        this.mainTabControl.TabPages[pgn].BackColor = backColor;
+                    }
+                    CustomizeControl(foreColor, backColor, pal1Button);
+                    CustomizeControl(foreColor, backColor, pal2Button);
+                    CustomizeControl(foreColor, backColor, bf1Button);
+                    CustomizeControl(foreColor, backColor, bf2Button);
+                    CustomizeControl(foreColor, backColor, oc1Button);
+                    CustomizeControl(foreColor, backColor, oc2Button);
                 }
-                CustomizeControl(foreColor, backColor, pal1Button);
-                CustomizeControl(foreColor, backColor, pal2Button);
-                CustomizeControl(foreColor, backColor, bf1Button);
-                CustomizeControl(foreColor, backColor, bf2Button);
-                CustomizeControl(foreColor, backColor, oc1Button);
-                CustomizeControl(foreColor, backColor, oc2Button);
 
 
                 tmpc = dataSource.Customizations.List.FirstOrDefault(r => string.Compare(r.ID, "MENUBUTTON") == 0);
