@@ -171,14 +171,13 @@ namespace RalroNo
 
                     if (checkRecordsInLastDir != null)
                     {
-                        // Ends as the number of the last file name that parses in enumeration
-                        // order, which is not necessarily the largest.
+                        // Ends as the largest number among the file names that parse.
                         int fileNameAsNumber = 0;
                         foreach (var item in checkRecordsInLastDir)
                         {
                             if (int.TryParse(Path.GetFileNameWithoutExtension(item), out int nbr))
                             {
-                                fileNameAsNumber = nbr;
+                                fileNameAsNumber = Math.Max(fileNameAsNumber, nbr);
                             }
                         }
                         // The next record follows the greater of the file count and that number.
@@ -216,9 +215,9 @@ namespace RalroNo
                 "Data",
                 GetMeasureFileName(custID, jobNum)
                 );
-            // Returns null only when the file is missing. Unlike ReadList, read and deserialize
+            // Returns null when no header matches or the file is missing. Read and deserialize
             // errors reach the caller.
-            if (File.Exists(fn))
+            if (MeasurementHeaderList.Exists(h => h.CustID == custID && h.Job == jobNum) && File.Exists(fn))
                 using (TextReader reader = new StreamReader(fn))
                 {
                     var xs = new XmlSerializer(typeof(MeasurementData));
@@ -236,7 +235,8 @@ namespace RalroNo
         /// </summary>
         private void ReadList()
         {
-            // Any failure, including a missing measures.xml on first run, leaves the list empty.
+            // A missing measures.xml or Data folder, as on first run, leaves the list empty. Other
+            // failures reach the caller.
             try
             {
                 using (TextReader reader = new StreamReader(fileName))
@@ -247,29 +247,25 @@ namespace RalroNo
                         MeasurementHeaderList = (xs.Deserialize(xr) as Measurements).MeasureHeader;
                 }
             }
-            catch { }
+            catch (Exception ex) when (ex is FileNotFoundException || ex is DirectoryNotFoundException) { }
         }
         /// <summary>
         /// Сохраняет список в файл.
         /// </summary>
         private void SaveList()
         {
-            try
+            Directory.CreateDirectory(xmlDataFolder);
+            Measurements m = new Measurements { MeasureHeader = MeasurementHeaderList };
+            XmlWriterSettings settings = new XmlWriterSettings { Indent = true, Encoding = System.Text.Encoding.UTF8 };
+            XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
+            ns.Add(string.Empty, string.Empty);
+            // The whole file is rewritten on every change. Failures reach the caller.
+            using (TextWriter writer = new StreamWriter(fileName))
             {
-                Measurements m = new Measurements { MeasureHeader = MeasurementHeaderList };
-                XmlWriterSettings settings = new XmlWriterSettings { Indent = true, Encoding = System.Text.Encoding.UTF8 };
-                XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
-                ns.Add(string.Empty, string.Empty);
-                // The whole file is rewritten on every change. Failures are swallowed, so the list
-                // in memory can differ from the file.
-                using (TextWriter writer = new StreamWriter(fileName))
-                {
-                    var xs = new XmlSerializer(typeof(Measurements));
-                    using (XmlWriter xw = XmlWriter.Create(writer, settings))
-                        xs.Serialize(xw, m, ns);
-                }
+                var xs = new XmlSerializer(typeof(Measurements));
+                using (XmlWriter xw = XmlWriter.Create(writer, settings))
+                    xs.Serialize(xw, m, ns);
             }
-            catch { }
         }
         #endregion
     }
