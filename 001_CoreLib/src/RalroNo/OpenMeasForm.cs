@@ -892,6 +892,9 @@ namespace RalroNo
 
                     // Clear measurements.
                     this.measListView.Items.Clear();
+                    this.CustID = null;
+                    this.MeasureID = null;
+                    this.openButton.Enabled = false;
                 }
             }
 
@@ -1172,6 +1175,8 @@ namespace RalroNo
                     }
 
                     item.Remove();
+                    this.MeasureID = null;
+                    this.LoadMeasurements();
                 }
             }
         }
