@@ -324,6 +324,8 @@ namespace RalroNo
         {
             FileName = fileName;
             ReadList(FileName);
+            if (List == null)
+                List = new BindingList<Categories>();
         }
 
         public void AddTypeRow()
