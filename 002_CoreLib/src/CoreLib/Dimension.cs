@@ -32,13 +32,13 @@ namespace CoreLib
                 g.CompositingQuality = CompositingQuality.HighQuality;
                 g.Clear(Color.White);
                 // Fits by height first at 80% of the bitmap. Example: 100x100 with HBOX 2, VBOX 1
-                // gives width 160, which is too wide, so height becomes 80*100/160 = 50 and width
+                // gives width 160, which is too wide, so height becomes 80*80/160 = 40 and width
                 // becomes 80.
                 float height = Size.Height * SCALE;
                 float width = height * HBOX / VBOX;
                 if (width > Size.Width)
                 {
-                    height *= Size.Width / width;
+                    height *= Size.Width * SCALE / width;
                     width = Size.Width * SCALE;
                 }
                 float x = (Size.Width - width) / 2;
