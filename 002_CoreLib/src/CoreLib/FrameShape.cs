@@ -259,9 +259,9 @@ namespace CoreLib
                         if (radius[i] > maxRadius)
                         {
                             maxRadius = radius[i];
-                            // FED here is the diameter of the largest single radius, in raw
-                            // hundredths and not divided by 100, unlike Frame and CalcBox.
-                            fed.Value = 2 * maxRadius;
+                            // FED here is the diameter of the largest single radius, in units,
+                            // that is, divided by 100, as in Frame and CalcBox.
+                            fed.Value = 2 * maxRadius / 100.0;
                             fed.Angle = angle;
                         }
                         angle += interval;
@@ -336,7 +336,7 @@ namespace CoreLib
                         if (radius[i] > maxRadius)
                         {
                             maxRadius = radius[i];
-                            fed.Value = 2 * maxRadius;
+                            fed.Value = 2 * maxRadius / 100.0;
                             fed.Angle = angle;
                         }
                         angle += interval;
@@ -437,7 +437,7 @@ namespace CoreLib
                     if (radius[i] > maxRadius)
                     {
                         maxRadius = radius[i];
-                        // Unlike the image properties, the FED here is in units, that is, divided
+                        // As in the image properties, the FED here is in units, that is, divided
                         // by 100.
                         fed.Value = 2 * maxRadius / 100.0;
                         fed.Angle = angle;
