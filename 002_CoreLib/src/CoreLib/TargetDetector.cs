@@ -105,9 +105,9 @@ namespace CoreLib
                 }
             }
             // If no pixel qualified, maxValue stays at MinValue and the square root is NaN. NaN is
-            // not less than the threshold, so the method returns true at (0,0).
+            // not at or above the threshold, so the method returns false at (0,0).
             value = Math.Sqrt(maxValue);
-            if (value < thereshold)
+            if (!(value >= thereshold))
             {
                 position = new Point(0, 0);
                 return false;
