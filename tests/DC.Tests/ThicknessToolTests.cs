@@ -242,6 +242,8 @@ namespace DC.Tests
                 Assert.True(form.Enabled);
                 Assert.True(Option(form, 1).Checked);
                 Assert.Equal("MR-10 1.67", TextOf(form, "lensMaterialLabel"));
+                // The request sends frame blending off (_LTFRAME=0), as the result shows it.
+                Assert.Equal("Off", TextOf(form, "rightLTFRAMELabel"));
                 double index167 = CentreThickness(form);
 
                 Option(form, 2).PerformClick();

@@ -1637,10 +1637,10 @@ namespace RalroNo
                 {
                     // set _LTFRAME fields
                     if (this.lms._LTFRAME.Value.Right.HasValue)
-                        this.rightLTFRAMELabel.Text = string.Format("{0}", (this.lms._LTFRAME.Value.Right.Value == 0.0).GetSwitchText());
+                        this.rightLTFRAMELabel.Text = string.Format("{0}", (this.lms._LTFRAME.Value.Right.Value != 0.0).GetSwitchText());
 
                     if (this.lms._LTFRAME.Value.Left.HasValue)
-                        this.leftLTFRAMELabel.Text = string.Format("{0}", (this.lms._LTFRAME.Value.Left.Value == 0.0).GetSwitchText());
+                        this.leftLTFRAMELabel.Text = string.Format("{0}", (this.lms._LTFRAME.Value.Left.Value != 0.0).GetSwitchText());
                 }
 
                 if (this.lms._LTWIDTH.HasValue)
