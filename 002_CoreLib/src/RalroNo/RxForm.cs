@@ -1531,10 +1531,11 @@ namespace RalroNo
 
         private void Right_LTDIATextBox_Leave(Object sender, EventArgs e)
         {
-            // Leave fires before Validated, so the raw right text is copied even if right-side
-            // validation then rejects it. The left eventArgs value changes only when the left box
-            // is itself validated, but the click handler sends the copied text anyway.
-            leftLTDIATextBox.Text = rightLTDIATextBox.Text;
+            // Leave fires before Validated, so only whole-number text is copied: text that the
+            // right box's validation undoes must not reach the left box, whose text the click
+            // handler sends.
+            if (Int32.TryParse(rightLTDIATextBox.Text, out _))
+                leftLTDIATextBox.Text = rightLTDIATextBox.Text;
         }
 
         private void Right_LTFRAMECheckBox_Leave(Object sender, EventArgs e)
@@ -1546,7 +1547,8 @@ namespace RalroNo
 
         private void Right_LTWIDTHTextBox_Leave(Object sender, EventArgs e)
         {
-            leftLTWIDTHTextBox.Text = rightLTWIDTHTextBox.Text;
+            if (Int32.TryParse(rightLTWIDTHTextBox.Text, out _))
+                leftLTWIDTHTextBox.Text = rightLTWIDTHTextBox.Text;
         }
 
         private void CheckValidation()
