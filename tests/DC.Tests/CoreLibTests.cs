@@ -125,6 +125,12 @@ namespace DC.Tests
                     Assert.InRange(position.Y, 29, 31);
                 }
             }
+            // A dark picture has no mark.
+            using (var dark = new Bitmap(80, 60, PixelFormat.Format24bppRgb))
+            using (var detector = new TargetDetector(dark))
+            {
+                Assert.False(detector.Detect(out Point position, out double value));
+            }
         }
 
         [Fact]

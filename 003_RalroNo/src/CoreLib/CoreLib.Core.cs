@@ -194,7 +194,7 @@ namespace CoreLib
 			}
 			value = Math.Sqrt(num);
 			bool result;
-			if (value < thereshold)
+			if (double.IsNaN(value) || value < thereshold)
 			{
 				position = new Point(0, 0);
 				result = false;
