@@ -210,8 +210,8 @@ namespace CoreLib.OSInfo
         /// </returns>
         public static bool IsWindows11(this OperatingSystem os)
         {
-            // The result relies only on major 11 from OperatingSystem.Version.
-            return os.IsGreaterThanOrEqualTo(11, 0);
+            // Windows 11 reports major 10, so build 22000 or above marks it.
+            return os.Version.Major > 10 || (os.Version.Major == 10 && os.Version.Build >= 22000);
         }
     }
 }
