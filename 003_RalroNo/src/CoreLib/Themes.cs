@@ -84,8 +84,8 @@ namespace CoreLib
                     if (w > Size.Width)
                     {
                         // This step runs before w changes, so h shrinks by the same factor that
-                        // brings w down to the full width.
-                        h *= Size.Width / w;
+                        // brings w down to 80% of the image width.
+                        h *= Size.Width * SCALE / w;
                         w = Size.Width * SCALE;
                     }
 
