@@ -501,8 +501,8 @@ namespace CoreLib.VCA
 												}
 											}
 											break;
-										// ZFMT replaces only the z buffer, so Z lines can have a
-										// different length from R and A. It does not add a frame.
+										// ZFMT replaces the z and za buffers, so Z and ZA lines can have
+										// a different length from R and A. It does not add a frame.
 										case KEY_ZFMT: // Ключ формата трассы зрачка.
 													   // Разделяем ключи на значения.
 											string[] zfmtValues = pair[1].Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
@@ -519,6 +519,7 @@ namespace CoreLib.VCA
 													}
 													// Открываем память для точек зрачка.
 													z = new int[zfmtLen];
+													za = new int[zfmtLen];
 													// Устанавливаем начальные параметры.
 													count = 0;
 												}
@@ -555,8 +556,8 @@ namespace CoreLib.VCA
 												string[] kvalue = pair[1].Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 												if (kvalue != null)
 												{
-													// ZA keeps the TRCFMT length, because ZFMT does not
-													// resize it.
+													// ZA is bounded by za.Length. That is the ZFMT length
+													// if one was read, otherwise the TRCFMT length.
 													for (int j = 0; (j < kvalue.Length) && (count < za.Length); ++j)
 													{
 														za[count] = ParseInteger(kvalue[j]);
