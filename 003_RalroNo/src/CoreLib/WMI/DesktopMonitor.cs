@@ -39,7 +39,7 @@ namespace CoreLib.WMI
                             DisplayType = (UInt16?)obj["DisplayType"],
                             ErrorCleared = (Boolean?)obj["ErrorCleared"],
                             ErrorDescription = (String)obj["ErrorDescription"],
-                            InstallDate = (DateTime?)obj["InstallDate"],
+                            InstallDate = obj["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((String)obj["InstallDate"]),
                             IsLocked = (Boolean?)obj["IsLocked"],
                             LastErrorCode = (UInt32?)obj["LastErrorCode"],
                             MonitorManufacturer = (String)obj["MonitorManufacturer"],
