@@ -105,13 +105,13 @@ namespace CoreLib.WMI
                             Shared = (Boolean?)obj["Shared"],
                             ShareName = (String)obj["ShareName"],
                             SpoolEnabled = (Boolean?)obj["SpoolEnabled"],
-                            StartTime = (DateTime?)obj["StartTime"],
+                            StartTime = ToNullableDateTime(obj["StartTime"]),
                             Status = (String)obj["Status"],
                             StatusInfo = (UInt16?)obj["StatusInfo"],
                             SystemCreationClassName = (String)obj["SystemCreationClassName"],
                             SystemName = (String)obj["SystemName"],
-                            TimeOfLastReset = (DateTime?)obj["TimeOfLastReset"],
-                            UntilTime = (DateTime?)obj["UntilTime"],
+                            TimeOfLastReset = ToNullableDateTime(obj["TimeOfLastReset"]),
+                            UntilTime = ToNullableDateTime(obj["UntilTime"]),
                             VerticalResolution = (UInt32?)obj["VerticalResolution"],
                             WorkOffline = (Boolean?)obj["WorkOffline"]
                         };
@@ -122,6 +122,12 @@ namespace CoreLib.WMI
                     }
                 }
             }
+        }
+
+        private static DateTime? ToNullableDateTime(object value)
+        {
+            string dmtf = value as string;
+            return dmtf == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime(dmtf);
         }
 
         /// <summary>
