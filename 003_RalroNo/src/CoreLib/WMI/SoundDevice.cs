@@ -36,7 +36,7 @@ namespace CoreLib.WMI
                             DMABufferSize = (UInt16?)obj["DMABufferSize"],
                             ErrorCleared = (Boolean?)obj["ErrorCleared"],
                             ErrorDescription = (String)obj["ErrorDescription"],
-                            InstallDate = (DateTime?)obj["InstallDate"],
+                            InstallDate = obj["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((String)obj["InstallDate"]),
                             LastErrorCode = (UInt32?)obj["LastErrorCode"],
                             Manufacturer = (String)obj["Manufacturer"],
                             MPU401Address = (UInt32?)obj["MPU401Address"],
