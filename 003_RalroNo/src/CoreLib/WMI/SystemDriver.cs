@@ -37,7 +37,7 @@ namespace CoreLib.WMI
                             DisplayName = (String)obj["DisplayName"],
                             ErrorControl = (String)obj["ErrorControl"],
                             ExitCode = (UInt32?)obj["ExitCode"],
-                            InstallDate = (DateTime?)obj["InstallDate"],
+                            InstallDate = obj["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((String)obj["InstallDate"]),
                             Name = (String)obj["Name"],
                             PathName = (String)obj["PathName"],
                             ServiceSpecificExitCode = (UInt32?)obj["ServiceSpecificExitCode"],
