@@ -121,7 +121,7 @@ namespace DC.Tests
                 Client client = cds.Clients.Single();
 
                 byte[] picture = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4, 0xFF, 0xD9 };
-                var m = new MeasureItem { MeasureID = 42, MarkerTopRightX = 120, RightIPD = 31.5, RightSPH = -2.25, RightFRNT = 4.25, MeasureDate = DateTime.Now };
+                var m = new MeasureItem { MeasureID = 42, MarkerTopRightX = 120, RightIPD = 31.5, RightSPH = -2.25, RightFRNT = 4.25, LensCategory = 4, MeasureDate = DateTime.Now };
                 Response added = cds.AddMeasure(client, m, picture);
                 Assert.True(added.IsOK, added.Message);
                 Assert.Equal(42, added.MeasureID);
@@ -142,6 +142,7 @@ namespace DC.Tests
                 Assert.True(reader.EditMeasure(item).IsOK);
                 MeasureItem edited = cds.GetMeasures(client.Guid).Single();
                 Assert.Equal(32, edited.RightIPD);
+                Assert.Equal(4, edited.LensCategory);
                 Assert.Equal(picture, WebHelper.DownloadImage(edited.ImagenUrl));
 
                 // A second new job of the client sent with the same number gets its own.

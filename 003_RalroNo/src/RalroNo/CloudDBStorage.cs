@@ -3748,6 +3748,7 @@ namespace RalroNo
                                 LeftGBASEX = dbM.GBASEXLeft != null ? (double?)dbM.GBASEXLeft : null,
                                 RightFRNT = dbM.FRNTRight != null ? (double?)dbM.FRNTRight : null,
                                 LeftFRNT = dbM.FRNTLeft != null ? (double?)dbM.FRNTLeft : null,
+                                LensCategory = dbM.IdTipoVision ?? 0,
                                 ShapeFileName = dbM.ShapeFileName,
                                 TraceData = dbM.TraceData,
                                 FEDPosRightLowestX = Convert.ToDouble(dbM.FEDPosRightLowestX),
@@ -4645,7 +4646,7 @@ namespace RalroNo
         /// </summary>
         async private Task<Response> DeleteMeasureInternal(Client c, MeasureItem m)
         {
-            dbMedicion dbM = measures.Find(ms => ms.IdMedicion == m.MeasureID);
+            dbMedicion dbM = measures != null ? measures.Find(ms => ms.IdMedicion == m.MeasureID) : null;
 
             if (dbM != null)
             {
