@@ -140,10 +140,10 @@ namespace RalroNo
 
         public const string FILENAME_MASK_REPORT           = "{0:00000000}.PDF";
         /// <summary>
-        /// In a custom numeric format "O" is not a placeholder and is copied as is. So 42 gives
-        /// "O0000042.PDF", with seven digits after the letter.
+        /// The O is written before the number, which gets seven digits. So 42 gives
+        /// "O0000042.PDF".
         /// </summary>
-        public const string FILENAME_MASK_ORDER            = "{0:O0000000}.PDF";
+        public const string FILENAME_MASK_ORDER            = "O{0:0000000}.PDF";
 
         /// <summary>
         /// FileDialog filter syntax: a label, then "|", then patterns separated by ";".

@@ -104,7 +104,7 @@ namespace RalroNo
         /// The O is a literal, not a format specifier, followed by seven digit places: 42 gives
         /// "O0000042.PDF", the same length as a report name.
         /// </summary>
-        public const string FILENAME_MASK_ORDER = "{0:O0000000}.PDF";
+        public const string FILENAME_MASK_ORDER = "O{0:0000000}.PDF";
         public const string FILENAME_MASK_LENS_MODEL_OBJECT_FINAL = "LENS-{0}.OBJ";
         /// <summary>
         /// FileDialog.Filter form: a description, a bar, then patterns separated by semicolons.
