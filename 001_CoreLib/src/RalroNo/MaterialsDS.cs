@@ -166,9 +166,8 @@ namespace RalroNo
             }
             else
             {
-                // An unknown code returns null. ToUpper uses the current culture, so under a
-                // Turkish culture "in" becomes "İN" and does not match "IN".
-                return DataSource.FirstOrDefault(r => r.Code == code.ToUpper());
+                // An unknown code returns null.
+                return DataSource.FirstOrDefault(r => r.Code == code.ToUpperInvariant());
             }
             // Reached only for an empty code whose system culture name is not five characters
             // long. It is a placeholder with empty name and code, so callers get two different
@@ -182,7 +181,7 @@ namespace RalroNo
         public static string GetName(string code)
         {
             if (!string.IsNullOrEmpty(code))
-                return DataSource.FirstOrDefault(r => r.Code == code.ToUpper())?.Name;
+                return DataSource.FirstOrDefault(r => r.Code == code.ToUpperInvariant())?.Name;
             else
                 return null;
         }

@@ -25,7 +25,7 @@ namespace RalroNo
             // A non-empty code that is not in the list yields null here; the method does not fall
             // back to the system region.
             if (!string.IsNullOrEmpty(code))
-                return DataSource.FirstOrDefault(r => r.Code == code.ToUpper());
+                return DataSource.FirstOrDefault(r => r.Code == code.ToUpperInvariant());
 
             // The installed UI culture is the language of the operating system installation, not
             // the current user's culture.
@@ -69,7 +69,7 @@ namespace RalroNo
         public static string GetName(string code)
         {
             if (!string.IsNullOrEmpty(code))
-                return DataSource.FirstOrDefault(r => r.Code == code.ToUpper())?.Name;
+                return DataSource.FirstOrDefault(r => r.Code == code.ToUpperInvariant())?.Name;
 
             return null;
         }
