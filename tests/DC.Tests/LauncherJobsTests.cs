@@ -121,6 +121,18 @@ namespace DC.Tests
         }
 
         [Fact]
+        public void Customers_AnUnreadableFileIsNotOverwritten()
+        {
+            string file = Path.Combine(DataFolder, "customers.xml");
+            File.WriteAllText(file, "<RalroNo><Customers><Customer><CustID>5</CustID>");
+            using (var customers = new CustomersDetList())
+            {
+                customers.AddCustomer(new CustomerDet { CustID = 1, Name = "Ann" });
+            }
+            Assert.Equal("<RalroNo><Customers><Customer><CustID>5</CustID>", File.ReadAllText(file));
+        }
+
+        [Fact]
         public void Suppliers_OpenOnTheirFile_AndANewSupplierNeedsAName()
         {
             var ds = new SuppliersDataSource(Path.Combine(DataFolder, "suppliers.xml"));

@@ -9,13 +9,16 @@ namespace RalroNo
 {
     /// <summary>
     /// Keeps the customer list from Data\customers.xml under the storage folder. The file is read
-    /// once, in the constructor, and every change rewrites the whole file from List.
+    /// once, in the constructor, and every change rewrites the whole file from List, unless an
+    /// existing file could not be read.
     /// </summary>
     public sealed class CustomersDetList : IDisposable
     {
         public List<CustomerDet> List { get; private set; } = new List<CustomerDet>();
 
         private readonly string fileName;
+
+        private bool readFailed;
 
         public CustomersDetList()
         {
@@ -27,7 +30,8 @@ namespace RalroNo
             fileName = Path.Combine(xmlDataFolder, "customers.xml");
 
             // Read errors are swallowed. A missing or unreadable file, or a root that is not
-            // Customers, leaves List as the empty list it was initialised with.
+            // Customers, leaves List as the empty list it was initialised with. An existing file
+            // that could not be read is then left untouched by later saves.
             ReadList();
         }
 
@@ -101,11 +105,17 @@ namespace RalroNo
             }
             catch
             {
+                if (File.Exists(fileName))
+                    readFailed = true;
             }
         }
 
         private void SaveList()
         {
+            if (readFailed)
+                return;
+
+            var tempName = fileName + ".tmp";
             try
             {
                 var dataRoot = new Customers()
@@ -122,9 +132,9 @@ namespace RalroNo
                 // xmlns:xsi and xmlns:xsd to the root element.
                 ns.Add(string.Empty, string.Empty);
 
-                // Write errors are discarded, so the in-memory list keeps the change whether or
-                // not the file was written.
-                using (TextWriter writer = new StreamWriter(fileName))
+                // The list is written to a temporary file that then replaces the data file.
+                // Failures are passed to the caller and the previous file stays intact.
+                using (TextWriter writer = new StreamWriter(tempName))
                 {
                     var serializer = new XmlSerializer(typeof(Customers));
                     using (var xmlWriter = XmlWriter.Create(writer, settings))
@@ -132,9 +142,15 @@ namespace RalroNo
                         serializer.Serialize(xmlWriter, dataRoot, ns);
                     }
                 }
+                if (File.Exists(fileName))
+                    File.Replace(tempName, fileName, null);
+                else
+                    File.Move(tempName, fileName);
             }
             catch
             {
+                try { File.Delete(tempName); } catch { }
+                throw;
             }
         }
     }
