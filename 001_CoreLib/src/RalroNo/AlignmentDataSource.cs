@@ -6,8 +6,7 @@ namespace RalroNo
     public static class AlignmentDataSource
     {
         /// <summary>
-        /// Only 1 to 3 map to a value. Every other index, including 0, gives Undefined, so no index
-        /// returns Mobile.
+        /// Index 0 and anything outside 1..4 give Undefined.
         /// </summary>
         public static AlignmentEnum GetEnum(int index)
         {
@@ -16,6 +15,7 @@ namespace RalroNo
                 case 1: return AlignmentEnum.Automatic;
                 case 2: return AlignmentEnum.SemiAutomatic;
                 case 3: return AlignmentEnum.Manual;
+                case 4: return AlignmentEnum.Mobile;
                 default: return AlignmentEnum.Undefined;
             }
         }
@@ -57,7 +57,7 @@ namespace RalroNo
 
         /// <summary>
         /// Texts are read once when the class is first used, so a later language change does not
-        /// update them. List positions match GetEnum only for 0 to 3.
+        /// update them. List positions match GetEnum.
         /// </summary>
         public static List<DataSource<AlignmentEnum>> DataSource = new List<DataSource<AlignmentEnum>>{
         new DataSource<AlignmentEnum>(Resources.AlignmentUndefined, AlignmentEnum.Undefined),

@@ -83,8 +83,7 @@ namespace RalroNo
         };
 
         /// <summary>
-        /// Index 4 (Mobile) is listed in DataSource but falls through to Undefined here, so Mobile
-        /// cannot come back from an index.
+        /// Index 0 and anything outside 1..4 give Undefined.
         /// </summary>
         public static AlignmentEnum GetEnum(int index)
         {
@@ -96,6 +95,8 @@ namespace RalroNo
                     return AlignmentEnum.SemiAutomatic;
                 case 3:
                     return AlignmentEnum.Manual;
+                case 4:
+                    return AlignmentEnum.Mobile;
                 default:
                     return AlignmentEnum.Undefined;
             }
