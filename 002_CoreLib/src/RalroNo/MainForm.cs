@@ -1460,8 +1460,8 @@ namespace RalroNo
                 Bitmap rightBmp = null;
                 Bitmap leftBmp = null;
 
-                // If either image cannot be read the method returns at once, leaving the wait
-                // cursor set and the labels unchanged.
+                // If either image cannot be read the method returns at once, leaving the labels
+                // unchanged.
                 try
                 {
                     rightBmp = Imaging.LoadFromFile(rightLensThicknessFileName);
@@ -1470,6 +1470,7 @@ namespace RalroNo
                 catch
                 {
                     CoreLib.Dialogs.MessageDlg.Show(Properties.Resources.MsgErrorAccessingFiles, Properties.Resources.MsgError, MessageBoxButtons.OK);
+                    this.Cursor = Cursors.Default;
                     return;
                 }
 

@@ -292,6 +292,9 @@ namespace RalroNo
                     catch
                     {
                         MessageDlg.Show(Resources.MsgErrorAccessingFiles, Resources.MsgError, MessageBoxButtons.OK);
+                        orderButton.Enabled = true;
+                        saveButton.Enabled = true;
+                        this.Cursor = Cursors.Default;
                         return;
                     }
 
