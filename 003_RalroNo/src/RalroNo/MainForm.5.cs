@@ -566,15 +566,15 @@ namespace RalroNo
                         // serves as the maximum design name length. With a value of 12, a
                         // 20-character name keeps its last 10 characters behind "..", which gives
                         // 12 in total.
+                        var name = ldnam;
                         if (ldnam.Length > FRAME_WIDTH)
                         {
-                            // This writes the shortened name back into ldnam, so the stored design
-                            // name is truncated too. SaveExportAndShowOrder later passes ldnam to
-                            // the order.
-                            ldnam = string.Format("..{0}", ldnam.Substring(ldnam.Length - FRAME_WIDTH + 2));
+                            // Only the displayed text is shortened. ldnam keeps the full design
+                            // name, which SaveExportAndShowOrder later passes to the order.
+                            name = string.Format("..{0}", ldnam.Substring(ldnam.Length - FRAME_WIDTH + 2));
                         }
 
-                        return $"{ldnam} [{lnam.Substring(lnam.Length - 2)}]";
+                        return $"{name} [{lnam.Substring(lnam.Length - 2)}]";
                     }
                     else
                     {
