@@ -250,7 +250,7 @@ namespace DC.Tests
             {
                 CloudDBStorage cds = CloudAccount(service);
                 int jobNum;
-                double rightIPD;
+                double rightIPD, fedUpperY;
                 using (var form = Open(null))
                 {
                     Calculate(form, -1.5, 0);
@@ -262,11 +262,13 @@ namespace DC.Tests
                         Get<ToolStripItem>(form, "saveButton").PerformClick();
                     }
                     Assert.True(Get<bool>(form, "saved"));
+                    fedUpperY = Get<Measure>(form, "measure").RightFEDPos.UpperY;
                 }
 
                 Client client = cds.Clients.Single(c => c.LastName == "Silva");
                 MeasureItem saved = cds.GetMeasures(client.Guid).Single(m => m.MeasureID == jobNum);
                 Assert.NotNull(WebHelper.DownloadImage(saved.ImagenUrl));
+                Assert.Equal(fedUpperY, saved.FEDPosRightUpperY, 3);
 
                 // mode=review custguid=... custname=... measureid=...
                 using (var review = new LensCalculator(client.Guid, "Silva, Rita", jobNum))

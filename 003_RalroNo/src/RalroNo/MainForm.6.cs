@@ -34,7 +34,7 @@ namespace RalroNo
             if (account.AccountData != null && account.AccountData.Customer != null)
             {
                 // cds is only replaced when stored account data exists; otherwise the existing cds
-                // is used as is, and the Login call below runs even when cds was never assigned.
+                // is used as is, or a new one without credentials when none was assigned.
                 cds = new CloudDBStorage()
                 {
                     LoginName = account.AccountData.Customer.Email,
@@ -42,6 +42,7 @@ namespace RalroNo
                     Token = account.AccountData.Customer.Token
                 };
             }
+            if (cds == null) cds = new CloudDBStorage();
             var resp = cds.Login();
             if (resp.IsOK)
             {
@@ -172,17 +173,21 @@ namespace RalroNo
                 TraceData = traceData,
             };
 
-            // Only the X extents of the frame edge positions are written here; the Y values that
-            // LoadFromCloud reads come back as whatever MeasureItem defaults to.
+            // Both the X and Y extents of the frame edge positions are written here so that
+            // LoadFromCloud can rebuild them.
             if (measure.RightFEDPos != null)
             {
                 m.FEDPosRightUpperX = measure.RightFEDPos.UpperX;
                 m.FEDPosRightLowestX = measure.RightFEDPos.LowestX;
+                m.FEDPosRightUpperY = measure.RightFEDPos.UpperY;
+                m.FEDPosRightLowestY = measure.RightFEDPos.LowestY;
             }
             if (measure.LeftFEDPos != null)
             {
                 m.FEDPosLeftUpperX = measure.LeftFEDPos.UpperX;
                 m.FEDPosLeftLowestX = measure.LeftFEDPos.LowestX;
+                m.FEDPosLeftUpperY = measure.LeftFEDPos.UpperY;
+                m.FEDPosLeftLowestY = measure.LeftFEDPos.LowestY;
             }
 
             m.MarkerTopRightX = markers[0].X;
@@ -285,6 +290,16 @@ namespace RalroNo
                 }
 
 
+                if (sph != null)
+                {
+                    if (sph.Value.Right != null) m.RightSPH = sph.Value.Right.Value;
+                    if (sph.Value.Left != null) m.LeftSPH = sph.Value.Left.Value;
+                }
+                if (cyl != null)
+                {
+                    if (cyl.Value.Right != null) m.RightCYL = cyl.Value.Right.Value;
+                    if (cyl.Value.Left != null) m.LeftCYL = cyl.Value.Left.Value;
+                }
                 if (ax != null)
                 {
                     m.RightAX = ax.Value.Right;
