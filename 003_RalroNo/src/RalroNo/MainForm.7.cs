@@ -20,17 +20,17 @@ namespace RalroNo
         /// <summary>
         /// Fills ExportData from the measurements, the prescription, the designer's LMS output and
         /// the option fields, then writes it as indented XML; the file name is returned even when
-        /// writing fails.
+        /// writing fails, and a partly written file is removed.
         /// </summary>
         private void BuildExportXMLFile(out string exportFileName)
         {
             string exportPath = Path.Combine(MyApp.AppFolder, "Data", "Export");
             if (!Directory.Exists(exportPath))
                 Directory.CreateDirectory(exportPath);
-            // Trim only strips invalid characters from the ends of the whole path, so any inside
-            // the customer name stay in the file name. The timestamp is to the minute, so two
-            // exports for one customer in the same minute write to the same file.
-            exportFileName = Path.Combine(exportPath, String.Format("{0}{1}.xml", custName, DateTime.Now.ToString("yyyyMMddHHmm")).Trim(Utils.InvalidChars));
+            // Characters not allowed in a file name are removed from the customer name before it
+            // is used. The timestamp is to the minute, so two exports for one customer in the
+            // same minute write to the same file.
+            exportFileName = Path.Combine(exportPath, String.Format("{0}{1}.xml", string.Concat((custName ?? string.Empty).Split(Path.GetInvalidFileNameChars())), DateTime.Now.ToString("yyyyMMddHHmm")).Trim(Utils.InvalidChars));
 
             // The LMS file name is the job number padded to eight digits, the same form used for
             // JOB below.
@@ -152,8 +152,8 @@ namespace RalroNo
 
                 exportData.ImageData = image.ConvertImageToByteArray(System.Drawing.Imaging.ImageFormat.Jpeg);
 
-                // Any failure while writing is swallowed, so the caller gets no sign that the file
-                // is missing or partial.
+                // A failure while writing removes the partly written file, so the order form,
+                // which attaches the file only when it exists, sends the order without it.
                 try
                 {
                     XmlWriterSettings settings = new XmlWriterSettings();
@@ -176,6 +176,7 @@ namespace RalroNo
                 }
                 catch
                 {
+                    Utils.DeleteIfExists(exportFileName);
                 }
             }
         }
