@@ -115,6 +115,7 @@ namespace DC.Tests
             {
                 Assert.Equal(2, measures.MeasurementHeaderList[0].CustID);
                 Assert.NotNull(measures.GetMeasurementDet(2, 7));
+                Assert.Null(measures.GetMeasurementDet(1, 7));
                 measures.DeleteAllMeasures(2);
             }
             Assert.False(File.Exists(Path.Combine(DataFolder, "F001", "00001.xml")));

@@ -1933,7 +1933,7 @@ namespace RalroNo
             {
                 string xmlName = Path.Combine(xmlDataFolder, data.GetMeasureFileName(this.custID, this.jobNum));
 
-                if (File.Exists(xmlName))
+                if (data.MeasurementHeaderList.Exists(h => h.CustID == this.custID && h.Job == this.jobNum) && File.Exists(xmlName))
                 {
                     RetrieveXMLDataSet(xmlName);
                 }

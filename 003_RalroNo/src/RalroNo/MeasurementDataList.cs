@@ -18,11 +18,14 @@ namespace RalroNo
         private readonly string fileName;
         private readonly string xmlDataFolder = Path.Combine(MyApp.StorageFolder, "Data");
 
+        private bool readFailed;
+
         public MeasurementDataList()
         {
             fileName = Path.Combine(MyApp.StorageFolder, "Data", "measures.xml");
 
-            // Read errors are swallowed, leaving an empty header list.
+            // Read errors are swallowed, leaving an empty header list. An existing file that could
+            // not be read is then left untouched by later saves.
             ReadList();
         }
 
@@ -145,14 +148,13 @@ namespace RalroNo
                         int maxFileCount = 0;
                         foreach (string fileName in filesArray)
                         {
-                            // Keeps the number from the last file name that parses, in array
-                            // order.
+                            // Keeps the highest number among the file names that parse.
                             if (int.TryParse(Path.GetFileNameWithoutExtension(fileName), out int count))
-                                maxFileCount = count;
+                                maxFileCount = Math.Max(maxFileCount, count);
                         }
 
                         // The next number is the larger of the file count and that parsed number.
-                        // Example: five files with the last parsed name 00007 gives 7, so the
+                        // Example: five files with the highest parsed name 00007 gives 7, so the
                         // result is 00008.xml.
                         if (filesArray.Length > maxFileCount)
                             numberOfFiles = filesArray.Length;
@@ -176,11 +178,13 @@ namespace RalroNo
         }
 
         /// <summary>
-        /// Returns null when the data file is missing. Unlike ReadList, read and deserialise errors
-        /// reach the caller.
+        /// Returns null when no header matches or the data file is missing. Unlike ReadList, read
+        /// and deserialise errors reach the caller.
         /// </summary>
         public MeasurementData GetMeasurementDet(int custID, int jobNum)
         {
+            if (!MeasurementHeaderList.Exists(h => h.CustID == custID && h.Job == jobNum))
+                return null;
             string fullFilePath = Path.Combine(MyApp.StorageFolder, "Data", GetMeasureFileName(custID, jobNum));
 
             if (File.Exists(fullFilePath))
@@ -226,36 +230,36 @@ namespace RalroNo
             }
             catch
             {
+                if (File.Exists(fileName))
+                    readFailed = true;
             }
         }
 
         private void SaveList()
         {
-            try
-            {
-                var dataRoot = new Measurements()
-                {
-                    MeasureHeader = MeasurementHeaderList,
-                };
-                var settings = new XmlWriterSettings()
-                {
-                    Indent = true,
-                    Encoding = Encoding.UTF8
-                };
-                var ns = new XmlSerializerNamespaces();
-                ns.Add(string.Empty, string.Empty);
+            if (readFailed)
+                return;
 
-                using (TextWriter writer = new StreamWriter(fileName))
-                {
-                    var serializer = new XmlSerializer(typeof(Measurements));
-                    using (var xmlWriter = XmlWriter.Create(writer, settings))
-                    {
-                        serializer.Serialize(xmlWriter, dataRoot, ns);
-                    }
-                }
-            }
-            catch
+            // Write errors reach the caller.
+            var dataRoot = new Measurements()
             {
+                MeasureHeader = MeasurementHeaderList,
+            };
+            var settings = new XmlWriterSettings()
+            {
+                Indent = true,
+                Encoding = Encoding.UTF8
+            };
+            var ns = new XmlSerializerNamespaces();
+            ns.Add(string.Empty, string.Empty);
+
+            using (TextWriter writer = new StreamWriter(fileName))
+            {
+                var serializer = new XmlSerializer(typeof(Measurements));
+                using (var xmlWriter = XmlWriter.Create(writer, settings))
+                {
+                    serializer.Serialize(xmlWriter, dataRoot, ns);
+                }
             }
         }
     }
