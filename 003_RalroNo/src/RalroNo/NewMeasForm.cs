@@ -411,7 +411,11 @@ namespace RalroNo
                 {
                     Response response = cds.DeleteClient(cliente);
                     if (response.IsOK)
-                        custDataGridView.Rows.RemoveAt(index);
+                    {
+                        clients.Remove(cliente);
+                        if (custDataGridView.DataSource != clients)
+                            SearchTextBox_TextChanged(this, EventArgs.Empty);
+                    }
                     else
                     {
                         if (string.IsNullOrEmpty(response.Message))
