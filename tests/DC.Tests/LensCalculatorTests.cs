@@ -116,6 +116,40 @@ namespace DC.Tests
         }
 
         [Fact]
+        public void RxCalculate_RightBlendingDiameterCleared_KeepsBothSides()
+        {
+            using (var form = Open(null))
+            {
+                string left = null;
+                Exception error = null;
+                using (Answer(dialog =>
+                {
+                    if (dialog is RxForm rx)
+                    {
+                        // The user empties the right blending diameter and tabs on.
+                        Get<TabControl>(rx, "tabControl").SelectedTab = Get<TabPage>(rx, "blendingTabPage");
+                        var right = Get<TextBox>(rx, "rightLTDIATextBox");
+                        right.Focus();
+                        right.SelectAll();
+                        right.SelectedText = string.Empty;
+                        Get<TextBox>(rx, "rightLTWIDTHTextBox").Focus();
+                        left = Get<TextBox>(rx, "leftLTDIATextBox").Text;
+                        rx.RightSPH = rx.LeftSPH = -2;
+                        try { Get<Button>(rx, "calculateButton").PerformClick(); }
+                        catch (FormatException e) { error = e; rx.Hide(); }
+                    }
+                    else dialog.DialogResult = DialogResult.OK;
+                }))
+                {
+                    Get<ToolStripItem>(form, "rxButton").PerformClick();
+                }
+                Assert.Null(error);
+                Assert.Equal("30", left);
+                Assert.Equal(0, Get<Measure>(form, "measure").LMS.STATUS);
+            }
+        }
+
+        [Fact]
         public void RxButton_LowClearance_AsksAndStopsOnNo()
         {
             var messages = new List<string>();

@@ -1344,7 +1344,7 @@ namespace RalroNo
 
         /// <summary>
         /// The right box's Leave handler runs before its Validated handler, so the left box
-        /// receives the raw right text even when it is out of range. The left eventArgs value
+        /// receives the right whole number even when it is out of range. The left eventArgs value
         /// changes only when the left box itself is validated.
         /// </summary>
         private void _LTDIATextBox_Validated(object sender, EventArgs e)
@@ -1681,11 +1681,12 @@ namespace RalroNo
         }
         
         /// <summary>
-        /// This copies on every Leave, before the right value is validated.
+        /// This copies whole-number text on every Leave, before the right value is validated.
         /// </summary>
         private void Right_LTDIATextBox_Leave(object sender, EventArgs e)
         {
-            leftLTDIATextBox.Text = rightLTDIATextBox.Text;
+            if (int.TryParse(rightLTDIATextBox.Text, out _))
+                leftLTDIATextBox.Text = rightLTDIATextBox.Text;
         }
 
         private void Right_LTFRAMECheckBox_Leave(object sender, EventArgs e)
@@ -1695,7 +1696,8 @@ namespace RalroNo
 
         private void Right_LTWIDTHTextBox_Leave(object sender, EventArgs e)
         {
-            leftLTWIDTHTextBox.Text = rightLTWIDTHTextBox.Text;
+            if (int.TryParse(rightLTWIDTHTextBox.Text, out _))
+                leftLTWIDTHTextBox.Text = rightLTWIDTHTextBox.Text;
         }
         
         /// <summary>
