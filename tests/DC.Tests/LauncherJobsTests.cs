@@ -136,6 +136,14 @@ namespace DC.Tests
         [Fact]
         public void Suppliers_OpenOnTheirFile_AndANewSupplierNeedsAName()
         {
+            // With no supplier yet, edit and delete do nothing.
+            using (var empty = new SuppliersForm(false))
+            {
+                empty.Show();
+                Get<Button>(empty, "editSupplierButton").PerformClick();
+                Get<Button>(empty, "deleteSupplierButton").PerformClick();
+            }
+
             var ds = new SuppliersDataSource(Path.Combine(DataFolder, "suppliers.xml"));
             ds.List.Add(new Supplier { CompanyName = "Acme" });
             Assert.True(ds.Save());

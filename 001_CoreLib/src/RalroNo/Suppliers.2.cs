@@ -102,7 +102,7 @@ namespace RalroNo
             // CurrentRow is null when the list is empty. Supplier is then null, and a caller
             // reading it after OK in select mode gets null.
             Supplier = suppliersDataGridView.CurrentRow?.DataBoundItem as Supplier;
-            // Edit and delete read CurrentRow directly, so they must stay disabled whenever no
+            // Edit and delete do nothing without a supplier row, so they are disabled whenever no
             // supplier row is current.
             if (Supplier != null)
             {
@@ -192,7 +192,7 @@ namespace RalroNo
         /// </summary>
         private void SuppliersEditRow()
         {
-            Supplier tmpSupplier = suppliersDataGridView.CurrentRow.DataBoundItem as Supplier;
+            Supplier tmpSupplier = suppliersDataGridView.CurrentRow?.DataBoundItem as Supplier;
             
             if (tmpSupplier != null)
             {
@@ -211,8 +211,8 @@ namespace RalroNo
         /// </summary>
         private void SuppliersDeleteRow()
         {
-            Int32 index = suppliersDataGridView.CurrentRow.Index;
-            Supplier supplier = suppliersDataGridView.CurrentRow.DataBoundItem as Supplier;
+            Int32 index = suppliersDataGridView.CurrentRow?.Index ?? -1;
+            Supplier supplier = suppliersDataGridView.CurrentRow?.DataBoundItem as Supplier;
 
             // Both a valid row index and a bound Supplier are required before the user is asked.
             if (index > -1 && supplier != null)

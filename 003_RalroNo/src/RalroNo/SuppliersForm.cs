@@ -170,6 +170,10 @@ namespace RalroNo
 
         private void SuppliersEditRow()
         {
+            if (suppliersDataGridView.CurrentRow == null)
+            {
+                return;
+            }
             var supplier = suppliersDataGridView.CurrentRow.DataBoundItem as Supplier;
             if (supplier != null)
             {
@@ -190,6 +194,10 @@ namespace RalroNo
         /// </summary>
         private void SuppliersDeleteRow()
         {
+            if (suppliersDataGridView.CurrentRow == null)
+            {
+                return;
+            }
             var index = suppliersDataGridView.CurrentRow.Index;
             var supplier = suppliersDataGridView.CurrentRow.DataBoundItem as Supplier;
             if (index > -1 && supplier != null)
