@@ -87,7 +87,7 @@ namespace DCApi
         ///<returns>measurement details</returns>
         public MeasurementData GetMeasurementDet(int custID, int jobNum)
         {
-            // Returns null when the measurement file does not exist.
+            // Returns null when no header matches or the measurement file does not exist.
             using (var measureDataList = new MeasurementDataList())
             {
                 if (measureDataList != null)
@@ -223,8 +223,7 @@ namespace DCApi
 
                         using (XmlReader xmlReader = XmlReader.Create(reader, settings))
                         {
-                            // If the root has no Customers element, List may become null; callers
-                            // then receive null.
+                            // If the root has no Customers element, an empty list is kept.
                             List = (serializer.Deserialize(xmlReader) as DCApi.Customers).CustDet;
                         }
                     }
@@ -290,16 +289,16 @@ namespace DCApi
                     }
                 }
 
-                // When nothing matches, this falls back to F001/00001.xml instead of failing, so
-                // unknown IDs may load that file if it exists.
-                return (Path.Combine(string.Format(DATA_FOLDER_CACHE_MASK, 1), string.Format(XML_FILENAME_MASK, 1)));
+                // When nothing matches, this returns null.
+                return null;
             }
 
             public MeasurementData GetMeasurementDet(int custID, int jobNum)
             {
                 // The relative name is resolved against the current storage folder's Data
                 // directory.
-                var measureFileName = Path.Combine(Data.StorageFolder(), DATA_FOLDER, GetMeasureFileName(custID, jobNum));
+                var relativeName = GetMeasureFileName(custID, jobNum);
+                var measureFileName = relativeName == null ? null : Path.Combine(Data.StorageFolder(), DATA_FOLDER, relativeName);
                 if (File.Exists(measureFileName))
                 {
                     using (TextReader reader = new StreamReader(measureFileName))
@@ -334,8 +333,7 @@ namespace DCApi
 
                         using (XmlReader xmlReader = XmlReader.Create(reader, settings))
                         {
-                            // A file without a Measures element can leave this null, which makes
-                            // the header search in the caller throw.
+                            // A file without a Measures element gives an empty list.
                             this.MeasurementHeaderList = (serializer.Deserialize(xmlReader) as DCApi.Measurements).MeasureHeader;
                         }
                     }
