@@ -50,7 +50,7 @@ namespace CoreLib.WMI
                             ExpectedBatteryLife = (uint?)Object["ExpectedBatteryLife"],
                             ExpectedLife = (uint?)Object["ExpectedLife"],
                             FullChargeCapacity = (uint?)Object["FullChargeCapacity"],
-                            InstallDate = (DateTime?)Object["InstallDate"],
+                            InstallDate = Object["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)Object["InstallDate"]),
                             LastErrorCode = (uint?)Object["LastErrorCode"],
                             MaxRechargeTime = (uint?)Object["MaxRechargeTime"],
                             Name = (string)Object["Name"],

@@ -40,7 +40,7 @@ namespace CoreLib.WMI
                             DeviceID = (string)Object["DeviceID"],
                             ErrorCleared = (bool?)Object["ErrorCleared"],
                             ErrorDescription = (string)Object["ErrorDescription"],
-                            InstallDate = (DateTime?)Object["InstallDate"],
+                            InstallDate = Object["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)Object["InstallDate"]),
                             LastErrorCode = (uint?)Object["LastErrorCode"],
                             Name = (string)Object["Name"],
                             PNPDeviceID = (string)Object["PNPDeviceID"],

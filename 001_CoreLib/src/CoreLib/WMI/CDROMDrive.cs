@@ -52,7 +52,7 @@ namespace CoreLib.WMI
                             FileSystemFlags = (ushort?)Object["FileSystemFlags"],
                             FileSystemFlagsEx = (uint?)Object["FileSystemFlagsEx"],
                             Id = (string)Object["Id"],
-                            InstallDate = (DateTime?)Object["InstallDate"],
+                            InstallDate = Object["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((string)Object["InstallDate"]),
                             LastErrorCode = (uint?)Object["LastErrorCode"],
                             Manufacturer = (string)Object["Manufacturer"],
                             MaxBlockSize = (ulong?)Object["MaxBlockSize"],

@@ -48,7 +48,7 @@ namespace CoreLib.WMI
                             ErrorMethodology = (String)obj["ErrorMethodology"],
                             HiddenSectors = (UInt32?)obj["HiddenSectors"],
                             Index = (UInt32?)obj["Index"],
-                            InstallDate = (DateTime?)obj["InstallDate"],
+                            InstallDate = obj["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((String)obj["InstallDate"]),
                             LastErrorCode = (UInt32?)obj["LastErrorCode"],
                             Name = (String)obj["Name"],
                             NumberOfBlocks = (UInt64?)obj["NumberOfBlocks"],

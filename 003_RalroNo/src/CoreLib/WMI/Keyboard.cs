@@ -35,7 +35,7 @@ namespace CoreLib.WMI
                             DeviceID = (String)obj["DeviceID"],
                             ErrorCleared = (Boolean?)obj["ErrorCleared"],
                             ErrorDescription = (String)obj["ErrorDescription"],
-                            InstallDate = (DateTime?)obj["InstallDate"],
+                            InstallDate = obj["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((String)obj["InstallDate"]),
                             IsLocked = (Boolean?)obj["IsLocked"],
                             LastErrorCode = (UInt32?)obj["LastErrorCode"],
                             Layout = (String)obj["Layout"],

@@ -29,7 +29,7 @@ namespace CoreLib.WMI
                         {
                             Caption = (String)obj["Caption"],
                             Description = (String)obj["Description"],
-                            InstallDate = (DateTime?)obj["InstallDate"],
+                            InstallDate = obj["InstallDate"] == null ? (DateTime?)null : ManagementDateTimeConverter.ToDateTime((String)obj["InstallDate"]),
                             Name = (String)obj["Name"],
                             Status = (String)obj["Status"],
                             CreationClassName = (String)obj["CreationClassName"],

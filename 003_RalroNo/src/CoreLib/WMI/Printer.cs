@@ -69,7 +69,7 @@ namespace CoreLib.WMI
                             ExtendedPrinterStatus = (UInt16?)obj["ExtendedPrinterStatus"],
                             Hidden = (Boolean?)obj["Hidden"],
                             HorizontalResolution = (UInt32?)obj["HorizontalResolution"],
-                            InstallDate = (DateTime?)obj["InstallDate"],
+                            InstallDate = ToNullableDateTime(obj["InstallDate"]),
                             JobCountSinceLastReset = (UInt32?)obj["JobCountSinceLastReset"],
                             KeepPrintedJobs = (Boolean?)obj["KeepPrintedJobs"],
                             LanguagesSupported = (UInt16[])obj["LanguagesSupported"],
