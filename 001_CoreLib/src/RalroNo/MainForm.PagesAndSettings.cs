@@ -19,7 +19,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-using AppTimer = System.Windows.Forms.Timer;
 using Color = System.Drawing.Color;
 using Size = System.Drawing.Size;
 

@@ -9,9 +9,6 @@ using System.Drawing.Drawing2D;
 
 namespace RalroNo
 {
-    // Inside the namespace: at file level the alias would clash with the Core namespace.
-    using Core = CoreLib;
-
     partial class MainForm
     {
         private void OnSaveMeasure(object sender, RxFormEventArgs e)
@@ -51,12 +48,12 @@ namespace RalroNo
             lensMaterialLabel.Text = e.Material1DisplayName;
             frameTypeLabel.Text = FrameDataSource.GetName(e.FrameType);
 
-            rightSPHLabel.Text = Core.Utils.FormatWithSign(e.RightSPH);
-            leftSPHLabel.Text = Core.Utils.FormatWithSign(e.LeftSPH);
-            rightCYLLabel.Text = $"{Core.Utils.FormatWithSign(e.RightCYL)} (@{e.RightAX}°)";
-            leftCYLLabel.Text = $"{Core.Utils.FormatWithSign(e.LeftCYL)} (@{e.LeftAX}°)";
-            rightADDLabel.Text = Core.Utils.FormatWithSign(e.RightADD);
-            leftADDLabel.Text = Core.Utils.FormatWithSign(e.LeftADD);
+            rightSPHLabel.Text = CoreLib.Utils.FormatWithSign(e.RightSPH);
+            leftSPHLabel.Text = CoreLib.Utils.FormatWithSign(e.LeftSPH);
+            rightCYLLabel.Text = $"{CoreLib.Utils.FormatWithSign(e.RightCYL)} (@{e.RightAX}°)";
+            leftCYLLabel.Text = $"{CoreLib.Utils.FormatWithSign(e.LeftCYL)} (@{e.LeftAX}°)";
+            rightADDLabel.Text = CoreLib.Utils.FormatWithSign(e.RightADD);
+            leftADDLabel.Text = CoreLib.Utils.FormatWithSign(e.LeftADD);
             rightPRVMALabel.Text = $"{e.RightPRVM} (@{e.RightPRVA}°)";
             leftPRVMALabel.Text = $"{e.LeftPRVM} (@{e.LeftPRVA}°)";
 
@@ -121,8 +118,8 @@ namespace RalroNo
                 leftLTLVLLabel.Text = $"{BlendingDataSource.GetName(e.Left_LTLVL)}";
                 rightLTDIALabel.Text = $"{e.Right_LTDIA}";
                 leftLTDIALabel.Text = $"{e.Left_LTDIA}";
-                rightLTFRAMELabel.Text = $"{Core.Utils.GetSwitchText(e.Right_LTFRAME)}";
-                leftLTFRAMELabel.Text = $"{Core.Utils.GetSwitchText(e.Left_LTFRAME)}";
+                rightLTFRAMELabel.Text = $"{CoreLib.Utils.GetSwitchText(e.Right_LTFRAME)}";
+                leftLTFRAMELabel.Text = $"{CoreLib.Utils.GetSwitchText(e.Left_LTFRAME)}";
                 rightLTWIDTHLabel.Text = $"{e.Right_LTWIDTH}";
                 leftLTWIDTHLabel.Text = $"{e.Left_LTWIDTH}";
 
@@ -489,8 +486,8 @@ namespace RalroNo
         private void CleanUpFiles()
         {
             var path = Path.Combine(Config.ExePath, "designer");
-            Core.Utils.DeleteAllFiles(Path.Combine(path, "input"));
-            Core.Utils.DeleteAllFiles(Path.Combine(path, "output"));
+            CoreLib.Utils.DeleteAllFiles(Path.Combine(path, "input"));
+            CoreLib.Utils.DeleteAllFiles(Path.Combine(path, "output"));
         }
 
         private void Save()
@@ -524,7 +521,7 @@ namespace RalroNo
             {
                 // Yes overwrites the existing measurement and No saves a separate one. Cancel or
                 // closing the dialog does nothing and leaves changed as it was.
-                switch (Core.Dialogs.MessageDlg.Show(Properties.Resources.MsgQuestionOverriteMeasure, Properties.Resources.MsgQuestion, MessageBoxButtons.YesNoCancel))
+                switch (CoreLib.Dialogs.MessageDlg.Show(Properties.Resources.MsgQuestionOverriteMeasure, Properties.Resources.MsgQuestion, MessageBoxButtons.YesNoCancel))
                 {
                     case DialogResult.Yes:
                         Cursor = Cursors.WaitCursor;

@@ -1134,7 +1134,7 @@ namespace CoreLib.Video
         {
             // Does nothing until SetMaxStreamConfig has found a size, so setting AlphaColor or
             // AlphaValue before a device is open only stores the value. A renderer without an
-            // overlay bitmap (the stand-in one) gets none.
+            // overlay bitmap gets none.
             if (videoWidth > 0 && videoHeight > 0 && pVmr is IVMRMixerBitmap9)
             {
                 using (Bitmap bitmap = new Bitmap(videoWidth, videoHeight, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
