@@ -47,9 +47,9 @@ namespace CoreLib
 			}
 			else
 			{
-				double num = (pt2.Y - pt1.Y) / (pt2.X - pt1.X);
-				double num2 = pt1.Y - num * pt1.X;
-				result = (Math.Abs(pt.Y - (pt.X * num + num2)) < delta);
+				double slope = (pt2.Y - pt1.Y) / (pt2.X - pt1.X);
+				double intercept = pt1.Y - slope * pt1.X;
+				result = (Math.Abs(pt.Y - (pt.X * slope + intercept)) < delta);
 			}
 			return result;
 		}
@@ -60,15 +60,15 @@ namespace CoreLib
 		/// </summary>
 		public static double Atan3(double y, double x)
 		{
-			double num = Math.Atan2(y, x);
+			double angle = Math.Atan2(y, x);
 			double result;
-			if (num < 0.0)
+			if (angle < 0.0)
 			{
-				result = num + 6.283185307179586;
+				result = angle + 6.283185307179586;
 			}
 			else
 			{
-				result = num;
+				result = angle;
 			}
 			return result;
 		}
@@ -113,7 +113,7 @@ namespace CoreLib
 		/// </summary>
 		private double GrayScale(int position)
 		{
-			return 0.299 * checked((double)rgbValues[checked(position + 2)]) + 0.587 * checked((double)rgbValues[checked(position + 1)]) + 0.114 * checked((double)rgbValues[position]);
+			return 0.299 * rgbValues[checked(position + 2)] + 0.587 * rgbValues[checked(position + 1)] + 0.114 * rgbValues[position];
 		}
 
 		/// <summary>
@@ -130,61 +130,61 @@ namespace CoreLib
 		/// </summary>
 		public bool Detect(out Point position, out double value)
 		{
-			double num = double.MinValue;
+			double bestScore = double.MinValue;
 			position = new Point(0, 0);
 			if (bmp != null && bmpData != null)
 			{
 				IntPtr scan = bmpData.Scan0;
-				int num2 = checked(Math.Abs(bmpData.Stride) * bmp.Height);
-				rgbValues = new byte[checked(checked(num2 - 1) + 1)];
-				Marshal.Copy(scan, rgbValues, 0, num2);
+				int byteCount = checked(Math.Abs(bmpData.Stride) * bmp.Height);
+				rgbValues = new byte[byteCount];
+				Marshal.Copy(scan, rgbValues, 0, byteCount);
 				// A margin of 9 pixels on each side keeps offsets of up to 7 inside the image.
-				int num3 = checked(bmp.Height - 8 - 1);
-				for (int i = 9; i < num3; i = checked(i + 1))
+				int rowEnd = checked(bmp.Height - 8 - 1);
+				for (int i = 9; i < rowEnd; i = checked(i + 1))
 				{
 					checked
 					{
-						int num4 = bmp.Width - 8 - 1;
-						for (int j = 9; j < num4; j++)
+						int colEnd = bmp.Width - 8 - 1;
+						for (int j = 9; j < colEnd; j++)
 						{
-							double num5 = 0.0;
-							double num6 = 0.0;
-							double num7 = 0.0;
-							double num8 = 0.0;
-							double num9 = 0.0;
-							// Averages each quadrant over offsets 1..7 in both directions, so num9
+							double upperLeft = 0.0;
+							double lowerLeft = 0.0;
+							double upperRight = 0.0;
+							double lowerRight = 0.0;
+							double samples = 0.0;
+							// Averages each quadrant over offsets 1..7 in both directions, so samples
 							// ends at 49. The centre row and column are never sampled.
-							int num10 = 1;
-							while (num10 < 8)
+							int dy = 1;
+							while (dy < 8)
 							{
-								int num11 = 1;
-								while (num11 < 8)
+								int dx = 1;
+								while (dx < 8)
 								{
-									num5 += GrayScale(GetPosition(i - num10, j - num11));
-									num6 += GrayScale(GetPosition(i + num10, j - num11));
-									num7 += GrayScale(GetPosition(i - num10, j + num11));
-									num8 += GrayScale(GetPosition(i + num10, j + num11));
-									num9 += 1.0;
-									num11++;
+									upperLeft += GrayScale(GetPosition(i - dy, j - dx));
+									lowerLeft += GrayScale(GetPosition(i + dy, j - dx));
+									upperRight += GrayScale(GetPosition(i - dy, j + dx));
+									lowerRight += GrayScale(GetPosition(i + dy, j + dx));
+									samples += 1.0;
+									dx++;
 								}
-								num10++;
+								dy++;
 							}
-							num5 /= num9;
-							num6 /= num9;
-							num7 /= num9;
-							num8 /= num9;
+							upperLeft /= samples;
+							lowerLeft /= samples;
+							upperRight /= samples;
+							lowerRight /= samples;
 							// Skips dark areas: the four quadrant means must sum to more than 48.
-							if (num5 + num6 + num7 + num8 > 48.0)
+							if (upperLeft + lowerLeft + upperRight + lowerRight > 48.0)
 							{
 								// Squared differences between side-by-side quadrants go in the
 								// numerator and differences between diagonal quadrants in the
 								// denominator. A cross has equal diagonals and contrasting
 								// neighbours, so it scores high. The 1.0 stops division by zero on
 								// a uniform patch.
-								double num12 = (Math.Pow(num5 - num6, 2.0) + Math.Pow(num7 - num8, 2.0) + Math.Pow(num5 - num7, 2.0) + Math.Pow(num6 - num8, 2.0)) / (1.0 + (Math.Pow(num5 - num8, 2.0) + Math.Pow(num6 - num7, 2.0)));
-								if (num12 > num)
+								double score = (Math.Pow(upperLeft - lowerLeft, 2.0) + Math.Pow(upperRight - lowerRight, 2.0) + Math.Pow(upperLeft - upperRight, 2.0) + Math.Pow(lowerLeft - lowerRight, 2.0)) / (1.0 + (Math.Pow(upperLeft - lowerRight, 2.0) + Math.Pow(lowerLeft - upperRight, 2.0)));
+								if (score > bestScore)
 								{
-									num = num12;
+									bestScore = score;
 									position = new Point(j, i);
 								}
 							}
@@ -192,7 +192,7 @@ namespace CoreLib
 					}
 				}
 			}
-			value = Math.Sqrt(num);
+			value = Math.Sqrt(bestScore);
 			bool result;
 			if (double.IsNaN(value) || value < thereshold)
 			{
@@ -214,7 +214,7 @@ namespace CoreLib
 
 		private byte[] rgbValues;
 
-		private double thereshold = 20.0;
+		private double thereshold = THERESHOLD;
 
 		private const double THERESHOLD = 20.0;
 	}
@@ -399,71 +399,71 @@ namespace CoreLib
 		/// </summary>
 		public static double[,] ParseCSV(string text)
 		{
-			double[,] array = null;
+			double[,] table = null;
 			if (!string.IsNullOrEmpty(text))
 			{
-				string[] array2 = text.Split(new string[]
+				string[] lines = text.Split(new string[]
 				{
 					"\r\n",
 					"\r",
 					"\n"
 				}, StringSplitOptions.RemoveEmptyEntries);
-				if (array2 != null)
+				if (lines != null)
 				{
-					int num = 0;
-					int num2 = 0;
-					foreach (string text2 in array2)
+					int rowCount = 0;
+					int columnCount = 0;
+					foreach (string line in lines)
 					{
 						checked
 						{
-							num++;
-							string[] array3 = text2.Split(new string[]
+							rowCount++;
+							string[] cells = line.Split(new string[]
 							{
 								","
 							}, StringSplitOptions.RemoveEmptyEntries);
-							if (array3 != null)
+							if (cells != null)
 							{
-								int num3 = 0;
-								foreach (string expression in array3)
+								int cellCount = 0;
+								foreach (string expression in cells)
 								{
-									num3++;
+									cellCount++;
 								}
-								if (num3 > num2)
+								if (cellCount > columnCount)
 								{
-									num2 = num3;
+									columnCount = cellCount;
 								}
 							}
 						}
 					}
-					array = new double[checked(num2 - 1 + 1), checked(num - 1 + 1)];
-					num = 0;
-					foreach (string text3 in array2)
+					table = new double[columnCount, rowCount];
+					rowCount = 0;
+					foreach (string line in lines)
 					{
                         checked
                         {
-                            string[] array4 = text3.Split(new string[]
+                            string[] cells = line.Split(new string[]
                             {
                             ","
                             }, StringSplitOptions.RemoveEmptyEntries);
-                            if (array4 != null)
+                            if (cells != null)
                             {
-                                num2 = 0;
-                                foreach (string s in array4)
+                                columnCount = 0;
+                                foreach (string s in cells)
                                 {
                                     double value;
                                     if (double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                                     {
-                                        array[num2, num] = value;
-                                        num2++;
+                                        table[columnCount, rowCount] = value;
+                                        columnCount++;
                                     }
                                 }
-                                num++;
+                                rowCount++;
                             }
                         }
                     }
 				}
 			}
-			return array;
+			return table;
 		}
 
 		/// <summary>
@@ -663,17 +663,17 @@ namespace CoreLib
 		/// </summary>
 		public static bool DoubleTryParseIntl(this string s, out double result)
 		{
-			bool result2;
+			bool parsed;
 			if (!string.IsNullOrEmpty(s) && double.TryParse(s.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out result))
 			{
-				result2 = true;
+				parsed = true;
 			}
 			else
 			{
 				result = 0.0;
-				result2 = false;
+				parsed = false;
 			}
-			return result2;
+			return parsed;
 		}
 
 		/// <summary>
@@ -688,10 +688,10 @@ namespace CoreLib
 				long key = registryHelper.ReadLong("ClientID", 0L);
 				if (key > 0L)
 				{
-					long value = key / 1000000L;
-					long value2 = (key - value * 1000000L) / 1000L;
-					long value3 = key - value * 1000000L - value2 * 1000L;
-					return string.Format("{0:000} {1:000} {2:000}", value, value2, value3);
+					long millions = key / 1000000L;
+					long thousands = (key - millions * 1000000L) / 1000L;
+					long units = key - millions * 1000000L - thousands * 1000L;
+					return string.Format("{0:000} {1:000} {2:000}", millions, thousands, units);
 				}
 			}
 			return null;
@@ -709,7 +709,7 @@ namespace CoreLib
 				{
 					using (FileStream fileStream = File.OpenRead(fileName))
 					{
-						byte[] array = new byte[unchecked(fileStream.Length - 1L + 1L)];
+						byte[] array = new byte[fileStream.Length];
 						fileStream.Read(array, 0, (int)fileStream.Length);
 						result = array;
 						return result;
@@ -755,24 +755,24 @@ namespace CoreLib
 				{
 					using (Graphics graphics = Graphics.FromImage(bitmap))
 					{
-						int num;
+						int rowHeight;
 						if (lv.Items.Count == 0)
 						{
 							lv.Items.Add(string.Empty);
-							num = lv.GetItemRect(0).Height;
+							rowHeight = lv.GetItemRect(0).Height;
 							lv.Items.Clear();
 						}
 						else
 						{
-							num = lv.GetItemRect(0).Height;
+							rowHeight = lv.GetItemRect(0).Height;
 						}
-						bool flag = true;
-						int num2 = checked(bitmap.Height - 1);
-						for (int i = 0; i <= num2; i += num)
+						bool secondColor = true;
+						int lastY = checked(bitmap.Height - 1);
+						for (int i = 0; i <= lastY; i += rowHeight)
 						{
 							Rectangle rectangle = new Rectangle(new Point(0, i), bitmap.Size);
-							graphics.FillRectangle(new SolidBrush(flag ? color2 : color1), rectangle);
-							flag = !flag;
+							graphics.FillRectangle(new SolidBrush(secondColor ? color2 : color1), rectangle);
+							secondColor = !secondColor;
 						}
 						lv.BackgroundImage = (bitmap.Clone() as Bitmap);
 					}
@@ -782,7 +782,7 @@ namespace CoreLib
 			{
 				if (bitmap != null)
 				{
-					((IDisposable)bitmap).Dispose();
+					bitmap.Dispose();
 				}
 			}
 		}
