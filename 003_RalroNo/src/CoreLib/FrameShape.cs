@@ -114,15 +114,15 @@ namespace CoreLib {
                     // in place by angle before interpolating.
                     int numPoints = radius.Length;
                     // Evenize angles and radius[]
-                    var rais = new RadAng[numPoints];
+                    var radAngs = new RadAng[numPoints];
                     for (int i = 0; i < numPoints; i++) {
-                        rais[i].R = radius[i];
-                        rais[i].A = angles[i];
+                        radAngs[i].R = radius[i];
+                        radAngs[i].A = angles[i];
                     }
-                    var ints = rais.OrderBy(x => x.A).ToList();
+                    var sorted = radAngs.OrderBy(x => x.A).ToList();
                     for (int i = 0; i < numPoints; i++) {
-                        radius[i] = ints[i].R;
-                        angles[i] = ints[i].A;
+                        radius[i] = sorted[i].R;
+                        angles[i] = sorted[i].A;
                     }
                     // This value is in radians, but the loop below converts it again as though it
                     // were degrees. Sampling starts there and steps by 360 / numPoints.
@@ -290,14 +290,14 @@ namespace CoreLib {
                                     // Only numPoints - 1 segments are added. CloseFigure supplies
                                     // the edge from the last point back to the first.
                                     for (int j = 0; j < numPoints - 1; j++) {
-                                        double radius1 = Math.PI * angle / 180;
-                                        double radius2 = Math.PI * (angle + incr) / 180;
+                                        double radians1 = Math.PI * angle / 180;
+                                        double radians2 = Math.PI * (angle + incr) / 180;
                                         double magn1 = radius[j] * scale;
                                         double magn2 = radius[j + 1] * scale;
                                         // Y is subtracted because image rows grow downward while
                                         // trace angles run counter-clockwise.
-                                        PointD p1 = new(dw + magn1 * Math.Cos(radius1), dh - magn1 * Math.Sin(radius1));
-                                        PointD p2 = new(dw + magn2 * Math.Cos(radius2), dh - magn2 * Math.Sin(radius2));
+                                        PointD p1 = new(dw + magn1 * Math.Cos(radians1), dh - magn1 * Math.Sin(radians1));
+                                        PointD p2 = new(dw + magn2 * Math.Cos(radians2), dh - magn2 * Math.Sin(radians2));
                                         left = Math.Min(p1.X, left);
                                         // In image coordinates, "bottom" collects the smallest y,
                                         // which is the upper edge on screen, and "top" collects
@@ -311,12 +311,12 @@ namespace CoreLib {
                                 }
                                 else {
                                     for (int j = 0; j < numPoints - 1; j++) {
-                                        double radius1 = Math.PI * angles[j] / 18000.00;
-                                        double radius2 = Math.PI * angles[j + 1] / 18000.00;
+                                        double radians1 = Math.PI * angles[j] / 18000.00;
+                                        double radians2 = Math.PI * angles[j + 1] / 18000.00;
                                         double magn1 = radius[j] * scale;
                                         double magn2 = radius[j + 1] * scale;
-                                        PointD p1 = new(dw + magn1 * Math.Cos(radius1), dh - magn1 * Math.Sin(radius1));
-                                        PointD p2 = new(dw + magn2 * Math.Cos(radius2), dh - magn2 * Math.Sin(radius2));
+                                        PointD p1 = new(dw + magn1 * Math.Cos(radians1), dh - magn1 * Math.Sin(radians1));
+                                        PointD p2 = new(dw + magn2 * Math.Cos(radians2), dh - magn2 * Math.Sin(radians2));
                                         left = Math.Min(p1.X, left);
                                         bottom = Math.Min(p1.Y, bottom);
                                         right = Math.Max(p1.X, right);
@@ -486,24 +486,24 @@ namespace CoreLib {
                                 p.StartFigure();
                                 if (angles == null) {
                                     for (int j = 0; j < numPoints - 1; j++) {
-                                        double radius1 = Math.PI * angle / 180;
-                                        double radius2 = Math.PI * (angle + incr) / 180;
+                                        double radians1 = Math.PI * angle / 180;
+                                        double radians2 = Math.PI * (angle + incr) / 180;
                                         double magn1 = radius[j] / 100.00 * Scale;
                                         double magn2 = radius[j + 1] / 100.00 * Scale;
-                                        PointD p1 = new(dw + magn1 * Math.Cos(radius1), dh - magn1 * Math.Sin(radius1));
-                                        PointD p2 = new(dw + magn2 * Math.Cos(radius2), dh - magn2 * Math.Sin(radius2));
+                                        PointD p1 = new(dw + magn1 * Math.Cos(radians1), dh - magn1 * Math.Sin(radians1));
+                                        PointD p2 = new(dw + magn2 * Math.Cos(radians2), dh - magn2 * Math.Sin(radians2));
                                         p.AddLine(p1.ToPointF(), p2.ToPointF());
                                         angle += incr;
                                     }
                                 }
                                 else {
                                     for (int j = 0; j < numPoints - 1; j++) {
-                                        double radius1 = Math.PI * angles[j] / 18000.00;
-                                        double radius2 = Math.PI * angles[j + 1] / 18000.00;
+                                        double radians1 = Math.PI * angles[j] / 18000.00;
+                                        double radians2 = Math.PI * angles[j + 1] / 18000.00;
                                         double magn1 = radius[j] / 100.0 * Scale;
                                         double magn2 = radius[j + 1] / 100.0 * Scale;
-                                        PointD p1 = new(dw + magn1 * Math.Cos(radius1), dh - magn1 * Math.Sin(radius1));
-                                        PointD p2 = new(dw + magn2 * Math.Cos(radius2), dh - magn2 * Math.Sin(radius2));
+                                        PointD p1 = new(dw + magn1 * Math.Cos(radians1), dh - magn1 * Math.Sin(radians1));
+                                        PointD p2 = new(dw + magn2 * Math.Cos(radians2), dh - magn2 * Math.Sin(radians2));
                                         p.AddLine(p1.ToPointF(), p2.ToPointF());
                                     }
                                 }
@@ -585,24 +585,24 @@ namespace CoreLib {
                                 p.StartFigure();
                                 if (angles == null) {
                                     for (int j = 0; j < numPoints - 1; j++) {
-                                        double radius1 = Math.PI * angle / 180;
-                                        double radius2 = Math.PI * (angle + incr) / 180;
+                                        double radians1 = Math.PI * angle / 180;
+                                        double radians2 = Math.PI * (angle + incr) / 180;
                                         double magn1 = radius[j] / 100.00 * Scale;
                                         double magn2 = radius[j + 1] / 100.00 * Scale;
-                                        PointD p1 = new(dw1 + magn1 * Math.Cos(radius1), dh1 - magn1 * Math.Sin(radius1));
-                                        PointD p2 = new(dw1 + magn2 * Math.Cos(radius2), dh1 - magn2 * Math.Sin(radius2));
+                                        PointD p1 = new(dw1 + magn1 * Math.Cos(radians1), dh1 - magn1 * Math.Sin(radians1));
+                                        PointD p2 = new(dw1 + magn2 * Math.Cos(radians2), dh1 - magn2 * Math.Sin(radians2));
                                         p.AddLine(p1.ToPointF(), p2.ToPointF());
                                         angle += incr;
                                     }
                                 }
                                 else {
                                     for (int j = 0; j < numPoints - 1; j++) {
-                                        double radius1 = Math.PI * angles[j] / 18000.00;
-                                        double radius2 = Math.PI * angles[j + 1] / 18000.00;
+                                        double radians1 = Math.PI * angles[j] / 18000.00;
+                                        double radians2 = Math.PI * angles[j + 1] / 18000.00;
                                         double magn1 = radius[j] / 100.00 * Scale;
                                         double magn2 = radius[j + 1] / 100.00 * Scale;
-                                        PointD p1 = new(dw1 + magn1 * Math.Cos(radius1), dh1 - magn1 * Math.Sin(radius1));
-                                        PointD p2 = new(dw1 + magn2 * Math.Cos(radius2), dh1 - magn2 * Math.Sin(radius2));
+                                        PointD p1 = new(dw1 + magn1 * Math.Cos(radians1), dh1 - magn1 * Math.Sin(radians1));
+                                        PointD p2 = new(dw1 + magn2 * Math.Cos(radians2), dh1 - magn2 * Math.Sin(radians2));
                                         p.AddLine(p1.ToPointF(), p2.ToPointF());
                                         angle += incr;
                                     }
@@ -777,15 +777,15 @@ namespace CoreLib {
                             p2.StartFigure();
                             angle = 0.0;
                             for (int j = 0; j < numPoints - 1; j++) {
-                                double radius1 = Math.PI * angle / 180;
-                                double radius2 = Math.PI * (angle + incr) / 180;
+                                double radians1 = Math.PI * angle / 180;
+                                double radians2 = Math.PI * (angle + incr) / 180;
                                 double magn1 = radius[j] / 100.00 * Scale;
                                 double magn2 = radius[j + 1] / 100.0 * Scale;
-                                PointD p11 = new(r1 + magn1 * Math.Cos(radius1), dh - magn1 * Math.Sin(radius1));
-                                PointD p12 = new(r1 + magn2 * Math.Cos(radius2), dh - magn2 * Math.Sin(radius2));
+                                PointD p11 = new(r1 + magn1 * Math.Cos(radians1), dh - magn1 * Math.Sin(radians1));
+                                PointD p12 = new(r1 + magn2 * Math.Cos(radians2), dh - magn2 * Math.Sin(radians2));
 
-                                PointD p21 = new(r2 + magn1 * Math.Cos(radius1), dh - magn1 * Math.Sin(radius1));
-                                PointD p22 = new(r2 + magn2 * Math.Cos(radius2), dh - magn2 * Math.Sin(radius2));
+                                PointD p21 = new(r2 + magn1 * Math.Cos(radians1), dh - magn1 * Math.Sin(radians1));
+                                PointD p22 = new(r2 + magn2 * Math.Cos(radians2), dh - magn2 * Math.Sin(radians2));
 
                                 p1.AddLine(p11.ToPointF(), p12.ToPointF());
                                 p2.AddLine(p21.ToPointF(), p22.ToPointF());
@@ -1132,17 +1132,17 @@ namespace CoreLib {
         private void EvenizeAngles() {
             if (angles != null) {
                 int numPoints = radius.Length;
-                var rais = new RadAng[numPoints];
+                var radAngs = new RadAng[numPoints];
                 for (int i = 0; i < numPoints; i++) {
-                    rais[i].R = radius[i];
-                    rais[i].A = angles[i];
+                    radAngs[i].R = radius[i];
+                    radAngs[i].A = angles[i];
                 }
                 // Samples must be ordered by angle for the bracketing search below. The sort is
                 // stable, so duplicate angles keep their input order.
-                var ints = rais.OrderBy(x => x.A).ToList();
+                var sorted = radAngs.OrderBy(x => x.A).ToList();
                 for (int i = 0; i < numPoints; i++) {
-                    radius[i] = ints[i].R;
-                    angles[i] = ints[i].A;
+                    radius[i] = sorted[i].R;
+                    angles[i] = sorted[i].A;
                 }
                 // This value is already in radians, but the next loop converts it again as if it
                 // were degrees. The sampling therefore starts at that value and advances by incr
