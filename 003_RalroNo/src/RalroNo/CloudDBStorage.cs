@@ -3883,7 +3883,7 @@ namespace RalroNo
         /// </summary>
         async private Task<Response> AddClientInternal(Client c)
         {
-            dbCliente Cuser = new dbCliente()
+            dbCliente cClient = new dbCliente()
             {
                 Apellido = c.LastName,
                 Nombre = c.FirstName,
@@ -3902,8 +3902,8 @@ namespace RalroNo
                 IdPais = c.CountryID,
             };
 
-            Ticket CTicket = new Ticket() { Idioma = lang, Token = Token };
-            EntidadApi<dbCliente> eApi = new EntidadApi<dbCliente>() { Entidad = Cuser, Ticket = CTicket };
+            Ticket cTicket = new Ticket() { Idioma = lang, Token = Token };
+            EntidadApi<dbCliente> eApi = new EntidadApi<dbCliente>() { Entidad = cClient, Ticket = cTicket };
 
             try
             {

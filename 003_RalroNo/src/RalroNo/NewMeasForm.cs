@@ -271,7 +271,7 @@ namespace RalroNo
                 dlg.ShowDialog(this);
                 if (dlg.DialogResult == DialogResult.OK)
                 {
-                    Client clien = new Client
+                    Client client = new Client
                     {
                         LastName = dlg.CustLastName,
                         FirstName = dlg.CustFirstName,
@@ -293,9 +293,9 @@ namespace RalroNo
                     // the value the new Client starts with.
                     DateTime nac;
                     if (DateTime.TryParse(dlg.BirthDate, out nac))
-                        clien.DOB = nac;
+                        client.DOB = nac;
 
-                    Response response = cds.AddClient(clien);
+                    Response response = cds.AddClient(client);
                     if (response.IsOK)
                     {
                         // Reloads the full list from the store, replacing any search filter that
@@ -315,11 +315,11 @@ namespace RalroNo
                             }
                         }
 
-                        // The client is matched by its values rather than by reference to clien,
+                        // The client is matched by its values rather than by reference to client,
                         // since the list was just reloaded.
                         foreach (Client c in clients)
                         {
-                            if (c.FirstName == clien.FirstName && c.LastName == clien.LastName && c.CustNumber == clien.CustNumber)
+                            if (c.FirstName == client.FirstName && c.LastName == client.LastName && c.CustNumber == client.CustNumber)
                             {
                                 this.Client = c;
                                 break;

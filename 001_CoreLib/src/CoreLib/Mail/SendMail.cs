@@ -114,23 +114,23 @@ namespace CoreLib.Mail
 
                 try
                 {
-                    using (SmtpClient smptClient = new SmtpClient())
+                    using (SmtpClient smtpClient = new SmtpClient())
                     {
                         // add Event-Handler to cb an event when async send is completed
-                        smptClient.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback);
+                        smtpClient.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback);
 
-                        smptClient.Host = Host;
-                        smptClient.Port = Port;
-                        smptClient.EnableSsl = EnableSSL;
+                        smtpClient.Host = Host;
+                        smtpClient.Port = Port;
+                        smtpClient.EnableSsl = EnableSSL;
                         // Setting UseDefaultCredentials resets Credentials, so the explicit
                         // NetworkCredential must be assigned after it to take effect.
-                        smptClient.UseDefaultCredentials = false;
+                        smtpClient.UseDefaultCredentials = false;
                         // Logs in with the sender address as user name; From must be set or this
                         // line throws.
-                        smptClient.Credentials = new NetworkCredential(From.Address, Password);
+                        smtpClient.Credentials = new NetworkCredential(From.Address, Password);
 
                         // asynchronous send
-                        await smptClient.SendMailAsync(mailMessage);
+                        await smtpClient.SendMailAsync(mailMessage);
                     }
                 }
                 catch

@@ -85,13 +85,13 @@ namespace CoreLib.VCA
 				// The header declares the total point count. For example, 20 points give
 				// "TRCFMT=1;20;E;R;F", then "R=" with 15 values and "R=" with 5 values.
 				result.AppendFormat("TRCFMT=1;{0};E;R;F", r.Length);
-				bool flag = true;
+				bool startNewLine = true;
 				int counter = 1;
 				for (int i = 0; i < r.Length; ++i)
 				{
-					if (flag)
+					if (startNewLine)
 					{
-						flag = false;
+						startNewLine = false;
 						result.AppendLine();
 						result.AppendFormat("R={0}", r[i]);
 					}
@@ -109,7 +109,7 @@ namespace CoreLib.VCA
 					}
 					else
 					{
-						flag = true;
+						startNewLine = true;
 						// counter is set to 0 and then incremented straight away, so each new row
 						// counts from 1 again.
 						counter = 0;
