@@ -72,7 +72,7 @@ public class ButtonTextBox : TextBox
     {
         _searchButton = new Button
         {
-            Width = 25,
+            Width = BUTTON_WIDTH,
             FlatStyle = FlatStyle.Flat,
             Cursor = Cursors.Default,
             TabStop = false
@@ -86,7 +86,7 @@ public class ButtonTextBox : TextBox
         };
         _clearButton = new Button
         {
-            Width = 25,
+            Width = BUTTON_WIDTH,
             FlatStyle = FlatStyle.Flat,
             Cursor = Cursors.Default,
             TabStop = false,
@@ -124,10 +124,10 @@ public class ButtonTextBox : TextBox
         _clearButton.Location = new Point(base.ClientSize.Width - _clearButton.Width, -1);
         // EM_SETMARGINS with EC_LEFTMARGIN: the low word of lp is the left margin, so typed text
         // does not run under the search button.
-        SendMessage(base.Handle, 211, (IntPtr)1, (IntPtr)_searchButton.Width);
+        SendMessage(base.Handle, EM_SETMARGINS, (IntPtr)EC_LEFTMARGIN, (IntPtr)_searchButton.Width);
         // With EC_RIGHTMARGIN the margin is taken from the high word, hence the shift by 16; for
         // example, 25 becomes 1638400.
-        SendMessage(base.Handle, 211, (IntPtr)2, (IntPtr)(_clearButton.Width << 16));
+        SendMessage(base.Handle, EM_SETMARGINS, (IntPtr)EC_RIGHTMARGIN, (IntPtr)(_clearButton.Width << 16));
     }
 
     protected override void OnTextChanged(EventArgs e)

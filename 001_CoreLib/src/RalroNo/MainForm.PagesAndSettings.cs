@@ -651,11 +651,11 @@ namespace RalroNo
             TableLayoutColumnStyleCollection cols = table.ColumnStyles;
             TableLayoutRowStyleCollection rows = table.RowStyles;
             Size size = tab.Size;
-            // The 100 + 100 and 20 + 20 are fixed margins around the content area. For example, a
-            // 1600x900 tab with cols[1] at 200, rows[1] at 100 and topPanel at 80 gives w = 1600 -
-            // 200 - 200 = 1200 and h = 900 - 100 - 80 - 40 = 680.
-            var w = size.Width - cols[1].Width - 100 - 100;
-            var h = size.Height - rows[1].Height - topPanel.Height - 20 - 20;
+            // The margins (100 left and right, 20 top and bottom) surround the content area. For
+            // example, a 1600x900 tab with cols[1] at 200, rows[1] at 100 and topPanel at 80 gives
+            // w = 1600 - 200 - 200 = 1200 and h = 900 - 100 - 80 - 40 = 680.
+            var w = size.Width - cols[1].Width - MARGIN_LEFT - MARGIN_RIGHT;
+            var h = size.Height - rows[1].Height - topPanel.Height - MARGIN_TOP - MARGIN_BOTTOM;
 
             /// Verify if width is bigger than height.
             if (w / h > ASPECT_RATIO)

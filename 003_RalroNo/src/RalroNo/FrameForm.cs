@@ -290,7 +290,7 @@ namespace RalroNo
             if ((sender as TextBox).Text.DoubleTryParseIntl(out double value))
             {
                 // The box size is accepted from 20 to 80, both ends included.
-                if (value >= 20 && value <= 80)
+                if (value >= Constants.HBOX_MIN && value <= Constants.HBOX_MAX)
                 {
                     errorProvider.Clear();
                     (sender as TextBox).Text = $"{value:0.0}";
@@ -318,7 +318,7 @@ namespace RalroNo
         {
             if ((sender as TextBox).Text.DoubleTryParseIntl(out double value))
             {
-                if (value >= 20 && value <= 80)
+                if (value >= Constants.VBOX_MIN && value <= Constants.VBOX_MAX)
                 {
                     errorProvider.Clear();
                     (sender as TextBox).Text = $"{value:0.0}";
@@ -350,7 +350,7 @@ namespace RalroNo
                 // outside the range can round into it. Math.Round rounds halves to even: with a
                 // step of 0.5, 31.3 becomes 31.5 but 31.25 becomes 31.0.
                 value = Math.Round(value / Config.PupilStep) * Config.PupilStep;
-                if (value >= 10 && value <= 40)
+                if (value >= Constants.IPD_MIN && value <= Constants.IPD_MAX)
                 {
                     errorProvider.Clear();
                     (sender as TextBox).Text = $"{value:0.0}";
@@ -377,7 +377,7 @@ namespace RalroNo
         {
             if ((sender as TextBox).Text.DoubleTryParseIntl(out double value))
             {
-                double max = 40;
+                double max = Constants.SEGHT_MAX;
                 // The upper limit follows the vertical box less 5, so VBOX 35 allows heights from
                 // 5 to 30. While VBOX still holds 0.0, max is -5 and no height passes. The default
                 // of 40 applies only when the VBOX text does not parse.
@@ -385,7 +385,7 @@ namespace RalroNo
                 {
                     max = vbox - 5;
                 }
-                if (value >= 5 && value <= max)
+                if (value >= Constants.SEGHT_MIN && value <= max)
                 {
                     errorProvider.Clear();
                     (sender as TextBox).Text = $"{value:0.0}";
@@ -413,7 +413,7 @@ namespace RalroNo
             if ((sender as TextBox).Text.DoubleTryParseIntl(out double value))
             {
                 // The bridge is accepted from 5 to 30, both ends included.
-                if (value >= 5 && value <= 30)
+                if (value >= Constants.DBL_MIN && value <= Constants.DBL_MAX)
                 {
                     errorProvider.Clear();
                     (sender as TextBox).Text = $"{value:0.0}";

@@ -25,7 +25,7 @@ namespace RalroNo
         private void Form_Shown(object sender, System.EventArgs e)
         {
             // Inizializza la misurazione!
-            int h = Convert.ToInt32(imagePictureBox.Width / 2.3);
+            int h = Convert.ToInt32(imagePictureBox.Width / Constants.MARKER_FRAME_RATIO);
             // The four markers are the corners of the whole picture box: top-left, top-right,
             // bottom-left, bottom-right. The height h is the width divided by 2.3, so an 920 px
             // wide box gives h = 400.
@@ -362,7 +362,7 @@ namespace RalroNo
                     using (FrameShape fs = new FrameShape())
                     {
                         fs.BackColor = imagePictureBox.BackColor;
-                        fs.Pen1.Width = 20.0f;
+                        fs.Pen1.Width = FRAME_WIDTH;
                         CoreLib.VCA.OMAWriter omaWriter = new CoreLib.VCA.OMAWriter()
                         {
                             Values = traceData,
@@ -375,7 +375,7 @@ namespace RalroNo
                         // MarkerDistHorz/2.3, matching the 2.3 width-to-height ratio used to place
                         // the markers. With markers at y=0 and y=h both ends average the same, so
                         // the result is h / (MarkerDistHorz / 2.3).
-                        fs.Scale = ((markers[2].Y + markers[3].Y) / 2 - (markers[0].Y + markers[1].Y) / 2) / (Config.MarkerDistHorz / 2.3);
+                        fs.Scale = ((markers[2].Y + markers[3].Y) / 2 - (markers[0].Y + markers[1].Y) / 2) / (Config.MarkerDistHorz / Constants.MARKER_FRAME_RATIO);
                         using (Bitmap bm = fs.Frame(dbl, true))
                         {
                             // An alpha format: under Mono MakeTransparent does nothing on a 24-bit bitmap.

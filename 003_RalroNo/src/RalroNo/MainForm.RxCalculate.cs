@@ -387,7 +387,7 @@ namespace RalroNo
                             // 3 and the midpoint of markers 0 and 1, divided by MarkerDistHorz /
                             // 2.3. For example, midpoints at Y 100 and 330 with MarkerDistHorz 100
                             // give 230 / 43.48, about 5.29.
-                            frameShape.Scale = ((markers[2].Y + markers[3].Y) / 2 - (markers[0].Y + markers[1].Y) / 2) / (Config.MarkerDistHorz / 2.3);
+                            frameShape.Scale = ((markers[2].Y + markers[3].Y) / 2 - (markers[0].Y + markers[1].Y) / 2) / (Config.MarkerDistHorz / Constants.MARKER_FRAME_RATIO);
                             frameShape.Box = new SizeD(measure.RightHBOX, measure.RightVBOX);
                             // Masks are cloned because the bitmap from UnscaledMask is disposed at
                             // the end of each using.

@@ -362,7 +362,7 @@ namespace RalroNo
                                 // pairs divided by the horizontal marker distance over 2.3. With
                                 // marker midpoints 400 px apart and a distance of 92, that is 400
                                 // / 40 = 10 pixels per unit.
-                                shape.Scale = ((markers[2].Y + markers[3].Y) / 2 - (markers[0].Y + markers[1].Y) / 2) / (Config.MarkerDistHorz / 2.3);
+                                shape.Scale = ((markers[2].Y + markers[3].Y) / 2 - (markers[0].Y + markers[1].Y) / 2) / (Config.MarkerDistHorz / Constants.MARKER_FRAME_RATIO);
 
                                 using (var frame = shape.Frame(form.Dbl, true))
                                 {

@@ -162,7 +162,7 @@ namespace RalroNo
                             numberOfFiles = maxFileCount;
                     }
                 }
-                if (maxFolderCount == 0 || numberOfFiles >= 32000)
+                if (maxFolderCount == 0 || numberOfFiles >= Constants.MAX_FILES_PER_FOLDER)
                 {
                     numberOfFiles = 0;
                     // The new folder number is the folder count plus one: none gives F001, three

@@ -1092,7 +1092,7 @@ namespace RalroNo
             var text = (sender as TextBox).Text;
             if (int.TryParse(text, out int num))
             {
-                if (num < 0 || num > 180)
+                if (num < Constants.AX_MIN || num > Constants.AX_MAX)
                 {
                     errorProvider.SetError(sender as Control, Resources.MsgErrorOutOfRange);
                     (sender as Control).Focus();
@@ -1242,7 +1242,7 @@ namespace RalroNo
             var text = (sender as TextBox).Text;
             if (int.TryParse(text, out int num))
             {
-                if (num < 0 || num > 360)
+                if (num < Constants.PRVA_MIN || num > Constants.PRVA_MAX)
                 {
                     errorProvider.SetError(sender as Control, Resources.MsgErrorOutOfRange);
                     (sender as Control).Focus();
@@ -1293,7 +1293,7 @@ namespace RalroNo
             if (Utils.DoubleTryParseIntl(text, out double num))
             {
                 num = Utils.RoundToD(num);
-                if (num < 0 || num > 30)
+                if (num < Constants.BASE_MIN || num > Constants.BASE_MAX)
                 {
                     errorProvider.SetError(sender as Control, Resources.MsgErrorOutOfRange);
                     (sender as Control).Focus();
@@ -1352,7 +1352,7 @@ namespace RalroNo
             var text = (sender as TextBox).Text;
             if (int.TryParse(text, out int num))
             {
-                if (num < 30 || num > 80)
+                if (num < Constants._LTDIA_MIN || num > Constants._LTDIA_MAX)
                 {
                     errorProvider.SetError(sender as Control, Resources.MsgErrorOutOfRange);
                     (sender as Control).Focus();
@@ -1384,7 +1384,7 @@ namespace RalroNo
             var text = (sender as TextBox).Text;
             if (int.TryParse(text, out int num))
             {
-                if (num < 1 || num > 80)
+                if (num < Constants._LTWIDTH_MIN || num > Constants._LTWIDTH_MAX)
                 {
                     errorProvider.SetError(sender as Control, Resources.MsgErrorOutOfRange);
                     (sender as Control).Focus();
