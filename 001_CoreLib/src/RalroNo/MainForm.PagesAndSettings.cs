@@ -27,7 +27,7 @@ namespace RalroNo
     public partial class MainForm : Form
     {
         //=====================================================================
-        #region EVIDENCE
+        #region EYE AND VISION
 
         private void EVSideButtons(Control ctl)
         {

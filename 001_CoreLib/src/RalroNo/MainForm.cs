@@ -393,7 +393,7 @@ namespace RalroNo
 			BrandingForm brandingForm = new BrandingForm();
 			// Titles and the rest of the branding are refreshed after the dialog closes, whatever
 			// button closed it.
-			brandingForm.ShowDialog((IWin32Window)this);
+			brandingForm.ShowDialog(this);
 			CustomizeTitles();
 			Customize();
 		}
@@ -401,7 +401,7 @@ namespace RalroNo
 		private void SuppliersToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			SuppliersForm suppliersForm = new SuppliersForm(false);
-			suppliersForm.ShowDialog((IWin32Window)this);
+			suppliersForm.ShowDialog(this);
 		}
 
 		private void MenuToolStripMenuItem_Click(object sender, EventArgs e)
@@ -428,7 +428,7 @@ namespace RalroNo
 		private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			AboutForm aboutBox = new AboutForm();
-			aboutBox.ShowDialog((IWin32Window)this);
+			aboutBox.ShowDialog(this);
 		}
 
 		private void MenuButton_MouseClick(object sender, MouseEventArgs e)

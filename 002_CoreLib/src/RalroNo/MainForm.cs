@@ -205,7 +205,7 @@ namespace RalroNo
 
             // The image is 2.5 times wider than it is tall, e.g. a width of 1000 gives a height of
             // 400.
-            int height = Convert.ToInt32((double)this.imagePictureBox.Width / 2.5);
+            int height = Convert.ToInt32(this.imagePictureBox.Width / 2.5);
 
             // The markers saved in the file are replaced here by the picture box corners, so
             // stored marker positions are not used for the new measure.

@@ -200,9 +200,7 @@ namespace RalroNo
 
                     using (var xmlReader = XmlReader.Create(reader, settings))
                     {
-                        MeasurementData measurementsDat = serializer.Deserialize(xmlReader) as MeasurementData;
-
-                        return measurementsDat;
+                        return serializer.Deserialize(xmlReader) as MeasurementData;
                     }
                 }
             }

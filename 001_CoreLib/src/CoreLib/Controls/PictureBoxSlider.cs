@@ -292,7 +292,7 @@ namespace CoreLib.Controls
                     }
 
                     // 영상 생성
-                    this.pictureBox.Image = (Bitmap)(bkImg.Clone() as Bitmap);
+                    this.pictureBox.Image = bkImg.Clone() as Bitmap;
                 }
             }
             catch (Exception)
@@ -384,7 +384,7 @@ namespace CoreLib.Controls
                         {
                             using (Brush splitterTextBrush = new SolidBrush(c))
                             {
-                                using (Pen splitterPen = new Pen(fc, (float)SliderWidth))
+                                using (Pen splitterPen = new Pen(fc, SliderWidth))
                                 {
                                     switch (sliderOrientation)
                                     {
