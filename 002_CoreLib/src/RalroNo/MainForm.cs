@@ -1931,9 +1931,10 @@ namespace RalroNo
 
             using (var data = new MeasurementDataList())
             {
-                string xmlName = Path.Combine(xmlDataFolder, data.GetMeasureFileName(this.custID, this.jobNum));
+                string fileName = data.GetMeasureFileName(this.custID, this.jobNum);
+                string xmlName = fileName == null ? null : Path.Combine(xmlDataFolder, fileName);
 
-                if (data.MeasurementHeaderList.Exists(h => h.CustID == this.custID && h.Job == this.jobNum) && File.Exists(xmlName))
+                if (File.Exists(xmlName))
                 {
                     RetrieveXMLDataSet(xmlName);
                 }

@@ -109,8 +109,8 @@ namespace RalroNo
                     return Path.Combine(mHeader.FolderName, mHeader.FileName);
                 }
             }
-            // With no matching header this falls back to F001\00001.xml.
-            return Path.Combine(string.Format("F{0:000}", 1), string.Format("{0:00000}.xml", 1));
+            // With no matching header this returns null.
+            return null;
         }
 
         /// <summary>
@@ -183,9 +183,8 @@ namespace RalroNo
         /// </summary>
         public MeasurementData GetMeasurementDet(int custID, int jobNum)
         {
-            if (!MeasurementHeaderList.Exists(h => h.CustID == custID && h.Job == jobNum))
-                return null;
-            string fullFilePath = Path.Combine(MyApp.StorageFolder, "Data", GetMeasureFileName(custID, jobNum));
+            string fileName = GetMeasureFileName(custID, jobNum);
+            string fullFilePath = fileName == null ? null : Path.Combine(MyApp.StorageFolder, "Data", fileName);
 
             if (File.Exists(fullFilePath))
             {
