@@ -325,10 +325,10 @@ namespace CoreLib {
 
 		/// <summary>
 		/// Packs the date as yyyyMMddHHmm. For 2024-03-05 14:07 that is 202403051407, which is
-		/// above int.MaxValue, so the int result wraps around.
+		/// above int.MaxValue, so the result is a long.
 		/// </summary>
-		public static int ConvertToInt(DateTime d) {
-			return ((d.Year * 100000000) + (d.Month * 1000000) + (d.Day * 10000) + (d.Hour * 100) + (d.Minute));
+		public static long ConvertToInt(DateTime d) {
+			return ((d.Year * 100000000L) + (d.Month * 1000000) + (d.Day * 10000) + (d.Hour * 100) + (d.Minute));
 		}
 
 		public static bool DoubleTryParseIntl(string s, out double result) {

@@ -653,9 +653,9 @@ namespace CoreLib
 			return 0;
 		}
 
-		public static int ConvertToInt(DateTime d)
+		public static long ConvertToInt(DateTime d)
 		{
-			return unchecked(d.Year * 100000000 + d.Month * 1000000 + d.Day * 10000 + d.Hour * 100 + d.Minute);
+			return d.Year * 100000000L + d.Month * 1000000 + d.Day * 10000 + d.Hour * 100 + d.Minute;
 		}
 
 		/// <summary>
