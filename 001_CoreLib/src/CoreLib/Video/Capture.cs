@@ -396,6 +396,14 @@ namespace CoreLib.Video
         {
             int bufferSize = 0;
 
+            // The picture of the previous call is freed, so its pointer is valid until the next
+            // call.
+            if (pBuffer != IntPtr.Zero)
+            {
+                Marshal.FreeCoTaskMem(pBuffer);
+                pBuffer = IntPtr.Zero;
+            }
+
             // Set the buffer and its size depending on whether processing is being done within the callback
             if (UseCallbacks)
             {
@@ -425,6 +433,8 @@ namespace CoreLib.Video
                     // Wait for image to grab
                     if (!PictureReady.WaitOne(9000, false))
                     {
+                        wantOne = false;
+                        Marshal.FreeCoTaskMem(pBuffer);
                         pBuffer = IntPtr.Zero;
                     }
                 }
@@ -996,8 +1006,8 @@ namespace CoreLib.Video
                         videoInfoHeader.BmiHeader.Width = videoWidth;
                     if (videoHeight > 0)
                         videoInfoHeader.BmiHeader.Height = videoHeight;
-                    // The bit depth is always forced to 24, whatever the chosen subtype.
-                    videoInfoHeader.BmiHeader.BitCount = 24;
+                    // The pin's own bit depth stays, and the image size follows the new size.
+                    videoInfoHeader.BmiHeader.ImageSize = videoInfoHeader.BmiHeader.Width * Math.Abs(videoInfoHeader.BmiHeader.Height) * videoInfoHeader.BmiHeader.BitCount / 8;
                     Marshal.StructureToPtr(videoInfoHeader, mediaType.formatPtr, false);
 
                     hr = videoStreamConfig.SetFormat(mediaType);
@@ -1173,9 +1183,9 @@ namespace CoreLib.Video
                         DsError.ThrowExceptionForHR(hr);
 
                         // The GDI objects are released only after SetAlphaBitmap has read from
-                        // hdcBmp.
-                        NativeMethods.DeleteObject(hbmp);
+                        // hdcBmp; the DC goes first, so the bitmap is no longer selected into it.
                         NativeMethods.DeleteDC(hdcBmp);
+                        NativeMethods.DeleteObject(hbmp);
                         g.ReleaseHdc(hdc);
                     }
                 }
