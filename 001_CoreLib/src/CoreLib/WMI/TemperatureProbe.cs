@@ -29,11 +29,11 @@ namespace CoreLib.WMI
                     foreach (ManagementObject Object in Collection)
                     {
                         // Readings and thresholds are signed ints, because a reading may fall
-                        // below zero. Each cast unboxes, so a boxed type other than int throws,
-                        // while null stays null.
+                        // below zero; Accuracy is a signed 16-bit value. Each cast unboxes, so a
+                        // boxed type other than the cast's throws, while null stays null.
                         Win32_TemperatureProbe Win32_TemperatureProbe = new Win32_TemperatureProbe
                         {
-                            Accuracy = (int?)Object["Accuracy"],
+                            Accuracy = (short?)Object["Accuracy"],
                             Availability = (ushort?)Object["Availability"],
                             Caption = (string)Object["Caption"],
                             ConfigManagerErrorCode = (uint?)Object["ConfigManagerErrorCode"],
