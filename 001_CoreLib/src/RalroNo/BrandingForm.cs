@@ -80,6 +80,9 @@ namespace RalroNo
 
 			this.customizationsDataGridView.BindingContext = new BindingContext();
 			this.customizationsDataGridView.AutoGenerateColumns = false;
+			// A file without a customizations section gets an empty one, as Pair makes it.
+			if (this.ds.Customizations == null)
+				this.ds.Customizations = new Customizations { List = new BindingList<Customization>() };
 			this.customizationsDataGridView.DataSource = this.ds.Customizations.List;
 
 			this.importFileDialog.FileName = "mybrand.xml";
@@ -439,7 +442,7 @@ namespace RalroNo
 
 		private void CustomizationsEditRow()
 		{
-			Customization item = this.customizationsDataGridView.CurrentRow.DataBoundItem as Customization;
+			Customization item = this.customizationsDataGridView.CurrentRow?.DataBoundItem as Customization;
 			if (item != null)
 			{
 				using (EditColorsForm f = new EditColorsForm())
