@@ -34,6 +34,7 @@ namespace RalroNo
             this.senderEmailTextBox.Enter += new System.EventHandler(this.TextBox_Enter);
             this.senderEmailTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Control_KeyDown);
             this.senderEmailTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Control_KeyUp);
+            this.senderEmailTextBox.Validated += new System.EventHandler(this.EmailTextBox_Validated);
             // 
             // senderNameTextBox
             // 
@@ -46,6 +47,7 @@ namespace RalroNo
             this.senderNameTextBox.Enter += new System.EventHandler(this.TextBox_Enter);
             this.senderNameTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Control_KeyDown);
             this.senderNameTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Control_KeyUp);
+            this.senderNameTextBox.Validated += new System.EventHandler(this.NameTextBox_Validated);
             // 
             // senderEmailLabel
             // 
