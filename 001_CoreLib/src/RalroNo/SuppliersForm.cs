@@ -521,7 +521,7 @@ namespace RalroNo
 
         public bool ShouldSerializeFED()
         {
-             return FEDPos.HasValue;
+             return FED.HasValue;
         }
 
         public bool ShouldSerializePanto()
