@@ -81,7 +81,7 @@ namespace CoreLib.Filters
         /// <summary>
         /// PUBLIC :: PROPERTY :: UI-OPTICAL-DISTORTION-LAYER-THRESHOLD-VALUE-MAXIMUM-LIMIT
         /// </summary>
-        public int MaxThreshold { get; set; }
+        public int MaxThreshold { get; set; } = GRAY_LEVELS - 1;
 
         /// <summary>
         /// PUBLIC :: PROPERTY :: UI-OPTICAL-DISTORTION-LAYER-THRESHOLD-SEARCH-AREA to DEFAULT=32
@@ -273,8 +273,7 @@ namespace CoreLib.Filters
                         else
                             CurrThreshold = (m1 + m0) / 2;
 
-                        // MaxThreshold defaults to 0, so unless it is set, automatic mode always
-                        // clamps the threshold down to 0 and everything turns white.
+                        // MaxThreshold defaults to 255, the highest gray level.
                         if (CurrThreshold > MaxThreshold)
                             CurrThreshold = MaxThreshold;
                     }
@@ -412,7 +411,7 @@ namespace CoreLib.Filters
                     }
 
                     // The midpoint rule matches ProcessFilter, including the clamp to
-                    // MaxThreshold, which defaults to 0.
+                    // MaxThreshold, which defaults to 255.
                     if (A2 > A0)
                         CurrThreshold = (m1 + m2) / 2;
                     else
