@@ -34,10 +34,14 @@ namespace CoreLib.VCA
 		/// </summary>
 		public int[] R
 		{
-			// The getter parses the Values string each time. It does not return the array given to
-			// the setter.
+			// The getter returns the array given to the setter, else it parses the Values string.
 			get
 			{
+				if (r != null)
+				{
+					return r;
+				}
+
 				// Проверка, заполнен поле Values
 				if (!string.IsNullOrEmpty(Values))
 				{
@@ -79,6 +83,7 @@ namespace CoreLib.VCA
 		/// <returns>Корректная строка данных VCA, иначе NULL.</returns>
 		public string ToVCA()
 		{
+			int[] r = R;
 			if (r != null)
 			{
 				StringBuilder result = new StringBuilder();
@@ -133,6 +138,7 @@ namespace CoreLib.VCA
 		/// <returns>Корректная строка данных CSV, иначе NULL.</returns>
 		public string ToCSV()
 		{
+			int[] r = R;
 			if (r != null)
 			{
 				StringBuilder result = new StringBuilder();
