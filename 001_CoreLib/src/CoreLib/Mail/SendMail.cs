@@ -37,6 +37,7 @@ namespace CoreLib.Mail
 
         #region Event Handler
         public event EventHandler<SendCompletedEventArgs> SendComplete;
+        private bool sendCompleted;
         /// <summary>
         /// Raised from the SmtpClient SendCompleted handler, wrapping its cancellation, error and
         /// user state.
@@ -49,10 +50,11 @@ namespace CoreLib.Mail
 
         /// <summary>
         /// Returns to the caller at the first await, so callers cannot await completion or see
-        /// exceptions; any failure in the try block is swallowed here.
+        /// exceptions; every failure reaches them through SendComplete.
         /// </summary>
         public async void Send()
         {
+            sendCompleted = false;
             using (MailMessage mailMessage = new MailMessage())
             {
                 // from sender
@@ -82,38 +84,38 @@ namespace CoreLib.Mail
                     mailMessage.ReplyToList.Add(replyToMailAddress);
                 }
 
-                // add attachments
-                if (!string.IsNullOrEmpty(Attachments))
-                {
-                    // Each path must name a readable file: the Attachment constructor and the File
-                    // time lookups read it before any sending starts.
-                    string[] attachments = Attachments.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                    foreach (string attachment in attachments)
-                    {
-                        // attachment
-                        Attachment contentAttachment = new Attachment(attachment, MediaTypeNames.Application.Octet);
-
-                        // attchment attributes
-                        ContentDisposition contentAttachmentDispositionInfo = contentAttachment.ContentDisposition;
-                        // Copies the file's own timestamps into the Content-Disposition header so
-                        // the receiver sees the original dates.
-                        contentAttachmentDispositionInfo.CreationDate = File.GetCreationTime(attachment);
-                        contentAttachmentDispositionInfo.ModificationDate = File.GetLastWriteTime(attachment);
-                        contentAttachmentDispositionInfo.ReadDate = File.GetLastAccessTime(attachment);
-                        mailMessage.Attachments.Add(contentAttachment);
-                    }
-                }
-
-                // set delivery notification option 
-                mailMessage.Subject = Subject;
-                mailMessage.IsBodyHtml = IsBodyHtml;
-                mailMessage.BodyEncoding = BodyEncoding;
-                mailMessage.Body = Body;
-                // Asks the server for no delivery status notifications.
-                mailMessage.DeliveryNotificationOptions = DeliveryNotificationOptions.Never;
-
                 try
                 {
+                    // add attachments
+                    if (!string.IsNullOrEmpty(Attachments))
+                    {
+                        // Each path must name a readable file: the Attachment constructor and the File
+                        // time lookups read it before any sending starts.
+                        string[] attachments = Attachments.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                        foreach (string attachment in attachments)
+                        {
+                            // attachment
+                            Attachment contentAttachment = new Attachment(attachment, MediaTypeNames.Application.Octet);
+
+                            // attchment attributes
+                            ContentDisposition contentAttachmentDispositionInfo = contentAttachment.ContentDisposition;
+                            // Copies the file's own timestamps into the Content-Disposition header so
+                            // the receiver sees the original dates.
+                            contentAttachmentDispositionInfo.CreationDate = File.GetCreationTime(attachment);
+                            contentAttachmentDispositionInfo.ModificationDate = File.GetLastWriteTime(attachment);
+                            contentAttachmentDispositionInfo.ReadDate = File.GetLastAccessTime(attachment);
+                            mailMessage.Attachments.Add(contentAttachment);
+                        }
+                    }
+
+                    // set delivery notification option 
+                    mailMessage.Subject = Subject;
+                    mailMessage.IsBodyHtml = IsBodyHtml;
+                    mailMessage.BodyEncoding = BodyEncoding;
+                    mailMessage.Body = Body;
+                    // Asks the server for no delivery status notifications.
+                    mailMessage.DeliveryNotificationOptions = DeliveryNotificationOptions.Never;
+
                     using (SmtpClient smtpClient = new SmtpClient())
                     {
                         // add Event-Handler to cb an event when async send is completed
@@ -133,14 +135,19 @@ namespace CoreLib.Mail
                         await smtpClient.SendMailAsync(mailMessage);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    // A failure before the send started (no host or sender, an unreadable
+                    // attachment) raises no SendCompleted, so it is reported here.
+                    if (!sendCompleted)
+                        OnSendComplete(new SendCompletedEventArgs() { Error = ex });
                 }
             }
         }
 
         private void SendCompletedCallback(object sender, AsyncCompletedEventArgs e)
         {
+            sendCompleted = true;
             // Converts UserState to a string, so a null state becomes an empty string.
             OnSendComplete(new SendCompletedEventArgs()
             {
