@@ -39,6 +39,9 @@ namespace DC.Tests
                 Assert.Equal("R", frame.Eye);
                 Assert.Equal(radii, frame.R);
             }
+            // The array given is the one read back, and a trace given as text converts too.
+            Assert.Equal(radii, new OMAWriter { R = radii }.R);
+            Assert.Equal("2500;2501", new OMAWriter { Values = "2500;2501" }.ToCSV());
         }
 
         [Fact]
@@ -90,6 +93,20 @@ namespace DC.Tests
                         Assert.Equal(Color.Black.ToArgb(), result.GetPixel(200, y).ToArgb());
                         Assert.Equal(Color.Black.ToArgb(), result.GetPixel(320, y).ToArgb());
                     }
+                }
+            }
+            // The automatic threshold falls between a dark and a light gray, with no maximum set.
+            using (var bmp = new Bitmap(10, 10, PixelFormat.Format24bppRgb))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.FromArgb(60, 60, 60));
+                    g.FillRectangle(new SolidBrush(Color.FromArgb(200, 200, 200)), 0, 0, 4, 10);
+                }
+                using (Bitmap result = new CoreLib.Filters.ThresholdFilter { AutoThreshold = true }.Apply(bmp))
+                {
+                    Assert.Equal(Color.White.ToArgb(), result.GetPixel(0, 0).ToArgb());
+                    Assert.Equal(Color.Black.ToArgb(), result.GetPixel(9, 9).ToArgb());
                 }
             }
         }

@@ -49,6 +49,11 @@ namespace DC.Tests
             Assert.Equal(1.586, measure.Material.Value.Index);
             Assert.True(measure.OCRPOK);
             Assert.Equal(Path.Combine(TestFolders.Storage, "Data", "Export"), api.ExportFolder());
+
+            // A FED without its positions is written too.
+            var onlyFed = new StringWriter();
+            new XmlSerializer(typeof(MeasurementData)).Serialize(onlyFed, new MeasurementData { FED = new SideData<double?>(50.1, 49.9) });
+            Assert.Contains("<FED>", onlyFed.ToString());
         }
     }
 }

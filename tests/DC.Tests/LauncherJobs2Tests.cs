@@ -80,6 +80,17 @@ namespace DC.Tests
                 Get<Button>(form, "customizationsRestoreButton").PerformClick();
                 Assert.Equal(original.ToString(), ((Customization)grid.Rows[0].DataBoundItem).Background.ToString());
             }
+
+            // A file without the colours section opens with an empty list.
+            System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Load(file);
+            doc.Root.Element("Customizations").Remove();
+            doc.Save(file);
+            using (var form = new BrandingForm())
+            {
+                form.Show();
+                Get<Button>(form, "customizationsRestoreButton").PerformClick();
+                Assert.Empty(Get<DataGridView>(form, "customizationsDataGridView").Rows);
+            }
         }
 
         [Fact]

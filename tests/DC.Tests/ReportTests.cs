@@ -143,6 +143,17 @@ namespace DC.Tests
                 Assert.Equal("Optics Nord", compose.SenderName);
                 Assert.Equal("Lens Lab", compose.Controls.Find("supplierComboBox", true).Single().Text);
             }
+            // A name cleared and left is refused: OK is disabled.
+            using (var sender = new SenderForm())
+            {
+                sender.Show();
+                Control name = sender.Controls.Find("senderNameTextBox", true).Single();
+                name.Focus();
+                name.Text = " ";
+                sender.Controls.Find("senderEmailTextBox", true).Single().Focus();
+                Application.DoEvents();
+                Assert.False(sender.Controls.Find("okButton", true).Single().Enabled);
+            }
         }
 
         [Fact]
@@ -190,6 +201,8 @@ namespace DC.Tests
             var result = Send("Lens order", null);
 
             Assert.NotNull(result.Error);
+            // An attachment that is not there is reported the same way.
+            Assert.IsType<FileNotFoundException>(Send("Lens order", Path.Combine(TestFolders.AppData, "missing.pdf")).Error);
         }
 
         private static AcroFields ReadFields(string pdf)
