@@ -91,6 +91,8 @@ namespace DC.Tests
                 Get<Button>(form, "customizationsRestoreButton").PerformClick();
                 Assert.Empty(Get<DataGridView>(form, "customizationsDataGridView").Rows);
             }
+            // The other tests' CheckFiles writes the whole file again.
+            File.Delete(file);
         }
 
         [Fact]
